@@ -1,0 +1,182 @@
+using SyneLin.DataModel;
+using SyneLin.ViewModel;
+using System;
+using System.IO;
+using System.IO.Compression;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Windows.Forms;
+using System.Xml;
+using System.Xml.Serialization;
+using SyneLin.TranslateResources;
+
+namespace SyneLin.AppActions.Common
+{
+    public static class csFileManager
+    {
+        /// <summary>
+        /// Permite abrir un archivo donde se almacenan todos los datos de configuración de la prueba.
+        /// Compatibilidad con versiones anteriores.
+        /// </summary>
+        public static bool openTaltaniaMeet(string fileName)
+        {
+            try
+            {
+                if (openTaltaniaTextMode(fileName))
+                {
+                    return true;
+                }
+                else if (openTaltaniaZipMode(fileName))
+                {
+                    return true;
+                }
+                else
+                {
+                    csScreenLoadManager.Hide();
+                    csAppManager.Show(Strings.MEET_PROGRAM_FileNotExist, Strings.APPLICATION_TaltaniaMeet, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return false;
+                }
+            }
+            catch (Exception)
+            {
+                csScreenLoadManager.Hide();
+                csAppManager.Show(Strings.MEET_PROGRAM_ErrorOpen, Strings.APPLICATION_TaltaniaMeet, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return false;
+            }
+        }
+
+        private static bool openTaltaniaTextMode(string fileName)
+        {
+            try
+            {
+                if (File.Exists(fileName))
+                {
+                    XmlDocument xmlDoc = new XmlDocument();
+                    xmlDoc.Load(fileName);
+
+                    csMeetMain taltaniaMeetLocal;
+                    using (TextReader reader = new StringReader(xmlDoc.OuterXml))
+                    using (XmlTextReader treader = new XmlTextReader(reader))
+                    {
+                        XmlSerializer s = new XmlSerializer(typeof(csMeetMain));
+                        taltaniaMeetLocal = (csMeetMain)s.Deserialize(treader);
+                    }
+
+                    csToolbarManager.forceCloseMeet();
+                    Program.MeetManager.TaltaniaMeet = taltaniaMeetLocal;
+                    return true;
+                }
+                return false;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        private static bool openTaltaniaZipMode(string fileName)
+        {
+            try
+            {
+                if (File.Exists(fileName))
+                {
+                    FileStream fs = new FileStream(fileName, FileMode.Open);
+                    GZipStream stream = new GZipStream(fs, CompressionMode.Decompress);
+
+                    BinaryFormatter bf = new BinaryFormatter();
+
+                    csMeetMain taltaniaMeetLocal = (csMeetMain)bf.Deserialize(stream);
+
+                    stream.Close();
+                    fs.Close();
+
+                    csToolbarManager.forceCloseMeet();
+                    Program.MeetManager.TaltaniaMeet = taltaniaMeetLocal;
+
+                    return true;
+                }
+                return false;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        private static bool saveTaltaniaMeetZipMode(string meetFileName)
+        {
+            try
+            {
+                if (File.Exists(meetFileName))
+                {
+                    File.Delete(meetFileName);
+                }
+
+                BinaryFormatter binaryFormat = new BinaryFormatter();
+
+                Stream outputStream = new FileStream(meetFileName, FileMode.Create, FileAccess.Write, FileShare.None);
+                binaryFormat.Serialize(outputStream, Program.MeetManager.TaltaniaMeet);
+
+                outputStream.Close();
+
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        private static bool saveTaltaniaMeetTextMode(string meetFileName)
+        {
+            try
+            {
+                XmlSerializer writer = new XmlSerializer(typeof(csMeetMain));
+
+                if (File.Exists(meetFileName))
+                {
+                    File.Delete(meetFileName);
+                }
+
+                TextWriter textWriter = new StreamWriter(meetFileName);
+
+                writer.Serialize(textWriter, Program.MeetManager.TaltaniaMeet);
+
+                textWriter.Close();
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        public static bool saveTaltaniaMeet(string meetFileName)
+        {
+            try
+            {
+                csScreenLoadManager.loadSplashScreen((int)csScreenLoadManager.SCREEN_TYPE.wait);
+
+                if (saveTaltaniaMeetTextMode(meetFileName))
+                {
+                    csScreenLoadManager.Hide();
+                    return true;
+                }
+                else if (saveTaltaniaMeetZipMode(meetFileName))
+                {
+                    csScreenLoadManager.Hide();
+                    return true;
+                }
+                else
+                {
+                    csScreenLoadManager.Hide();
+                    return false;
+                }
+            }
+            catch (Exception)
+            {
+                csScreenLoadManager.Hide();
+                return false;
+            }
+        }
+    }
+}
