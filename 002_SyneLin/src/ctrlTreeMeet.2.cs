@@ -1,17 +1,10 @@
-using DevExpress.Export;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
-using TaltaniaSkins;
-using SyneLin.App;
 using SyneLin.AppActions.Common;
-using SyneLin.AppActions.File;
 using SyneLin.AppActions.Meet;
-using SyneLin.AppActions.MeetMaintenance;
-using SyneLin.AppActions.Settings;
 using SyneLin.DataModel;
-using SyneLin.Modals;
 using SyneLin.Reports;
 using SyneLin.TranslateResources;
 using SyneLin.ViewModel;
@@ -24,14 +17,11 @@ using System.Windows.Forms;
 using DevExpress.Utils.Menu;
 using System.Data.OleDb;
 using System.Speech.Synthesis;
-using SyneLin.AppActions.Colecction;
-using SyneLin.AppActions.MeetReferees;
 using Windows.Devices.Enumeration;
 using Windows.Devices.Bluetooth;
 using Windows.Devices.Bluetooth.GenericAttributeProfile;
 using Windows.Storage.Streams;
 using System.Data.Odbc;
-using SyneLin.DataModel.MeetTeamManagement;
 
 namespace SyneLin
 {

@@ -11,13 +11,9 @@ using SyneLin.ViewModel;
 using SyneLin.DataModel;
 using SyneLin.AppActions;
 using SyneLin.AppActions.Meet;
-using SyneLin.AppActions.Swimmers;
 using System.Resources;
 using SyneLin.TranslateResources;
-using SyneLin.AppActions.Excel;
-using DevExpress.XtraTreeList.Menu;
 using System.Windows.Forms;
-using DevExpress.XtraTreeList.Nodes.Operations;
 
 namespace SyneLin
 {

@@ -1,5 +1,4 @@
 using System;
-using Microsoft.WindowsAPICodePack.Dialogs;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Forms;
@@ -10,24 +9,14 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
 using static SyneLin.AppActions.Common.csDesignManager;
 using SyneLin.DataModel;
-using SyneLin.Core;
 using SyneLin.AppActions.Common;
 using static SyneLin.ViewModel.csTreeMeetManager;
 using SyneLin.TranslateResources;
-using SyneLin.ViewModel.Sports;
-using Zalleren.Utilities;
 using DevExpress.Utils.Menu;
 using SyneLin.AppActions.Export;
-using SyneLin.ViewModel.Support;
 using SyneLin.Timing;
-using SyneLin.Connection;
-using SyneLin.State;
-using static SyneLin.Settings.SettingsManager;
-using SyneLin.Settings;
 using SyneLin.Reports;
 using System.Drawing;
-using SyneLin.AppActions.Timer;
-using SyneLin.Sound;
 
 namespace SyneLin
 {

@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Resources;
 
-using Presentation;
-using UniversalWindowsPlatform;
 
 using DevExpress.Skins;
 using DevExpress.LookAndFeel;
@@ -15,11 +13,7 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraReports.Parameters;
-using DevExpress.XtraReports.Wizard;
-using DevExpress.XtraReports.Design;
 using DevExpress.XtraPrinting;
 
 using SyneLin.TranslateResources; // Language Resource based on Windows messages

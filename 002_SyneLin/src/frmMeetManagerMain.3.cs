@@ -1,5 +1,4 @@
 using SyneLin.AppActions.Common;
-using SyneLin.AppActions.Interface;
 using System;
 
 namespace SyneLin

@@ -26,11 +26,8 @@ using System.Net;
 
 using System.IO;
 using System.Reflection;
-using SyneLin.CustomControl;
-using SyneLin.LogManager;
 using System.Runtime;
 using Microsoft.Win32;
-using SyneLin.Meet.Manager.Data;
 using Microsoft.Win32.SafeHandles;
 
 namespace SyneLin

@@ -7,7 +7,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 
-using Microsoft.WindowsAPICodePack.Dialogs;
 using System.Net;
 using SyneLin.Properties;
 using SyneLin.ViewModel;
@@ -16,7 +15,6 @@ using SyneLin.AppActions.Common;
 using SyneLin.AppActions.Timing;
 using SyneLin.AppActions.Meet;
 using SyneLin.Forms;
-using DevExpress.XtraBars.Docking;
 using DevExpress.XtraEditors.Repository;
 
 namespace SyneLin

@@ -2,22 +2,17 @@ using System;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.Skins;
-using Mathematics;
 using DevExpress.XtraBars;
-using DevExpress.XtraEditors.ViewInfo;
 using SyneLin.ViewModel;
 using SyneLin.Forms;
-using SyneLin.DataModel.Models;
 using SyneLin.TranslateResources;
 using SyneLin.AppActions.Common;
 using SyneLin.Properties;
-using SyneLin.AppActions.Settings;
 using SyneLin.DataModel.Settings;
 using SyneLin.SolriVan;
 using SyneLin.AppActions.Timing;
 using SyneLin.AppActions.AutoUpdate;
 using SyneLin.AppActions.Import;
-using AutoUpdaterDotNET;
 using SyneLin.AppActions.Export;
 
 namespace SyneLin

@@ -1,7 +1,5 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars.Ribbon;
-using DevExpress.XtraBars.Alerter;
-using DevExpress.XtraDialogs;
 using System;
 using System.IO;
 using System.Windows;
@@ -14,11 +12,7 @@ using System.Security.Cryptography;
 
 using Microsoft.Win32; 
 using System.ComponentModel;
-using Microsoft.WindowsAPICodePack.Dialogs;
 using System.Diagnostics.Eventing.Reader;
-using Microsoft.Office.Interop;
-using ArchiveEntry = SyneLin.clsAcquisitionArchive.clsAcquisitionEntryData;
-using static SyneLin.clsSplashMeet;
 using System.Runtime.Serialization.Json;
 
 namespace SyneLin

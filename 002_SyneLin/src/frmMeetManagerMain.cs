@@ -5,7 +5,6 @@ using SyneLin.AppActions.AutoUpdate;
 using SyneLin.AppActions.Common;
 using SyneLin.DataModel.Settings;
 using SyneLin.Properties;
-using SyneLin.Resources.Languages;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

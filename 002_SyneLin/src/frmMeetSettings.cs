@@ -5,7 +5,6 @@ using DevExpress.Skins;
 using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Drawing;
 using SyneLin.AppActions.Common;
 using SyneLin.TranslateResources;
 using SyneLin.ViewModel;

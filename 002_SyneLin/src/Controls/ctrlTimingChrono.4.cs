@@ -9,7 +9,6 @@ using SyneLin.AppActions.Timing;
 using SyneLin.DataModel;
 using SyneLin.Timing;
 using SyneLin.TranslateResources;
-using SyneLin.VideoWall;
 using SyneLin.ViewModel;
 using System;
 using System.Collections.Generic;

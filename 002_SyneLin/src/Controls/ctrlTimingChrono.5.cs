@@ -1,4 +1,3 @@
-using SyneLin.Utils;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -8,7 +7,6 @@ using DevExpress.XtraTreeList.Nodes;
 using SyneLin.DataModel;
 using SyneLin.ViewModel;
 using SyneLin.Timing;
-using SyneLin.Constants;
 using SyneLin.Forms;
 using SyneLin.AppActions.Meet;
 using SyneLin.AppActions.Export;

@@ -1,11 +1,7 @@
-using DevExpress.XtraBars.Ribbon.ViewInfo;
 using SyneLin.AppActions.Export;
 using SyneLin.AppActions.Meet;
-using SyneLin.AppActions.Printing;
-using SyneLin.AppActions.Records;
 using SyneLin.AppActions.Timing;
 using SyneLin.SolriVan;
-using SyneLin.Classes.MDB;
 using SyneLin.DataModel;
 using SyneLin.Forms;
 using SyneLin.Properties;

@@ -5,17 +5,12 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using SyneLin.Timing;
 using SyneLin.TranslateResources;
-using SyneLin.Audio;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
 using DevExpress.XtraTreeList;
 using SyneLin.ViewModel;
-using SyneLin.AppActions.Studio;
 using SyneLin.AppActions.Timing;
 using SyneLin.AppActions.Meet;
-using SyneLin.Freestyle;
-using SyneLin.OverlayDriver;
-using SyneLin.AppActions.Datahub;
 using SyneLin.Forms;
 
 namespace SyneLin.Controls

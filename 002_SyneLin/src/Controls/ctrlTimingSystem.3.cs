@@ -8,14 +8,11 @@ using DevExpress.XtraTreeList.Nodes;
 using SyneLin.Timing;
 using DevExpress.Utils.Menu;
 using System.Timers;
-using SyneLin.AppResource;
 using SyneLin.ViewModel;
 using DevExpress.XtraTreeList;
 using SyneLin.TranslateResources;
-using static SyneLin.AppResource.csCommonValues;
 using System.Speech.Synthesis;
 using SyneLin.DataModel;
-using SyneLin.Views;
 using SyneLin.AppActions.Meet;
 using SyneLin.Controls;
 

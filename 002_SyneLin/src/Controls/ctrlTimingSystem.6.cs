@@ -1,12 +1,10 @@
 using DevExpress.XtraBars;
-using DevExpress.XtraDialogs;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using SyneLin.AppActions.Common;
 using SyneLin.AppActions.Timing;
-using SyneLin.Common;
 using SyneLin.Reports;
 using SyneLin.TranslateResources;
 using SyneLin.Timing;
@@ -14,7 +12,6 @@ using SyneLin.ViewModel;
 using System.Data;
 using System.Windows.Forms;
 using static SyneLin.AppActions.Common.csToolbarManager;
-using static SyneLin.Timing.csTimingProtocol;
 using DevExpress.Utils;
 using System;
 

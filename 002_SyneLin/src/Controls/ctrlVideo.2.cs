@@ -4,23 +4,12 @@ using System.Media;
 using System.Windows.Forms;
 using DevExpress.Skins;
 using DevExpress.XtraEditors;
-using DevExpress.Utils.Svg;
-using AutoUpdaterDotNET;
-using AutoUpdaterDotNET.DevExpress;
-using SyneLin.Controller;
 using SyneLin.DataModel;
 using SyneLin.ViewModel;
-using SyneLin.Exports;
 using static System.StringComparer;
-using SyneLin.Controller.Exports;
-using DevExpress.XtraGrid;
-using SyneLin.Controller.Imports;
-using SyneLin.DataModel.ExportServices;
 using NAudio.Wave;
 using System.Speech.Synthesis;
-using Microsoft.WindowsAPICodePack.Dialogs;
 using Windows.UI.Core;
-using SyneLin.Utility;
 
 namespace SyneLin.Controls
 {

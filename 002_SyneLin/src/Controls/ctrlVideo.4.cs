@@ -1,17 +1,9 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using QuanoVik.Classes;
-using QuanoVik.Controls;
 using SyneLin.DataModel;
-using SyneLin.LogPerformanceLib;
 using SyneLin.TranslateResources;
 using SyneLin.ViewModel;
-using SW.Presentation.Lib.Common.Contract;
-using SW.Presentation.Lib.Common.Contract.ViewModels;
-using SW.Presentation.Lib.Common.Contract.ViewModels.Base;
-using SW.Presentation.UI.Lib.Common;
-using SW.Presentation.UI.Lib.Common.ViewModels;
 
 namespace SyneLin.Controls
 {

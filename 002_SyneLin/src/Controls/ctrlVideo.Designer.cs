@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.DXErrorProvider;
-using SyneLin.DataAccessLayer;
 using SyneLin.DataModel;
 using SyneLin.ViewModel;
 

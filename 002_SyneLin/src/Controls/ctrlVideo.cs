@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using Microsoft.Win32;
-using SyneLin.Core;
-using SyneLin.DataAccessLayer;
 using SyneLin.DataModel;
 using SyneLin.Forms;
 using SyneLin.TranslateResources;

@@ -6,7 +6,6 @@ using DevExpress.XtraEditors.Controls;
 using SyneLin.TranslateResources;
 using DevExpress.XtraTreeList.Nodes;
 using SyneLin.AppActions.Common;
-using SyneLin.AppActions.Utils;
 using SyneLin.AppActions.Timing;
 
 

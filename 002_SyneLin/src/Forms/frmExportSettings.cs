@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using SyneLin.AppActions.Common;
 using SyneLin.AppActions.Export;
 using SyneLin.TranslateResources;
-using SyneLin.Utils;
 
 namespace SyneLin.Forms
 {

@@ -1,6 +1,5 @@
 using DevExpress.XtraTreeList.Nodes;
 using SyneLin.AppActions.Common;
-using SyneLin.Classes;
 using SyneLin.DataModel;
 using SyneLin.TranslateResources;
 using SyneLin.ViewModel;

@@ -17,7 +17,6 @@ namespace SyneLin.Forms
     using SyneLin.DataModel;
     using SyneLin.Properties;
     using SyneLin.ViewModel;
-    using Swim.Meeting;
 
     using TranslateResources;
 

@@ -1,20 +1,11 @@
 using DevExpress.XtraEditors;
 using SyneLin.AppActions.Common;
-using SyneLin.Auxiliar;
-using SyneLin.Menus;
-using SyneLin.MeetClass;
 using System;
 using System.Windows.Forms;
 using SyneLin.ViewModel;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.Utils;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraReports.Parameters;
-using SyneLin.Printer;
-using DevExpress.XtraBars.Navigation;
-using SyneLin.Printer.PrintDocuments;
-using QuanoVik;
-using SyneLin.AppActions.Models;
 
 namespace SyneLin.Forms
 {

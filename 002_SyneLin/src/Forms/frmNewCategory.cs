@@ -7,18 +7,11 @@ using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.Drawing;
-using DevExpress.XtraEditors.Filtering;
-using DevExpress.XtraEditors.Mask;
-using DevExpress.XtraEditors.Popup;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 
-using SyneLin.AppActions.BusinessLogic;
 using SyneLin.AppActions.Common;
-using SyneLin.AppModel.CustomGridLookEdit;
 using SyneLin.DataModel;
 using SyneLin.ViewModel;
 

@@ -4,7 +4,6 @@ using DevExpress.XtraEditors.Controls;
 using SyneLin.AppActions.Common;
 using SyneLin.AppActions.Export;
 using SyneLin.AppActions.Import;
-using SyneLin.AppActions.Splash;
 using SyneLin.DataModel;
 using SyneLin.Properties;
 using SyneLin.TranslateResources;

@@ -18,7 +18,6 @@ using SyneLin.ViewModel;
 using SyneLin.AppActions.Common;
 using System.Xml.Serialization;
 using System.IO;
-using DevExpress.Utils.Localization;
 using DevExpress.XtraEditors;
 using SyneLin.DataModel.Meet;
 

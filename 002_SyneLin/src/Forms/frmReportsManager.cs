@@ -1,4 +1,3 @@
-using DevExpress.Data.Filtering;
 using DevExpress.XtraEditors;
 using System;
 using System.Drawing;

@@ -9,11 +9,9 @@ using System.Resources;
 
 using SyneLin.DataModel;
 using SyneLin.ViewModel;
-using SyneLin.Helpers;
 
 using SyneLin.AppActions.Common;
 using SyneLin.AppActions.Meet;
-using SyneLin.AppActions.Printing;
 
 using SyneLin.TranslateResources;
 using DevExpress.XtraTreeList.Nodes;

@@ -12,11 +12,8 @@ using DevExpress.XtraTreeList;
 
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.Registrator;
 using DevExpress.XtraEditors.Repository;
-using SyneLin.AppActions.Club;
 using SyneLin.AppActions.Common;
-using SyneLin.AppActions.File;
 using SyneLin.AppActions.Meet;
 using SyneLin.DataModel;
 using SyneLin.Properties;

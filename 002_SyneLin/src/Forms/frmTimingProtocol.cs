@@ -1,6 +1,5 @@
 namespace SyneLin.Forms
 {
-    using SyneLin.AppActions.Config;
     using SyneLin.AppActions.Common;
     using SyneLin.AppActions.Timing;
     using SyneLin.Properties;

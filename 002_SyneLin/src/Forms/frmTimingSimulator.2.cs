@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using SyneLin.Timing;
-using SyneLin.Utils;
 using SyneLin.TranslateResources;
 using SyneLin.ViewModel;
 using SyneLin.AppActions.Meet;

@@ -3,11 +3,8 @@
 using System;
 
 using SyneLin.Timing;
-using SyneLin.Class;
 using SyneLin.TranslateResources;
-using SyneLin.Enumerators;
 
-using SyneLin.Classes.Timing;
 using SyneLin.AppActions.Common;
 using DevExpress.XtraEditors.Repository;
 using SyneLin.AppActions.Timing;

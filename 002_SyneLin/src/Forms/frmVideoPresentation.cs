@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using SyneLin.AppActions.Common;
 using SyneLin.DataModel;
 using SyneLin.AppActions.Meet;
-using SyneLin.Forms.Results;
 using SyneLin.ViewModel;
 using TranslateResources = SyneLin.TranslateResources;
 using DevExpress.XtraTreeList.Nodes;

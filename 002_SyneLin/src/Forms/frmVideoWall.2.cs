@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using Microsoft.WindowsAPICodePack.Dialogs;
 using SyneLin.AppActions;
 using SyneLin.AppActions.Common;
 using SyneLin.AppActions.Meet;

@@ -1,4 +1,3 @@
-using DevExpress.Export.Xl;
 using DevExpress.XtraEditors;
 using NAudio.Mixer;
 using System;

@@ -3,17 +3,13 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using DataAccess;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using SyneLin.AppActions.ServiceMeet;
-using SyneLin.DataAccess;
 using SyneLin.DataModel;
 using SyneLin.TranslateResources;
 using SyneLin.ViewModel;
 using SyneLin.AppActions.Common;
-using ChronoTrackLiveProvider;
 
 namespace SyneLin.Forms
 {

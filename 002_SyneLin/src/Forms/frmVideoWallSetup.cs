@@ -12,12 +12,6 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraBars;
 using DevExpress.Utils;
 using DevExpress.XtraTreeList.Nodes;
-using SyneLin.AppActions.UAC;
-using SyneLin.AppActions.TaltaniaMeet;
-using SyneLin.PDFReports.Events.Meet;
-using SyneLin.PDFReports.Events.Distances;
-using SyneLin.PDFReports.Events;
-using SyneLin.PDFReports.UIControls;
 
 namespace SyneLin.Forms
 {

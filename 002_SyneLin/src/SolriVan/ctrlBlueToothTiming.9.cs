@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
-using SyneLin.Classes;
 
 using Windows.Foundation;
 using Windows.Foundation.Collections;
@@ -17,15 +16,10 @@ using Windows.Networking.Proximity;
 
 
 using Windows.Devices.Bluetooth;
-using DevExpress.XtraPrinting.Native;
-using DevExpress.Pdf.Native;
-using DevExpress.XtraReports.Native.ParameterService;
 using System.Speech.Synthesis;
-using DevExpress.Components.Design.StyleEditor;
 using Windows.Devices.Bluetooth.GenericAttributeProfile;
 using Windows.Devices.Radios;
 using System.Dynamic;
-using DevExpress.Utils.Paint;
 using System.Data.Odbc;
 using SyneLin.SolriVan;
 

@@ -10,17 +10,13 @@ using SyneLin.DataModel;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList;
 using Windows.Networking;
-using SyneLin.Common;
 using static SyneLin.DataModel.csConstants;
 using Windows.Media.Playback;
 using System.IO;
 using System.Drawing;
 using System.Runtime.InteropServices.WindowsRuntime;
 using SyneLin.ViewModel;
-using DevExpress.XtraDialogs;
-using DevExpress.XtraBars.Helpers;
 using SyneLin.Controls;
-using SyneLin.SolriVan.SqliteDBO;
 
 namespace SyneLin.SolriVan
 {

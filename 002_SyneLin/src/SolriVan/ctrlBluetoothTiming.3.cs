@@ -7,7 +7,6 @@ using Windows.Storage.Streams;
 using Windows.Storage;
 using Windows.Networking;
 using Windows.Networking.Connectivity;
-using DevExpress.Data;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using System.IO;

@@ -11,13 +11,10 @@ using Windows.Devices.Bluetooth.Rfcomm;
 using SyneLin.TranslateResources;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.Filtering;
-using DevExpress.Utils.Filtering;
 
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
-using DevExpress.Data;
 
 namespace SyneLin.SolriVan
 {

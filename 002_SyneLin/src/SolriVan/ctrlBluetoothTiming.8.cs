@@ -1,12 +1,7 @@
-using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Drawing;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraReports.UI;
-using DirectShowLib;
 using NAudio.Wave;
-using Newtonsoft.Json;
 using SyneLin;
 using SyneLin.Properties;
 using SyneLin.TranslateResources;
@@ -21,7 +16,6 @@ using Windows.Devices.Radios;
 using Windows.Networking.Proximity;
 using Windows.Networking.Sockets;
 using Windows.Storage.Streams;
-using static DevExpress.XtraEditors.XtraMessageBox;
 
 
 namespace SyneLin.SolriVan

@@ -1,7 +1,5 @@
 namespace SyneLin.SolriVan
 {
-    using DevExpress.Data.Linq;
-    using DevExpress.Data.Linq.Helpers;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraEditors.Repository;
@@ -13,7 +11,6 @@ namespace SyneLin.SolriVan
     using SyneLin.SolriVan.Global;
     using SyneLin.Controls;
     using SyneLin.DataModel;
-    using SyneLin.SeriesManager.UserForms;
     using SyneLin.TranslateResources;
     using System;
     using System.Collections.Generic;

@@ -6,7 +6,6 @@ using DevExpress.XtraTab;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
-using SyneLin.AppActions.SolriVan;
 using SyneLin.AppActions.Common;
 using SyneLin.DataModel;
 using SyneLin.Properties;

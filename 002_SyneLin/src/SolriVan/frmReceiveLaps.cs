@@ -8,8 +8,6 @@ using System.Xml.Serialization;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using SyneLin.AppActions.Common;
-using SyneLin.IOLib;
-using SyneLin.Settings;
 using SyneLin.TranslateResources;
 using Windows.Devices.Bluetooth;
 using Windows.Devices.Bluetooth.GenericAttributeProfile;

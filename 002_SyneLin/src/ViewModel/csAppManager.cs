@@ -4,10 +4,6 @@ using SyneLin.Controls;
 using SyneLin.DataModel;
 using SyneLin.DataModel.Meet;
 using SyneLin.DataModel.Settings;
-using SyneLin.Enums;
-using SyneLin.Functions;
-using SyneLin.Functions.Mapper;
-using SyneLin.Functions.SQLAccess;
 using SyneLin.Properties;
 using SyneLin.TranslateResources;
 using System;
@@ -28,8 +24,6 @@ using System.Xml.Serialization;
 #region devexpress
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.BaseStyleControls;
-using DevExpress.XtraEditors.Popup;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraTreeList;
@@ -38,7 +32,6 @@ using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraEditors.Repository;
 using System.Drawing;
 using SyneLin.Forms;
-using SyneLin.DataModel.Exchange;
 using DevExpress.Utils;
 #endregion
 namespace SyneLin.ViewModel

@@ -1,11 +1,9 @@
-using DevExpress.XtraBars.TabFormControl;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using Microsoft.Win32;
 using SyneLin;
 using SyneLin.AppActions.Common;
-using SyneLin.AppActions.Services;
 using SyneLin.DataModel;
 using SyneLin.Properties;
 using SyneLin.TranslateResources;

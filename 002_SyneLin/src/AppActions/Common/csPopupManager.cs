@@ -1,4 +1,3 @@
-using DevExpress.Data.Filtering;
 using DevExpress.Utils;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraReports.UI;

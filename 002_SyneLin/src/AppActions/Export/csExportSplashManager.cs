@@ -1,4 +1,3 @@
-using Microsoft.WindowsAPICodePack.Shell;
 using SyneLin.DataModel;
 using SyneLin.DataModel.Import.Splash;
 using System.Collections.Generic;
@@ -10,7 +9,6 @@ using System.IO;
 using System.Windows.Forms;
 using System.Linq;
 using System.Data.Common;
-using Microsoft.WindowsAPICodePack.PropertySystem;
 
 namespace SyneLin.AppActions.Export
 {

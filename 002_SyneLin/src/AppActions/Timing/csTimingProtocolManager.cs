@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors;
 using SyneLin.AppActions.Common;
-using SyneLin.AppActions.Community;
 using SyneLin.AppActions.Meet;
 using SyneLin.SolriVan;
 using SyneLin.DataModel;

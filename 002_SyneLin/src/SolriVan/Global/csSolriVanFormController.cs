@@ -1,4 +1,3 @@
-using SyneLin.Classes;
 using SyneLin.Controls;
 using System;
 
