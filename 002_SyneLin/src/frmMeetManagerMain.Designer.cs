@@ -2,10 +2,6 @@ namespace SyneLin
 {
     partial class frmMeetManagerMain
     {
-        /// <summary>
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
 
         private void btnMenuExportLenex_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {

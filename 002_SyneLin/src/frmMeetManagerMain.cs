@@ -53,12 +53,12 @@ namespace SyneLin
         private DevExpress.XtraBars.BarButtonItem barButtonItem4;
         private DevExpress.XtraBars.BarButtonItem menuQuickTiming;
         private DevExpress.XtraBars.BarButtonItem barButtonItem8;
-        private DevExpress.XtraBars.BarButtonItem menuMacshaSwimConfig;
+        private DevExpress.XtraBars.BarButtonItem menuDorrotraSwimConfig;
         private DevExpress.XtraBars.BarButtonItem menuSplashFile;
         private DevExpress.XtraBars.BarButtonItem menuSplashConnection;
         private DevExpress.XtraBars.BarButtonItem menuCSVConnection;
-        private DevExpress.XtraBars.BarButtonItem menuMacshaMini;
-        private DevExpress.XtraBars.BarButtonItem menuMacsha8H;
+        private DevExpress.XtraBars.BarButtonItem menuDorrotraMini;
+        private DevExpress.XtraBars.BarButtonItem menuDorrotra8H;
         private DevExpress.XtraBars.BarButtonItem menuDisplay;
         private DevExpress.XtraBars.BarButtonItem menuSimulator;
         private DevExpress.XtraBars.BarButtonItem menuReconnect;

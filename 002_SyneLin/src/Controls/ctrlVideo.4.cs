@@ -354,16 +354,6 @@ namespace SyneLin.Controls
             }
         }
 
-        protected override void Dispose(bool disposing)
-        {
-            // components is null when the designer added nothing that needs disposing.
-            // base.Dispose runs in every case.
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
 
     }
 }
