@@ -2668,6 +2668,15 @@ namespace SyneLin
 
 
         /// <summary>
+        /// The toolbar's action codes, as executeToolBarAction reads them.
+        /// </summary>
+        internal enum ToolBarActions
+        {
+            AddClub, DeleteClub, EditClub, AddSwimmer, DeleteSwimmer, EditSwimmer, AddEvent,
+            DeleteRelay, EditRelay, AddRelay, RemoveEvent, ImportEntries, ExportEntries
+        }
+
+        /// <summary>
         /// Action codes must match what the toolbar sends; unknown codes do nothing.
         /// </summary>
         internal void executeToolBarAction(int action)

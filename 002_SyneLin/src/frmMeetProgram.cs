@@ -39,6 +39,17 @@ namespace SyneLin {
         }
 
         /// <summary>
+        /// The toolbar's action codes, as executeToolBarAction reads them.
+        /// </summary>
+        internal enum ToolBarActions {
+            CleanEvents = 0,
+            DeleteEvents = 6,
+            DuplicateEvents = 7,
+            EditSwimmer = 8,
+            EditEvent = 9
+        }
+
+        /// <summary>
         /// Method that executes action of tool bar.
         /// </summary>
         public void executeToolBarAction(int action) {

@@ -50,13 +50,13 @@ namespace SyneLin.Forms
             try
             {
                 AppActions.Common.csDesignManager.setTreeListAppearance(treeMeetPreview);
-                AppActions.Common.csDesignManager.applyButtonsHovered(btnCancel, LookAndFeel: false);
-                AppActions.Common.csDesignManager.applyButtonsHovered(btnOk, LookAndFeel: false);
-                AppActions.Common.csDesignManager.applyButtonsHovered(btnPictureSwimmer, LookAndFeel: false);
-                AppActions.Common.csDesignManager.applyButtonsHovered(btnDisability, LookAndFeel: false);
-                AppActions.Common.csDesignManager.applyButtonsHovered(btnDeleteEvent, LookAndFeel: false);
-                AppActions.Common.csDesignManager.applyButtonsHovered(btnAddEvent, LookAndFeel: false);
-                AppActions.Common.csDesignManager.applyButtonsHovered(btnCountry, LookAndFeel: false);
+                AppActions.Common.csDesignManager.applyButtonsHovered(btnCancel, applyBlue: false);
+                AppActions.Common.csDesignManager.applyButtonsHovered(btnOk, applyBlue: false);
+                AppActions.Common.csDesignManager.applyButtonsHovered(btnPictureSwimmer, applyBlue: false);
+                AppActions.Common.csDesignManager.applyButtonsHovered(btnDisability, applyBlue: false);
+                AppActions.Common.csDesignManager.applyButtonsHovered(btnDeleteEvent, applyBlue: false);
+                AppActions.Common.csDesignManager.applyButtonsHovered(btnAddEvent, applyBlue: false);
+                AppActions.Common.csDesignManager.applyButtonsHovered(btnCountry, applyBlue: false);
 
                 // Country images are loaded before the country picker's image list is set.
                 AppActions.Common.csCountryManager.loadImagesCountry();

@@ -85,6 +85,22 @@ namespace SyneLin.Forms
         }
 
         /// <summary>
+        /// The toolbar's buttons, each one a csTreeMeetHeats.Action.
+        /// </summary>
+        internal enum ToolBarActions
+        {
+            CreateStartList = (int)ViewModel.csTreeMeetHeats.Action.GENERATE_PRELIMS,
+            DeleteStartList = (int)ViewModel.csTreeMeetHeats.Action.GENERATE_STARTS_LISTS,
+            ScheduleStatLiat = (int)ViewModel.csTreeMeetHeats.Action.GENERATE_EVENT_FINALS,
+            ReseedHeats = (int)ViewModel.csTreeMeetHeats.Action.RESEED_EVENT,
+            Reassign = (int)ViewModel.csTreeMeetHeats.Action.REASSIGN_LANES,
+            AddHeat = (int)ViewModel.csTreeMeetHeats.Action.ADD_HEAT,
+            RemoveHeat = (int)ViewModel.csTreeMeetHeats.Action.DELETE_HEAT,
+            MoveSwimmerLane = (int)ViewModel.csTreeMeetHeats.Action.DELETE_SWIMMER_LANE_AFTER,
+            DeleteEntry = (int)ViewModel.csTreeMeetHeats.Action.DELETE_SWIMMER_FROM_HEAT
+        }
+
+        /// <summary>
         /// Decision method for distinguishing applications
         /// </summary>
         /// <param name="action">Action to take</param>

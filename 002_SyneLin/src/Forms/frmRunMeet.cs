@@ -29,6 +29,14 @@ namespace SyneLin.Forms
             this.ctrlTreeMeet.loadControl(true, true, false);
         }
 
+        /// <summary>
+        /// The toolbar's action codes, as executeToolBarAction reads them.
+        /// </summary>
+        internal enum ToolBarActions
+        {
+            RaseControl = 0
+        }
+
         internal void executeToolBarAction(int action)
         {
             try

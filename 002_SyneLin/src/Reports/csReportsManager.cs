@@ -28,7 +28,7 @@ namespace SyneLin.Reports
 
         public static void showSplash()
         {
-            csScreenLoadManager.loadSplashScreen();
+            csScreenLoadManager.loadSplashScreen((int)csScreenLoadManager.SCREEN_TYPE.report);
         }
 
         

@@ -197,7 +197,7 @@ namespace SyneLin.ViewModel
         /// <param name="visible"></param>
         /// <param name="itemCombo"></param>
         /// <param name="colwidth"></param>
-        public static void addTreeColumn(TreeList treelist, int visibleIndex, string columnCaption, bool allowEdit, bool visible, RepositoryItemComboBox itemCombo, int colwidth = 0)
+        public static void addTreeColumn(TreeList treelist, int visibleIndex, string columnCaption, bool allowEdit, bool visible, RepositoryItemComboBox itemCombo = null, int colwidth = 0)
         {
             TreeListColumn col = new TreeListColumn();
             // The column added to the tree replaces the one created just above, so only the added
@@ -363,7 +363,7 @@ namespace SyneLin.ViewModel
         /// <param name="buttons"></param>
         /// <param name="icons"></param>
         /// <returns></returns>
-        public static System.Windows.Forms.DialogResult Show(String message, string title, MessageBoxButtons buttons, MessageBoxIcon icons)
+        public static System.Windows.Forms.DialogResult Show(String message, string title, MessageBoxButtons buttons, MessageBoxIcon icons = MessageBoxIcon.Question)
         {
             try
             {

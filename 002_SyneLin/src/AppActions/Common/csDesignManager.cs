@@ -56,6 +56,16 @@ namespace SyneLin.AppActions.Common
         public static Color ColorYellow = Color.FromArgb(220, 213, 154);
         public static Color ColorGreen = Color.FromArgb(0, 193, 159);
 
+        /// <summary>
+        /// Timing styles, each one the COLORS value it is drawn with.
+        /// </summary>
+        public static class AppStyles
+        {
+            public const int eLaneUnitValid = (int)COLORS.valid_result;
+            public const int eLaneUnitValidWithWarning = (int)COLORS.pushbutton;
+            public const int eListSelected = (int)COLORS.selected;
+        }
+
         public enum COLORS
         {
             club,
