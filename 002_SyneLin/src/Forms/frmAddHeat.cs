@@ -8,9 +8,8 @@ namespace SyneLin.Forms
 {
     /// <summary>
     /// Asks for the number of the heat to add to an event that already has heats. A number past
-    /// the last heat appends it; the number of an existing heat, once confirmed, inserts it there
-    /// and renumbers the heats after it (overWrite). Cancelling leaves newHeatNumber at
-    /// int.MinValue.
+    /// the last heat appends it; the number of an existing heat inserts it there and renumbers
+    /// the heats after it (overWrite). Cancelling leaves newHeatNumber at int.MinValue.
     /// </summary>
     public partial class frmAddHeat : DevExpress.XtraEditors.XtraForm
     {
@@ -47,18 +46,12 @@ namespace SyneLin.Forms
             int heat;
             if (!int.TryParse(txtHeat.Text, out heat) || heat < 1 || heat > numberHeats + 1)
             {
-                csAppManager.Show(string.Format(TranslateResources.Strings.ADD_HEAT_Message1, numberHeats + 1), TranslateResources.Strings.ADD_HEAT_Title,
+                csAppManager.Show(TranslateResources.Strings.ADD_HEAT_Message1, TranslateResources.Strings.ADD_HEAT_Title,
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            if (heat <= numberHeats)
-            {
-                if (csAppManager.Show(string.Format(TranslateResources.Strings.ADD_HEAT_Message2, heat), TranslateResources.Strings.ADD_HEAT_Title,
-                    MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
-                    return;
-                overWrite = true;
-            }
             newHeatNumber = heat;
+            overWrite = heat <= numberHeats;
             Hide();
         }
 

@@ -128,6 +128,11 @@ namespace SyneLin.SolriVan
             get => conversationLogList;
             set { conversationLogList = value; }
         }
+
+        public object Clone()
+        {
+            return this.MemberwiseClone();
+        }
     }
 
     /// <summary>
@@ -169,6 +174,11 @@ namespace SyneLin.SolriVan
         /// </summary>
         public int socketNumber = int.MinValue;
         public int socketAudioNumber = int.MinValue;
+
+        public object Clone()
+        {
+            return this.MemberwiseClone();
+        }
     }
 
     [Serializable]
@@ -223,6 +233,11 @@ namespace SyneLin.SolriVan
         {
             get => heatNumber;
             set { heatNumber = value; }
+        }
+
+        public object Clone()
+        {
+            return this.MemberwiseClone();
         }
     }
 

@@ -52,6 +52,14 @@ namespace SyneLin.SolriVan
             }
         }
 
+        /// <summary>
+        /// A message handed to this reader goes on to the interface it was opened with.
+        /// </summary>
+        public void receiveMessage(string message)
+        {
+            commInterface?.receiveMessage(message);
+        }
+
         //Write a message
         public void sendSerialData(string message)
         {

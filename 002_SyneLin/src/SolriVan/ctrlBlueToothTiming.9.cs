@@ -4,34 +4,19 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 
-using Windows.Foundation;
-using Windows.Foundation.Collections;
 
-using Windows.Storage.Streams;
-using Windows.Storage;
 
 using Windows.Networking.Sockets;
-using Windows.Networking.Connectivity;
-using Windows.Networking.Proximity;
 
 
 using Windows.Devices.Bluetooth;
-using System.Speech.Synthesis;
-using Windows.Devices.Bluetooth.GenericAttributeProfile;
-using Windows.Devices.Radios;
 using System.Dynamic;
-using System.Data.Odbc;
 using SyneLin.SolriVan;
 
 namespace SyneLin.SolriVan
 {
     public partial class ctrlBluetoothTiming : DevExpress.XtraEditors.XtraUserControl
     {
-        public enum NotifyType
-        {
-            StatusMessage,
-            ErrorMessage
-        };
         /// <summary>
         /// Handles a connection on listener channel 8; the socket is kept in a field so that it
         /// stays referenced after this handler returns.

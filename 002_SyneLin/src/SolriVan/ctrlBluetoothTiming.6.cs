@@ -1,5 +1,4 @@
 using System;
-using System.Data.Odbc;
 using System.Text;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
@@ -16,13 +15,9 @@ using SyneLin.SolriVan;
 using System.Runtime.InteropServices.WindowsRuntime;
 using Windows.Devices.Enumeration;
 using Windows.Devices.Bluetooth.Rfcomm;
-using Windows.Devices.Bluetooth.Advertisement;
 using Windows.Devices.Bluetooth;
 using Windows.Storage.Streams;
 using Windows.Networking.Sockets;
-using System.Windows;
-using Windows.UI.Core;
-using Windows.UI.Xaml;
 using DevExpress.LookAndFeel;
 
 namespace SyneLin.SolriVan
@@ -423,11 +418,5 @@ namespace SyneLin.SolriVan
 
             }
         }
-
-        public enum NotifyType
-        {
-            StatusMessage,
-            ErrorMessage
-        };
     }
 }
