@@ -19,7 +19,6 @@ using DevExpress.XtraReports.UI;
 using System.Media;
 using SyneLin;
 using System.Text;
-using NAudio.Wave;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.LookAndFeel;
 

@@ -16,12 +16,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Utils.Menu;
 using System.Data.OleDb;
-using System.Speech.Synthesis;
-using Windows.Devices.Enumeration;
-using Windows.Devices.Bluetooth;
-using Windows.Devices.Bluetooth.GenericAttributeProfile;
-using Windows.Storage.Streams;
-using System.Data.Odbc;
 
 namespace SyneLin
 {

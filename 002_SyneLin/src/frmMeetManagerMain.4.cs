@@ -13,7 +13,6 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraSplashScreen;
 
-using System.Speech.Synthesis;
 
 using SyneLin.DataModel;
 using SyneLin.AppActions.Common;
@@ -27,8 +26,6 @@ using System.Net;
 using System.IO;
 using System.Reflection;
 using System.Runtime;
-using Microsoft.Win32;
-using Microsoft.Win32.SafeHandles;
 
 namespace SyneLin
 {

@@ -2,7 +2,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraBars.Ribbon;
 using System;
 using System.IO;
-using System.Windows;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -10,9 +9,7 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.Collections.Generic;
 using System.Security.Cryptography;
 
-using Microsoft.Win32; 
 using System.ComponentModel;
-using System.Diagnostics.Eventing.Reader;
 using System.Runtime.Serialization.Json;
 
 namespace SyneLin

@@ -2,7 +2,6 @@ using System;
 using System.Threading;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Speech.Synthesis;
 
 using DevExpress.XtraTreeList;
 using DevExpress.XtraEditors;

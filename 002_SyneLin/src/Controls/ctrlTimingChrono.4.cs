@@ -3,7 +3,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
-using NAudio.Wave;
 using SyneLin.AppActions.Meet;
 using SyneLin.AppActions.Timing;
 using SyneLin.DataModel;

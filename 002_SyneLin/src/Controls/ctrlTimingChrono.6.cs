@@ -3,7 +3,6 @@
 using System;
 using System.Drawing;
 using System.Linq;
-using System.Speech.Synthesis;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;

@@ -18,10 +18,7 @@ using SyneLin.SolriVan;
 using SyneLin.ViewModel;
 using System.Management.Instrumentation;
 using System.ComponentModel.Design.Serialization;
-using System.Speech.Synthesis.TtsEngine;
 using SyneLin.AppActions.Export;
-using System.Speech.Synthesis;
-using System.Speech.Recognition;
 
 namespace SyneLin.Controls
 {

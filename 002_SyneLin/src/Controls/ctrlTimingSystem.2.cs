@@ -1,8 +1,6 @@
 using System;
 using System.Drawing;
-using System.Speech.Synthesis;
 using System.Windows.Forms;
-using Microsoft.Win32;
 using SyneLin.Timing;
 using SyneLin.TranslateResources;
 using DevExpress.XtraEditors;

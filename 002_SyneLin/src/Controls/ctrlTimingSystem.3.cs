@@ -11,7 +11,6 @@ using System.Timers;
 using SyneLin.ViewModel;
 using DevExpress.XtraTreeList;
 using SyneLin.TranslateResources;
-using System.Speech.Synthesis;
 using SyneLin.DataModel;
 using SyneLin.AppActions.Meet;
 using SyneLin.Controls;

@@ -17,7 +17,6 @@ using SyneLin.Properties;
 using SyneLin.TranslateResources;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraPrinting;
-using System.Speech.Synthesis;
 using System.Threading;
 using SyneLin.DataModel;
 

@@ -7,9 +7,6 @@ using DevExpress.XtraEditors;
 using SyneLin.DataModel;
 using SyneLin.ViewModel;
 using static System.StringComparer;
-using NAudio.Wave;
-using System.Speech.Synthesis;
-using Windows.UI.Core;
 
 namespace SyneLin.Controls
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using Microsoft.Win32;
 using SyneLin.DataModel;
 using SyneLin.Forms;
 using SyneLin.TranslateResources;

@@ -11,7 +11,6 @@ using SyneLin.AppActions.Import;
 using SyneLin.AppActions.Common;
 using SyneLin.Properties;
 using SyneLin.TranslateResources;
-using System.Speech.Synthesis;
 
 namespace SyneLin.Forms
 {

@@ -5,11 +5,6 @@ using SyneLin.TranslateResources;
 using System;
 using System.Text;
 using System.Windows.Forms;
-using Windows.Devices.Bluetooth;
-using Windows.Devices.Bluetooth.Rfcomm;
-using Windows.Devices.Enumeration;
-using Windows.Networking.Sockets;
-using Windows.Storage.Streams;
 
 namespace SyneLin.SolriVan
 {

@@ -1,7 +1,6 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraReports.UI;
-using NAudio.Wave;
 using SyneLin;
 using SyneLin.Properties;
 using SyneLin.TranslateResources;
@@ -9,13 +8,8 @@ using System;
 using System.Data;
 using System.Data.OleDb;
 using System.Net.Sockets;
-using System.Speech.Synthesis;
 using System.Windows.Forms;
-using Windows.Devices.Enumeration;
-using Windows.Devices.Radios;
-using Windows.Networking.Proximity;
 using Windows.Networking.Sockets;
-using Windows.Storage.Streams;
 
 
 namespace SyneLin.SolriVan

@@ -23,7 +23,6 @@ namespace SyneLin.SolriVan
     using System.Windows.Forms;
     using System.Xml.Serialization;
     using Windows.Devices.Enumeration;
-    using Windows.Networking;
     using Windows.Networking.Sockets;
     using Windows.Storage.Streams;
     public partial class ctrlBluetoothTiming : DevExpress.XtraEditors.XtraUserControl

@@ -9,10 +9,6 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using SyneLin.AppActions.Common;
 using SyneLin.TranslateResources;
-using Windows.Devices.Bluetooth;
-using Windows.Devices.Bluetooth.GenericAttributeProfile;
-using Windows.Foundation;
-using Windows.Storage.Streams;
 using static System.String;
 
 

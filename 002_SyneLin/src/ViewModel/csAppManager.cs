@@ -14,7 +14,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Resources;
-using System.Speech.Synthesis;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;

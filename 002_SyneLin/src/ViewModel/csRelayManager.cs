@@ -1,7 +1,6 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
-using Microsoft.Win32;
 using SyneLin;
 using SyneLin.AppActions.Common;
 using SyneLin.DataModel;

@@ -11,7 +11,6 @@ using DevExpress.XtraEditors.Repository;
 using SyneLin.ViewModel;
 using SyneLin.DataModel;
 using SyneLin.TranslateResources;
-using System.Windows;
 
 namespace SyneLin.AppActions.Meet
 {
