@@ -1,0 +1,85 @@
+// Stand-in for DevExpress (DevExpress.XtraEditors): not served here and not runnable on Mono.
+// XtraForm is a Form and XtraUserControl a UserControl; Appearance and IconOptions are put on them.
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.LookAndFeel;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraEditors
+{
+    public enum FormBorderEffect { Default, None, Shadow, Glow }
+
+    public class FormIconOptions
+    {
+        private readonly Form form;
+        private Image image;
+        private Icon icon;
+
+        public FormIconOptions(Form form) { this.form = form; }
+
+        public Icon Icon
+        {
+            get { return icon; }
+            set { icon = value; if (value != null) form.Icon = value; }
+        }
+
+        public Image Image
+        {
+            get { return image; }
+            set
+            {
+                image = value;
+                if (value is Bitmap bitmap && icon == null)
+                {
+                    try { form.Icon = Icon.FromHandle(new Bitmap(bitmap, 32, 32).GetHicon()); }
+                    catch (Exception) { }
+                }
+            }
+        }
+
+        public bool ShowIcon
+        {
+            get { return form.ShowIcon; }
+            set { form.ShowIcon = value; }
+        }
+    }
+
+    public class XtraForm : Form
+    {
+        public XtraForm()
+        {
+            IconOptions = new FormIconOptions(this);
+            Appearance.Changed += (s, e) => Appearance.ApplyTo(this, e);
+        }
+
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public FormIconOptions IconOptions { get; }
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        public FormBorderEffect FormBorderEffect { get; set; }
+        public bool AllowMdiBar { get; set; }
+        public bool ShowMdiChildCaptionInParentTitle { get; set; }
+
+        public Image BackgroundImageStore
+        {
+            get { return BackgroundImage; }
+            set { BackgroundImage = value; }
+        }
+
+        public ImageLayout BackgroundImageLayoutStore
+        {
+            get { return BackgroundImageLayout; }
+            set { BackgroundImageLayout = value; }
+        }
+    }
+
+    public class XtraUserControl : UserControl
+    {
+        public XtraUserControl()
+        {
+            Appearance.Changed += (s, e) => Appearance.ApplyTo(this, e);
+        }
+
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
+}
