@@ -8,6 +8,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
 using static SyneLin.AppActions.Common.csDesignManager;
 using SyneLin.DataModel;
+using SyneLin.ViewModel;
 using SyneLin.AppActions.Common;
 using static SyneLin.ViewModel.csTreeMeetManager;
 using SyneLin.TranslateResources;
@@ -268,7 +269,7 @@ namespace SyneLin
                                             {
                                                 string swimdata = string.Empty;
                                                 int imageSwimmer = 0;
-                                                if (csSwimManager.isRelay(oEvent.eventKey) == (int)RelayType.INDIVIDUAL)
+                                                if (csSwimManager.isRelay(oEvent.eventKey) == csSwimManager.CONST_RELAY_VALUE)
                                                 {
                                                     swimdata = (oSwimmer.SwimmerEntered.swimmerFamilyName.Length <= 20 ? oSwimmer.SwimmerEntered.swimmerFamilyName.ToUpper() : oSwimmer.SwimmerEntered.swimmerFamilyName.Substring(0, 20).ToUpper())
                                                             + ", " + (oSwimmer.SwimmerEntered.swimmerName.Length <= 10 ? oSwimmer.SwimmerEntered.swimmerName.ToUpper() : oSwimmer.SwimmerEntered.swimmerName.Substring(0, 10).ToUpper()) + " - " + oSwimmer.SwimmerEntered.swimmerBirthYear.ToString();

@@ -239,7 +239,7 @@ namespace SyneLin
                 {
                     frmVideoWall newVw = new frmVideoWall();
                     newVw.Text = Program.MeetManager.TaltaniaMeet.meetPath;
-                    newVw.setVideoWallMode((int)videoWallModes.none);
+                    newVw.setVideoWallMode((int)csVideoWallModes.none);
                     newVw.setScreenVisibility(true, false);
                     // Show comes before loadSetup so the setup is loaded into a form that is
                     // already displayed.
@@ -274,7 +274,7 @@ namespace SyneLin
                 {                    
                     frmVideoWall newVw = new frmVideoWall();
                     newVw.Text = Program.MeetManager.TaltaniaMeet.meetPath;
-                    newVw.setVideoWallMode((int)videoWallModes.none);
+                    newVw.setVideoWallMode((int)csVideoWallModes.none);
                     newVw.setScreenVisibility(true, false);
                     newVw.Show();
                 }

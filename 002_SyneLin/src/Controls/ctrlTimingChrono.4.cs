@@ -509,7 +509,7 @@ namespace SyneLin.Controls
                             // backstroke touchpad signal in a backstroke or relay medley event is
                             // recorded here directly. updatedTree then stops it from being added
                             // again further down.
-                            if (Program.MeetManager.TaltaniaMeet.TimingSettings.RTBackStroke && lapTimed.Sensor == (int)csTimingLap.sensors.TOUCHPAD && laneUnit.BackStrokeMode == (int)bsGroupBox.turnMode.AUTOMATIC)
+                            if (Program.MeetManager.TaltaniaMeet.TimingSettings.RTBackStroke && lapTimed.Sensor == (int)csTimingLap.sensors.TOUCHPAD && laneUnit.BackStrokeMode == (int)csTimingConstants.BACKSTROKE_MODE.start)
                             {
                                 if (csRaceControlManager.runningHeat.HeatEvent.eventKey.Contains("BK") || (csRaceControlManager.runningHeat.HeatEvent.eventKey.Contains("ME") && csSwimManager.isRelay(csRaceControlManager.runningHeat.HeatEvent.eventKey, false) != -1))
                                 {

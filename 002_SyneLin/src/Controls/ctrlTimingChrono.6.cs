@@ -272,7 +272,7 @@ namespace SyneLin.Controls {
         /// </summary>
         public void setLapTimeInLapList(csTimingLap lapTimed, csLaneUnit laneUnit, csTimingLap clonedLap,
             bool isRTBackStroke,
-            bool isTurnSide) {
+            bool isTurnSide = false) {
             try {
                 if (lapTimed.Sensor == 1 && !isRTBackStroke) {
                     if (laneUnit.TouchPadLapList.Count != 0) {

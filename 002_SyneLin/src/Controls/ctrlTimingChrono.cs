@@ -15,6 +15,7 @@ using SyneLin.AppActions.Common;
 using SyneLin.AppActions.Meet;
 using SyneLin.AppActions.Timing;
 using SyneLin.SolriVan;
+using SyneLin.Timing;
 using SyneLin.ViewModel;
 using System.Management.Instrumentation;
 using System.ComponentModel.Design.Serialization;

@@ -6,7 +6,9 @@ namespace SyneLin.DataModel
     public static class csConstants
     {
         /// <summary>
-        /// Columns of the Bluetooth lane units tree, named after what they hold.
+        /// Columns of the Bluetooth lane units tree (csSolriVanManager.createColumnsTreeLanes): the
+        /// csBTLaneUnit, its device name, whether it is connected (under the connect button), the
+        /// images of its server and audio links, and its lane.
         /// </summary>
         public enum eNodeFields
         {

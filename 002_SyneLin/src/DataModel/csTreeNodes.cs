@@ -36,8 +36,8 @@ namespace SyneLin.DataModel
         public csTreeNodes(DevExpress.XtraTreeList.Nodes.TreeListNode inNode,
                            DevExpress.XtraTreeList.Nodes.TreeListNode outNode,
                            string lanefrom,
-                           string laneDest,
-                           DevExpress.XtraTreeList.Nodes.TreeListNode heatnode)
+                           string laneDest = null,
+                           DevExpress.XtraTreeList.Nodes.TreeListNode heatnode = null)
         {
             fromNode = inNode;
             toNode = outNode;

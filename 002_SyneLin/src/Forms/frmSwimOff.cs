@@ -169,7 +169,7 @@ namespace SyneLin.Forms
                                 // Column 2 of every programme node holds its node type. Only
                                 // children of the events node carry a csMeetBasicEvent in column
                                 // 0.
-                                if (int.Parse(nodeSessionEvents.GetValue(2).ToString()) == csTreeMeetManager.TREE_TYPE_EVENTS)
+                                if (int.Parse(nodeSessionEvents.GetValue(2).ToString()) == csTreeMeetManager.EVENTS)
                                 {
                                     foreach (TreeListNode singleEvent in nodeSessionEvents.Nodes)
                                     {
@@ -274,16 +274,16 @@ namespace SyneLin.Forms
                     TreeListNode parentNodeType = null;
 
                     //insertamos el día
-                    parentNodeSession = createSingleNodeMeet(Strings.MEET_PROGRAM_Daytree + meetDay.idDay.ToString(), meetDay, parentNodeDay, csTreeMeetManager.TREE_IMAGE_DAY, csTreeMeetManager.TREE_TYPE_DAY);
+                    parentNodeSession = createSingleNodeMeet(Strings.MEET_PROGRAM_Daytree + meetDay.idDay.ToString(), meetDay, parentNodeDay, csTreeMeetManager.TREE_IMAGE_DAY, csTreeMeetManager.DAY);
                     //cargamos sus sessiones
                     foreach (csMeetSessions sessionDay in meetDay.daySessionList)
                     {
                         TreeListNode parentnode2 = null;
-                        parentnode2 = createSingleNodeMeet(Strings.MEET_PROGRAM_Sessiontree + sessionDay.idSession.ToString(), sessionDay, parentNodeSession, csTreeMeetManager.TREE_IMAGE_SESSION, csTreeMeetManager.TREE_TYPE_SESSION);
-                        createSingleNodeMeet(sessionDay.dateStart.ToShortDateString(), sessionDay, parentnode2, csTreeMeetManager.TREE_IMAGE_TIME, csTreeMeetManager.TREE_TYPE_TIME);
+                        parentnode2 = createSingleNodeMeet(Strings.MEET_PROGRAM_Sessiontree + sessionDay.idSession.ToString(), sessionDay, parentNodeSession, csTreeMeetManager.TREE_IMAGE_SESSION, csTreeMeetManager.SESSION);
+                        createSingleNodeMeet(sessionDay.dateStart.ToShortDateString(), sessionDay, parentnode2, csTreeMeetManager.TREE_IMAGE_TIME, csTreeMeetManager.SESSION_DATE);
                         // The time and events nodes both store the session object. createSwimOff
                         // reaches the session from an event through two ParentNode steps.
-                        parentNodeType = createSingleNodeMeet(Strings.MEET_PROGRAM_Events, sessionDay, parentnode2, csTreeMeetManager.TREE_IMAGE_EVENT, csTreeMeetManager.TREE_TYPE_EVENTS);
+                        parentNodeType = createSingleNodeMeet(Strings.MEET_PROGRAM_Events, sessionDay, parentnode2, csTreeMeetManager.TREE_IMAGE_EVENT, csTreeMeetManager.EVENTS);
 
                         //recorremos las pruebas
                         foreach (csMeetBasicEvent singleEvent in sessionDay.sessionEventList)
@@ -291,7 +291,7 @@ namespace SyneLin.Forms
                             string eventdescription = singleEvent.eventOrder.ToString() + ". " + Program.MeetManager.getEventName(singleEvent.eventKey);
                             // For example: "12. " + event name + " FINAL".
                             eventdescription = eventdescription + " " + singleEvent.raceType;
-                            createSingleNodeMeet(eventdescription, singleEvent, parentNodeType, csTreeMeetManager.TREE_IMAGE_SWIMMER, csTreeMeetManager.TREE_TYPE_SWIMMER);
+                            createSingleNodeMeet(eventdescription, singleEvent, parentNodeType, csTreeMeetManager.TREE_IMAGE_SWIMMER, csTreeMeetManager.EVENTSINGLE);
                         }
 
 
@@ -481,7 +481,7 @@ namespace SyneLin.Forms
                         // the user picks the second event of session two. Then numberEventNew=3,
                         // numberEventOld=6, indexDestination=2, and the next round must be at
                         // position 7 or later.
-                        if (int.Parse(singleProgram3.GetValue(2).ToString()) == csTreeMeetManager.TREE_TYPE_EVENTS)
+                        if (int.Parse(singleProgram3.GetValue(2).ToString()) == csTreeMeetManager.EVENTS)
                         {
                             totalEventsSession = 0;
                             foreach (TreeListNode singleevent in singleProgram3.Nodes)
@@ -542,8 +542,10 @@ namespace SyneLin.Forms
                 // race.
                 csMeetBasicEvent internalCloned = (csMeetBasicEvent)this.eventSwimOFF.Clone();
 
-                // The swim-off holds only the selected swimmers, not the original entries.
-                this.newSwimOFF.entryList.Clear();
+                // The swim-off holds only the selected swimmers, not the original entries. The clone
+                // is shallow, so it gets its own lists: seeding clears the heats of the event seeded.
+                this.newSwimOFF.entryList = new List<csMeetSwimmerEvent>();
+                this.newSwimOFF.HeatsList = new List<csMeetHeats>();
                 this.newSwimOFF.InternalSwimOff = internalCloned;
 
                 foreach (csMeetSwimmerEvent singleSwimmer in newEntriesSwimOFF)

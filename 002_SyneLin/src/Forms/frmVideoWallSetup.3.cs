@@ -74,7 +74,7 @@ namespace SyneLin.Forms
                 }
                 else if (view)
                 {
-                    csResultsManager.videoWallform.applyPresentationSettings(videoWallSettings);
+                    csResultsManager.videoWallform.applyPresentationSettings(videoWallSettings, false);
                     csResultsManager.videoWallform.setVideoWallMode(5);
                     csResultsManager.videoWallform.setScreenVisibility(true, true);
                     csResultsManager.videoWallform.displaySamplePresentation();
@@ -116,10 +116,10 @@ namespace SyneLin.Forms
                 }
                 else if (view)
                 {
-                    csResultsManager.videoWallform.applyCurrentTimeSettings(videoWallSettings);
+                    csResultsManager.videoWallform.applyCurrentTimeSettings(videoWallSettings, false);
                     csResultsManager.videoWallform.setVideoWallMode(0);
                     csResultsManager.videoWallform.setScreenVisibility(true, true);
-                    csResultsManager.videoWallform.setTime("SAMPLE MESSAGE1", true);
+                    csResultsManager.videoWallform.setTime("SAMPLE MESSAGE1", true, false, 0d, string.Empty);
                 }
             }
             catch (Exception ex) { }
@@ -151,7 +151,7 @@ namespace SyneLin.Forms
                 }
                 else if (view)
                 {
-                    csResultsManager.videoWallform.applyMessageSettings(videoWallSettings);
+                    csResultsManager.videoWallform.applyMessageSettings(videoWallSettings, false);
                     csResultsManager.videoWallform.setVideoWallMode(2);
                     csResultsManager.videoWallform.setScreenVisibility(true, true);
                     csResultsManager.videoWallform.setMessage("SAMPLE MESSAGE");
@@ -386,7 +386,7 @@ namespace SyneLin.Forms
                 {
                     // Record lines are previewed on a sample heat, so the heat settings are sent
                     // to the wall rather than a separate record setting.
-                    csResultsManager.videoWallform.applyCurrentHeatSettings(videoWallSettings);
+                    csResultsManager.videoWallform.applyCurrentHeatSettings(videoWallSettings, false);
                     csResultsManager.videoWallform.setVideoWallMode(4);
                     csResultsManager.videoWallform.setScreenVisibility(true, true);
                     csResultsManager.videoWallform.loadSampleHeat();

@@ -22,6 +22,7 @@ namespace SyneLin.SolriVan
         /// sockets and writers.
         /// </summary>
         public RfcommChatDeviceDisplay DeviceSettings { get; set; }
+        [field: NonSerialized]
         public TreeListNode NodeRaceController { get; set; }
 
         public string deviceName { get; set; }
@@ -154,19 +155,33 @@ namespace SyneLin.SolriVan
         /// The Windows Runtime objects below are live connection handles. Nothing here copies them,
         /// so a clone or a serialized copy cannot be assumed to reuse an open link.
         /// </summary>
+        [NonSerialized]
         public DeviceWatcher deviceWatcher;
 
+        [NonSerialized]
         public StreamSocket chatSocket;
+        [NonSerialized]
         public DataWriter chatWriter;
+        [NonSerialized]
+        public DataReader chatReader;
+        [NonSerialized]
         public RfcommDeviceService chatService;
+        [NonSerialized]
         public BluetoothDevice bluetoothDevice;
+        [NonSerialized]
         public RfcommServiceProvider rfcommProvider;
+        [NonSerialized]
         public StreamSocketListener socketListener;
+        [NonSerialized]
         public StreamSocketListener socketAudio;
 
         public bool isAudioChannel;
+        public bool isConnectedDevice;
+        public csDODDevice DodDevice = new csDODDevice();
 
+        [NonSerialized]
         public StreamSocket socket;
+        [NonSerialized]
         public DataWriter writer;
 
         /// <summary>
@@ -239,6 +254,18 @@ namespace SyneLin.SolriVan
         {
             return this.MemberwiseClone();
         }
+    }
+
+    /// <summary>
+    /// A SolriVan (DOD) device as the radio knows it: its name, its model (a MASTER relays the radio
+    /// of the others) and the channel id of its antenna.
+    /// </summary>
+    [Serializable]
+    public class csDODDevice
+    {
+        public string DeviceName { get; set; } = string.Empty;
+        public string Model { get; set; } = string.Empty;
+        public string AntennaUID { get; set; } = string.Empty;
     }
 
     [Serializable]

@@ -35,6 +35,14 @@ namespace SyneLin.SolriVan
 
         }
 
+        /// <summary>
+        /// Only e.BytesRecorded bytes of e.Buffer are valid; the buffer can be longer.
+        /// </summary>
+        private void SendAudioDevice(object sender, WaveInEventArgs e)
+        {
+            csSolriVanManager.controlSettings.sendAudioToSelectedDevices(e.Buffer, e.BytesRecorded);
+        }
+
         public void StartRecording()
         {
             sourceStream = new WaveIn

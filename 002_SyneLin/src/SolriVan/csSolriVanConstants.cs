@@ -275,6 +275,18 @@ namespace SyneLin.SolriVan
         // Only to USE in RADIO DEVICE
         public static string COMMAND_NEW_AUDIO = "NEW_CHANNEL";
         public static string COMMAND_RECEIVER_LISTENER = "OPEN_LISTENER_RECEIVER";
+        public static string COMMAND_ANTENNA = "ANTENNA";
+
+        // Fields of the START command
+        public static string COMMAND_ABSOLUTE = "ABSOLUTE";
+        public static string COMMAND_START_WINDOW_SEC_TYPE = "START_WINDOW_SEC_TYPE";
+
+        /// <summary>
+        /// The ten comm and ten audio socket slots of the control: a slot may take a socket while its
+        /// flag is true.
+        /// </summary>
+        public static bool[] Sockets = { true, true, true, true, true, true, true, true, true, true };
+        public static bool[] AudioSockets = { true, true, true, true, true, true, true, true, true, true };
 
         /// <summary>
         /// One entry of the channel identifier pool: the identifier plus whether it is currently
@@ -661,5 +673,15 @@ namespace SyneLin.SolriVan
 
 
 
+    }
+
+    /// <summary>
+    /// What a lane unit is given in the Lane column: a lane, or the STARTER or JUDGE role.
+    /// </summary>
+    public enum LanesEnum
+    {
+        LANE,
+        STARTER,
+        JUDGE
     }
 }

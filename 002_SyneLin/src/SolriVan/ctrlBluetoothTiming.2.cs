@@ -23,6 +23,7 @@ namespace SyneLin.SolriVan
         /// <summary>
         /// Resets the unit's connection state and claims the lowest free comm slot. When audioON is
         /// true it also claims the lowest free audio slot, then asks the unit to drop its sockets.
+        /// It then connects the unit (every selected unit when no node is given).
         /// Callers cannot await it, and every exception ends in an empty catch.
         /// </summary>
         private async void ConnectDevices(TreeListNode selectedDevice, bool audioON = false)
@@ -271,6 +272,8 @@ namespace SyneLin.SolriVan
                     }
                     #endregion
                 }
+
+                connectToDevice(selectedDevice, audioON);
             }
             catch (Exception)
             {

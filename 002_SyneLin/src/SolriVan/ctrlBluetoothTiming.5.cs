@@ -287,6 +287,7 @@ namespace SyneLin.SolriVan
                                 await laneUnit.CommSettings.chatSocket.ConnectAsync(laneUnit.CommSettings.chatService.ConnectionHostName, laneUnit.CommSettings.chatService.ConnectionServiceName);
 
                                 laneUnit.CommSettings.chatWriter = new DataWriter(laneUnit.CommSettings.chatSocket.OutputStream);
+                                setCommSocket(laneUnit);
                                 createListeners(laneUnit, rfcommAudio);
                                 DataReader reader = new DataReader(laneUnit.CommSettings.chatSocket.InputStream);
 

@@ -29,7 +29,7 @@ namespace SyneLin.SolriVan
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmBTSettings));
-            this.ctrlBluetoothTiming1 = new SyneLin.ctrlBluetoothTiming();
+            this.ctrlBluetoothTiming1 = new SyneLin.SolriVan.ctrlBluetoothTiming();
             this.SuspendLayout();
             // 
             // ctrlBluetoothTiming1

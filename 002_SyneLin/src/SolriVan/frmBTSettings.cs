@@ -6,6 +6,12 @@ namespace SyneLin.SolriVan
 {
     public partial class frmBTSettings : DevExpress.XtraEditors.XtraForm
     {
+        /// <summary>
+        /// State of the Bluetooth timing shown here, read and set by its control.
+        /// </summary>
+        internal bool isMeetStarted = false;
+        internal bool isAudioON = false;
+
         public frmBTSettings()
         {
             InitializeComponent();

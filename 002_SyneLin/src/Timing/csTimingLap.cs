@@ -189,6 +189,26 @@ namespace SyneLin.Timing
 
         #endregion  public properties
 
+        #region sensor values
+        /// <summary>
+        /// Values of Sensor, as the central unit reports them: 0 the start block or relay pad,
+        /// 1 the touch pad, 2 the push button.
+        /// </summary>
+        public enum sensors
+        {
+            START_0 = 0,
+            TOUCHPAD = 1,
+            START_1 = 2
+        }
+
+        public static class csSensorType
+        {
+            public const int STARTPAD = 0;
+            public const int TOUCHPAD = 1;
+            public const int BUTTON = 2;
+        }
+        #endregion sensor values
+
         #region public functions
         /// <summary>
         /// MemberwiseClone is shallow: strings, DateTime and TimeSpan are immutable or value types,

@@ -40,7 +40,7 @@ namespace SyneLin.Timing
             try
             {
                 _serialPort = new SerialPort();
-                _serialPort.PortName = PortName.ToLower();
+                _serialPort.PortName = PortName;
                 _serialPort.BaudRate = 57600;
                 _serialPort.Parity = Parity.None;
                 _serialPort.DataBits = 8;

@@ -4141,10 +4141,10 @@ namespace SyneLin.ViewModel
                                                         else
                                                         {
                                                             string sfinalType = string.Empty;
-                                                            // setPendingFinal turns this swimmer's "Q" into "?"
-                                                            // and reports which final it was, so the tied rows
-                                                            // above are marked pending for that same final.
-                                                            setPendingFinal(swimmer,ref sfinalType);
+                                                            // setPendingFinal turns the tied row's "Q" into "?"
+                                                            // and reports which final it was, so the row is
+                                                            // marked pending for that same final.
+                                                            setPendingFinal(rankingList[z], ref sfinalType);
                                                             if (rankingList[z].ResultStatus.Equals("VALID"))
                                                             {
                                                                 rankingList[z].QFinals = new csQualyFinal(sfinalType, "?");
@@ -4164,7 +4164,8 @@ namespace SyneLin.ViewModel
                                             else
                                             {
                                                 string sfinalType = string.Empty;
-                                                setPendingFinal(swimmer,ref sfinalType);
+                                                setPendingFinal(rankingList[i - 1], ref sfinalType);
+                                                swimmer.QFinals = new csQualyFinal(sfinalType, "?");
                                                 if (rankingList[i - 1].ResultStatus.Equals("VALID"))
                                                 {
                                                     rankingList[i - 1].QFinals = new csQualyFinal(sfinalType, "?");

@@ -41,8 +41,6 @@ namespace DevExpress.Utils
             get { int index = keys.IndexOf(name); return index < 0 ? null : images[index]; }
         }
 
-        public string[] Keys { get { return keys.ToArray(); } }
-
         public int Add(Image image) { return Add(image, string.Empty); }
 
         public int Add(Image image, string name)
@@ -66,7 +64,7 @@ namespace DevExpress.Utils
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 
-    public class ImageCollection : Component
+    public class ImageCollection : Component, ISupportInitialize
     {
         private ImageCollectionStreamer imageStream;
 
@@ -92,16 +90,9 @@ namespace DevExpress.Utils
             }
         }
 
-        // The images as a Windows Forms ImageList, for controls that show them.
-        public System.Windows.Forms.ImageList ToImageList()
-        {
-            System.Windows.Forms.ImageList list = new System.Windows.Forms.ImageList();
-            list.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
-            list.ImageSize = ImageSize;
-            foreach (Image image in Images)
-                list.Images.Add(image);
-            return list;
-        }
+        public void BeginInit() { }
+
+        public void EndInit() { }
     }
 
     public class DPIAwareImageCollection : ImageCollection

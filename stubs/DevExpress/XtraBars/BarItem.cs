@@ -94,6 +94,13 @@ namespace DevExpress.XtraBars
 
         protected virtual void OnItemClick() { ItemClick?.Invoke(this, new ItemClickEventArgs(this)); }
 
+        // A user's click on a link; a disabled item ignores it.
+        internal void PerformClick()
+        {
+            if (enabled)
+                OnItemClick();
+        }
+
         // A new link: a menu entry when inMenu, otherwise a button for a bar; in a ribbon group a large
         // item shows its large image, scaled to the group's 32 pixels, above the caption.
         internal ToolStripItem CreateLink(bool inMenu, bool inGroup)
@@ -114,7 +121,7 @@ namespace DevExpress.XtraBars
         protected virtual ToolStripItem NewLink(bool inMenu)
         {
             ToolStripItem link = inMenu ? new ToolStripMenuItem() : (ToolStripItem)new ToolStripButton();
-            link.Click += (s, e) => OnItemClick();
+            link.Click += (s, e) => PerformClick();
             return link;
         }
 

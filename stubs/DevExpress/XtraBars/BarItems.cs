@@ -1,6 +1,5 @@
 // Stand-in for DevExpress (DevExpress.XtraBars): not served here and not runnable on Mono.
 // The item kinds: each chooses the ToolStripItem its links are made of.
-using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Utils;
@@ -21,7 +20,7 @@ namespace DevExpress.XtraBars
                 return base.NewLink(inMenu);
             ToolStripDropDownItem drop = inMenu ? new ToolStripMenuItem() : ActAsDropDown ? new ToolStripDropDownButton() : (ToolStripDropDownItem)new ToolStripSplitButton();
             if (drop is ToolStripSplitButton split)
-                split.ButtonClick += (s, e) => OnItemClick();
+                split.ButtonClick += (s, e) => PerformClick();
             AttachDropDown(drop, () => DropDownControl?.ItemLinks);
             return drop;
         }
@@ -92,7 +91,7 @@ namespace DevExpress.XtraBars
         protected override ToolStripItem NewLink(bool inMenu)
         {
             ToolStripItem link = inMenu ? new ToolStripMenuItem() : (ToolStripItem)new ToolStripLabel();
-            link.Click += (s, e) => OnItemClick();
+            link.Click += (s, e) => PerformClick();
             return link;
         }
     }

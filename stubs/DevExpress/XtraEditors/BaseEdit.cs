@@ -15,6 +15,7 @@ namespace DevExpress.XtraEditors
         private object editValue;
         private string toolTip;
         private bool focused;
+        private bool applying;
 
         public BaseEdit() : this(new RepositoryItem()) { }
 
@@ -33,7 +34,7 @@ namespace DevExpress.XtraEditors
         protected Control Inner { get; private set; }
 
         // True while EditValue is being shown, so the hosted control's change is not taken as the user's.
-        protected bool ShowingValue { get; private set; }
+        protected bool ShowingValue { get; set; }
 
         public event EventHandler EditValueChanged;
 
@@ -118,11 +119,11 @@ namespace DevExpress.XtraEditors
         }
 
         // Colours and font set on the editor are its appearance's, as the program expects.
-        public override Color BackColor { get { return base.BackColor; } set { base.BackColor = value; Properties.Appearance.BackColor = value; } }
+        public override Color BackColor { get { return base.BackColor; } set { base.BackColor = value; if (!applying) Properties.Appearance.BackColor = value; } }
 
-        public override Color ForeColor { get { return base.ForeColor; } set { base.ForeColor = value; Properties.Appearance.ForeColor = value; } }
+        public override Color ForeColor { get { return base.ForeColor; } set { base.ForeColor = value; if (!applying) Properties.Appearance.ForeColor = value; } }
 
-        public override Font Font { get { return base.Font; } set { base.Font = value; Properties.Appearance.Font = value; } }
+        public override Font Font { get { return base.Font; } set { base.Font = value; if (!applying) Properties.Appearance.Font = value; } }
 
         protected override void OnBackColorChanged(EventArgs e)
         {
@@ -145,7 +146,9 @@ namespace DevExpress.XtraEditors
         {
             if (Inner == null)
                 return;
-            Properties.Appearance.ApplyTo(this);
+            applying = true;
+            try { Properties.Appearance.ApplyTo(this); }
+            finally { applying = false; }
             if (!InnerTakesColors)
                 return;
             if (focused)

@@ -33,12 +33,6 @@ namespace DevExpress.XtraEditors
             set { EditValue = value; }
         }
 
-        public CheckState CheckState
-        {
-            get { return checkBox.CheckState; }
-            set { Checked = value == CheckState.Checked; }
-        }
-
         public override string Text
         {
             get { return Properties.Caption; }
@@ -61,6 +55,7 @@ namespace DevExpress.XtraEditors
     {
         private readonly Panel panel = new Panel();
         private int selectedIndex = -1;
+        private bool selecting;
 
         public RadioGroup() : base(new RepositoryItemRadioGroup())
         {
@@ -91,8 +86,10 @@ namespace DevExpress.XtraEditors
 
         private bool Select(int index)
         {
+            selecting = true;
             for (int i = 0; i < panel.Controls.Count; i++)
                 ((RadioButton)panel.Controls[i]).Checked = i == index;
+            selecting = false;
             bool changed = selectedIndex != index;
             selectedIndex = index;
             return changed;
@@ -105,10 +102,10 @@ namespace DevExpress.XtraEditors
             {
                 RadioGroupItem item = Properties.Items[i];
                 int index = i;
-                RadioButton button = new RadioButton { Text = item.Description, Enabled = item.Enabled, Tag = item.Tag, AutoCheck = false };
-                button.Click += (s, e) =>
+                RadioButton button = new RadioButton { Text = item.Description, Enabled = item.Enabled, Tag = item.Tag };
+                button.CheckedChanged += (s, e) =>
                 {
-                    if (Properties.ReadOnly)
+                    if (selecting || !button.Checked)
                         return;
                     bool changed = Select(index);
                     SetEditValueFromUser(Properties.Items[index].Value);

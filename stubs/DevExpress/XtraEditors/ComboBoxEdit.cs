@@ -62,16 +62,20 @@ namespace DevExpress.XtraEditors
             set { EditValue = value; }
         }
 
-        public void ShowPopup() { comboBox.DroppedDown = true; }
-
+        // Refills the list; the value stays and is shown again if the new list has it.
         private void ShowItems()
         {
-            comboBox.BeginUpdate();
-            comboBox.Items.Clear();
-            foreach (object item in Properties.Items)
-                comboBox.Items.Add(item);
-            comboBox.EndUpdate();
-            ShowEditValue();
+            ShowingValue = true;
+            try
+            {
+                comboBox.BeginUpdate();
+                comboBox.Items.Clear();
+                foreach (object item in Properties.Items)
+                    comboBox.Items.Add(item);
+                comboBox.EndUpdate();
+                ShowEditValue();
+            }
+            finally { ShowingValue = false; }
         }
 
         protected override void ShowEditValue()

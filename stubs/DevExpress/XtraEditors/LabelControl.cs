@@ -13,10 +13,11 @@ namespace DevExpress.XtraEditors
 
     public enum LabelLineOrientation { Default, Horizontal, Vertical }
 
-    public class LabelControl : Label
+    public class LabelControl : Label, ISupportInitialize
     {
         private LabelAutoSizeMode autoSizeMode;
         private ImageAlignToText imageAlignToText;
+        private bool applying;
 
         public LabelControl()
         {
@@ -30,7 +31,7 @@ namespace DevExpress.XtraEditors
         public LabelLineOrientation LineOrientation { get; set; }
         public new BorderStyles BorderStyle { get; set; }
 
-        public new LabelAutoSizeMode AutoSizeMode
+        public LabelAutoSizeMode AutoSizeMode
         {
             get { return autoSizeMode; }
             set { autoSizeMode = value; AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; FitHeight(); }
@@ -43,15 +44,17 @@ namespace DevExpress.XtraEditors
         }
 
         // Colours and font set on the control are its appearance's, as the program expects.
-        public override Color ForeColor { get { return base.ForeColor; } set { base.ForeColor = value; Appearance.ForeColor = value; } }
+        public override Color ForeColor { get { return base.ForeColor; } set { base.ForeColor = value; if (!applying) Appearance.ForeColor = value; } }
 
-        public override Color BackColor { get { return base.BackColor; } set { base.BackColor = value; Appearance.BackColor = value; } }
+        public override Color BackColor { get { return base.BackColor; } set { base.BackColor = value; if (!applying) Appearance.BackColor = value; } }
 
-        public override Font Font { get { return base.Font; } set { base.Font = value; Appearance.Font = value; } }
+        public override Font Font { get { return base.Font; } set { base.Font = value; if (!applying) Appearance.Font = value; } }
 
         private void ApplyAppearance(EventArgs change)
         {
-            Appearance.ApplyTo(this, change);
+            applying = true;
+            try { Appearance.ApplyTo(this, change); }
+            finally { applying = false; }
             string member = ((PropertyChangedEventArgs)change).PropertyName;
             if (member == "Image")
             {
@@ -79,6 +82,10 @@ namespace DevExpress.XtraEditors
         protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); FitHeight(); }
 
         protected override void OnResize(EventArgs e) { base.OnResize(e); FitHeight(); }
+
+        public void BeginInit() { }
+
+        public void EndInit() { }
     }
 
     public class SeparatorControl : Control, ISupportInitialize

@@ -32,7 +32,6 @@ namespace DevExpress.XtraEditors
         public object Item { get; }
         public int Index { get; }
         public DrawItemState State { get; }
-        public bool Handled { get; set; }
     }
 
     public delegate void ListBoxDrawItemEventHandler(object sender, ListBoxDrawItemEventArgs e);
@@ -98,8 +97,6 @@ namespace DevExpress.XtraEditors
             object item = Items[e.Index];
             ListBoxDrawItemEventArgs args = new ListBoxDrawItemEventArgs(e.Graphics, appearance, e.Bounds, item, e.Index, e.State);
             DrawItem?.Invoke(this, args);
-            if (args.Handled)
-                return;
             using (SolidBrush brush = new SolidBrush(appearance.BackColor))
                 e.Graphics.FillRectangle(brush, e.Bounds);
             Rectangle text = new Rectangle(e.Bounds.X + itemPadding.Left, e.Bounds.Y + itemPadding.Top, e.Bounds.Width - itemPadding.Horizontal, e.Bounds.Height - itemPadding.Vertical);

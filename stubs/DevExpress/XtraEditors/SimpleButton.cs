@@ -11,7 +11,7 @@ using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors
 {
-    public enum ImageAlignToText { None, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom, TopLeft, TopCenter, TopRight, BottomLeft, BottomCenter, BottomRight }
+    public enum ImageAlignToText { Default, None, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom, TopLeft, TopCenter, TopRight, BottomLeft, BottomCenter, BottomRight }
 
     public class ControlImageOptions
     {
@@ -76,10 +76,9 @@ namespace DevExpress.XtraEditors
             ImageOptions.Changed += changed;
         }
 
-        public new AppearanceObject Appearance { get; } = new AppearanceObject();
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
         public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
-        public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
         public ControlImageOptions ImageOptions { get; } = new ControlImageOptions();
         public DefaultBoolean ShowFocusRectangle { get; set; }
 

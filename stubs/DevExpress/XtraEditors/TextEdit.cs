@@ -38,12 +38,6 @@ namespace DevExpress.XtraEditors
             set { textBox.Text = value; }
         }
 
-        public int SelectionStart { get { return textBox.SelectionStart; } set { textBox.SelectionStart = value; } }
-
-        public int SelectionLength { get { return textBox.SelectionLength; } set { textBox.SelectionLength = value; } }
-
-        public void SelectAll() { textBox.SelectAll(); }
-
         protected override void ShowEditValue()
         {
             object value = EditValue;
@@ -56,8 +50,8 @@ namespace DevExpress.XtraEditors
         {
             base.ApplyAppearance();
             textBox.MaxLength = Properties.MaxLength > 0 ? Properties.MaxLength : 32767;
-            textBox.BorderStyle = Properties.BorderStyle == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.Fixed3D;
             textBox.ReadOnly = Properties.ReadOnly;
+            textBox.BorderStyle = Properties.BorderStyle == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.Fixed3D;
             HorzAlignment align = Properties.Appearance.TextOptions.HAlignment;
             textBox.TextAlign = align == HorzAlignment.Center ? HorizontalAlignment.Center : align == HorzAlignment.Far ? HorizontalAlignment.Right : HorizontalAlignment.Left;
         }

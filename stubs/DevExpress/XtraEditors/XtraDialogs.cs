@@ -13,15 +13,9 @@ namespace DevExpress.XtraEditors
         public XtraOpenFileDialog(IContainer container) { container?.Add(this); }
 
         public string FileName { get; set; } = string.Empty;
-        public string[] FileNames { get; private set; } = new string[0];
         public string Filter { get; set; } = string.Empty;
         public string DefaultExt { get; set; } = string.Empty;
-        public string InitialDirectory { get; set; } = string.Empty;
-        public string Title { get; set; } = string.Empty;
         public bool CheckFileExists { get; set; } = true;
-        public bool Multiselect { get; set; }
-        public int FilterIndex { get; set; } = 1;
-        public bool RestoreDirectory { get; set; }
 
         public DialogResult ShowDialog() { return ShowDialog(null); }
 
@@ -32,19 +26,10 @@ namespace DevExpress.XtraEditors
                 dialog.FileName = FileName;
                 dialog.Filter = Filter;
                 dialog.DefaultExt = DefaultExt;
-                dialog.InitialDirectory = InitialDirectory;
-                dialog.Title = Title;
                 dialog.CheckFileExists = CheckFileExists;
-                dialog.Multiselect = Multiselect;
-                dialog.FilterIndex = FilterIndex;
-                dialog.RestoreDirectory = RestoreDirectory;
                 DialogResult result = dialog.ShowDialog(owner);
                 if (result == DialogResult.OK)
-                {
                     FileName = dialog.FileName;
-                    FileNames = dialog.FileNames;
-                    FilterIndex = dialog.FilterIndex;
-                }
                 return result;
             }
         }
@@ -61,11 +46,6 @@ namespace DevExpress.XtraEditors
         public string FileName { get; set; } = string.Empty;
         public string Filter { get; set; } = string.Empty;
         public string DefaultExt { get; set; } = string.Empty;
-        public string InitialDirectory { get; set; } = string.Empty;
-        public string Title { get; set; } = string.Empty;
-        public int FilterIndex { get; set; } = 1;
-        public bool OverwritePrompt { get; set; } = true;
-        public bool RestoreDirectory { get; set; }
 
         public DialogResult ShowDialog() { return ShowDialog(null); }
 
@@ -76,11 +56,6 @@ namespace DevExpress.XtraEditors
                 dialog.FileName = FileName;
                 dialog.Filter = Filter;
                 dialog.DefaultExt = DefaultExt;
-                dialog.InitialDirectory = InitialDirectory;
-                dialog.Title = Title;
-                dialog.FilterIndex = FilterIndex;
-                dialog.OverwritePrompt = OverwritePrompt;
-                dialog.RestoreDirectory = RestoreDirectory;
                 // The handler sees this dialog with the chosen name and may keep it open.
                 dialog.FileOk += (s, e) =>
                 {
@@ -89,10 +64,7 @@ namespace DevExpress.XtraEditors
                 };
                 DialogResult result = dialog.ShowDialog(owner);
                 if (result == DialogResult.OK)
-                {
                     FileName = dialog.FileName;
-                    FilterIndex = dialog.FilterIndex;
-                }
                 return result;
             }
         }
@@ -105,8 +77,6 @@ namespace DevExpress.XtraEditors
         public XtraFolderBrowserDialog(IContainer container) { container?.Add(this); }
 
         public string SelectedPath { get; set; } = string.Empty;
-        public string Description { get; set; } = string.Empty;
-        public bool ShowNewFolderButton { get; set; } = true;
 
         public DialogResult ShowDialog() { return ShowDialog(null); }
 
@@ -115,8 +85,6 @@ namespace DevExpress.XtraEditors
             using (FolderBrowserDialog dialog = new FolderBrowserDialog())
             {
                 dialog.SelectedPath = SelectedPath;
-                dialog.Description = Description;
-                dialog.ShowNewFolderButton = ShowNewFolderButton;
                 DialogResult result = dialog.ShowDialog(owner);
                 if (result == DialogResult.OK)
                     SelectedPath = dialog.SelectedPath;

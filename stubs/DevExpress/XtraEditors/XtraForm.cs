@@ -49,6 +49,7 @@ namespace DevExpress.XtraEditors
     {
         public XtraForm()
         {
+            UserLookAndFeel.ApplySkinColors(this);
             IconOptions = new FormIconOptions(this);
             Appearance.Changed += (s, e) => Appearance.ApplyTo(this, e);
         }
@@ -77,6 +78,7 @@ namespace DevExpress.XtraEditors
     {
         public XtraUserControl()
         {
+            UserLookAndFeel.ApplySkinColors(this);
             Appearance.Changed += (s, e) => Appearance.ApplyTo(this, e);
         }
 

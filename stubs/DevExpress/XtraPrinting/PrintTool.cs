@@ -1,8 +1,7 @@
 // Stand-in for DevExpress (DevExpress.XtraPrinting): not served here and not runnable on Mono.
-// PrintTool shows a System.Drawing.Printing document in Windows Forms' print preview, from which it can be printed.
-// Mono can neither preview nor print a document without a printer queue (CUPS): its preview control is then given the
-// pages drawn on bitmaps.
-using System;
+// PrintTool shows a System.Drawing.Printing document in Windows Forms' print preview; its print button is Windows
+// Forms' own (Mono's does not print). Mono can neither preview nor print a document without a printer queue (CUPS):
+// its preview control is then given the pages drawn on bitmaps.
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
@@ -17,7 +16,7 @@ namespace DevExpress.XtraPrinting
         ZoomImage
     }
 
-    public class PrintTool : IDisposable
+    public class PrintTool
     {
         private readonly PrintDocument document;
 
@@ -35,15 +34,11 @@ namespace DevExpress.XtraPrinting
                 if (pages != null && document is PageDocument && !document.PrinterSettings.IsValid)
                     pages.SetValue(dialog.PrintPreviewControl, ((PageDocument)document).DrawPages());
                 dialog.UseAntiAlias = true;
+                dialog.PrintPreviewControl.Zoom = 1;
                 dialog.Bounds = Screen.PrimaryScreen.WorkingArea;
                 dialog.WindowState = FormWindowState.Maximized;
                 dialog.ShowDialog();
             }
-        }
-
-        public void Dispose()
-        {
-            document.Dispose();
         }
     }
 

@@ -5,6 +5,7 @@ using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Windows.Forms;
+using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 
@@ -14,6 +15,8 @@ namespace DevExpress.XtraTab
     {
         private bool pageVisible = true;
         private bool pageEnabled = true;
+
+        public XtraTabPage() { UserLookAndFeel.ApplySkinColors(this); }
 
         internal XtraTabControl Owner { get; set; }
 

@@ -190,7 +190,7 @@ namespace DevExpress.XtraTreeList
 
         public TreeListNode FindNodeByFieldValue(string fieldName, object value)
         {
-            TreeListColumn column = Columns.ColumnByFieldName(fieldName);
+            TreeListColumn column = Columns.ColumnByCaption(fieldName);
             if (column == null)
                 return null;
             return GetNodeList().Find(n => Equals(n.GetValue(column), value));
@@ -233,14 +233,22 @@ namespace DevExpress.XtraTreeList
 
         public void RefreshNode(TreeListNode node) { Invalidate(); }
 
-        public void SetFocusedNode(TreeListNode node)
+        public void SetFocusedNode(TreeListNode node) { FocusNode(node, true); }
+
+        // With multiple selection the focused node becomes the one selected node, unless the selection is kept.
+        private void FocusNode(TreeListNode node, bool resetSelection)
         {
-            if (OptionsSelection.MultiSelect && node != null && selection.Add(node))
+            if (OptionsSelection.MultiSelect)
+            {
+                if (resetSelection)
+                    selection.Clear();
+                if (node != null)
+                    selection.Add(node);
                 Invalidate();
+            }
             if (node == focusedNode)
                 return;
             CloseEditor(true);
-            TreeListNode oldNode = focusedNode;
             focusedNode = node;
             MakeNodeVisible(node);
             Invalidate();
@@ -294,10 +302,8 @@ namespace DevExpress.XtraTreeList
             if (columnID is TreeListColumn column)
                 return column.TreeList == this ? column.AbsoluteIndex : -1;
             if (columnID is string fieldName)
-                return Columns.ColumnByFieldName(fieldName)?.AbsoluteIndex ?? -1;
-            if (columnID is IConvertible number && !(columnID is string))
-                return Convert.ToInt32(number);
-            return -1;
+                return Columns.ColumnByCaption(fieldName)?.AbsoluteIndex ?? -1;
+            return columnID is IConvertible number ? Convert.ToInt32(number) : -1;
         }
 
         public void SetRowCellValue(TreeListNode node, TreeListColumn column, object value) { node.SetValue(column, value); }
@@ -708,16 +714,14 @@ namespace DevExpress.XtraTreeList
                 hit.Node.Expanded = !hit.Node.Expanded;
                 return;
             }
-            bool wasFocused = hit.Node == focusedNode;
-            if (OptionsSelection.MultiSelect && (ModifierKeys & Keys.Control) != 0)
+            bool wasFocused = hit.Node == focusedNode, control = (ModifierKeys & Keys.Control) != 0;
+            if (OptionsSelection.MultiSelect && control && selection.Remove(hit.Node))
             {
-                SelectNode(hit.Node, !selection.Contains(hit.Node));
+                Invalidate();
                 return;
             }
-            // A right click keeps a multiple selection that holds the node, for the menu to act on.
-            if (OptionsSelection.MultiSelect && !(e.Button == MouseButtons.Right && selection.Contains(hit.Node)))
-                selection.Clear();
-            SetFocusedNode(hit.Node);
+            // Control adds to a multiple selection; a right click keeps one that holds the node, for the menu to act on.
+            FocusNode(hit.Node, !(OptionsSelection.MultiSelect && (control || e.Button == MouseButtons.Right && selection.Contains(hit.Node))));
             if (hit.Column != null)
                 FocusedColumn = hit.Column;
             if (wasFocused && e.Button == MouseButtons.Left && e.Clicks == 1 && hit.HitInfoType == HitInfoType.Cell)
@@ -790,11 +794,7 @@ namespace DevExpress.XtraTreeList
                     return;
             }
             if (rows.Count > 0)
-            {
-                if (OptionsSelection.MultiSelect)
-                    selection.Clear();
                 SetFocusedNode(rows[Math.Max(0, Math.Min(row, rows.Count - 1))]);
-            }
             e.Handled = true;
         }
 

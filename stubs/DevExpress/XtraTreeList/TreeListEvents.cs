@@ -9,9 +9,9 @@ using DevExpress.XtraTreeList.Nodes;
 
 namespace DevExpress.XtraTreeList
 {
-    public enum HitInfoType { None, Empty, EmptyRow, Cell, Button, StateImage, Column, BehindColumn, ColumnEdge }
+    public enum HitInfoType { Empty, EmptyRow, Cell, Button, StateImage, Column, BehindColumn }
 
-    public enum DragNodesMode { None, Single, Multiple }
+    public enum DragNodesMode { None, Multiple }
 
     public enum RowImagesShowMode { Default, InIndent, InCell }
 

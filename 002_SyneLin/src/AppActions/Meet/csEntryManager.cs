@@ -19,6 +19,10 @@ namespace SyneLin.AppActions.Meet
     /// </summary>
     public static class csEntryManager
     {
+        // Phase passed to csStartListManager.findEventNode for new entries: empty, so the event is
+        // matched by key and internal id.
+        public const string ROOT_NEW_ENTRIES = "";
+
         #region enums
         /// <summary>
         /// Constatnts for modes
@@ -974,7 +978,7 @@ namespace SyneLin.AppActions.Meet
         /// </summary>
         /// <param name="swimmerLicense"></param>
         /// <returns></returns>
-        internal static string getAdditionalDescription(string swimmerLicense, string eventKey, bool brackets = false)
+        internal static string getAdditionalDescription(string swimmerLicense, string eventKey = null, bool brackets = false)
         {
             try
             {                

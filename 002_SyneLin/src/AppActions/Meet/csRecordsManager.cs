@@ -196,7 +196,7 @@ namespace SyneLin.AppActions.Meet
             try
             {
                 // Cargamos las plusmarcas por metros (Listado XML)
-                csScreenLoadManager.loadSplashScreen((int)TRANSLATIONS.records);
+                csScreenLoadManager.loadSplashScreen((int)csScreenLoadManager.SCREEN_TYPE.loading);
 
                 List<csMainRecord> recordsList = new List<csMainRecord>();
 
@@ -281,7 +281,7 @@ namespace SyneLin.AppActions.Meet
         {
             try
             {
-                csScreenLoadManager.loadSplashScreen((int)TRANSLATIONS.records);
+                csScreenLoadManager.loadSplashScreen((int)csScreenLoadManager.SCREEN_TYPE.loading);
 
                 // Creamos la primera plusmarca (la de masters)
                 csMainRecord auxRecord = Program.MeetManager.TaltaniaMeet.RecordsList.Find(x => x.Type == (int)MAIN_RECORDS.masters);
@@ -657,34 +657,34 @@ namespace SyneLin.AppActions.Meet
                 switch (record.Type)
                 {
                     case csRecordsManager.national_record:
-                        record.Subtype = (int)csRecord.RECORD_ORDER.report_national_record;
+                        record.Subtype = (int)ORDER_RECORDS.national_record;
                         return record.Country.Name.ToUpper().Equals(swimmerCountry) || record.Country.Two_letter_code.ToUpper().Equals(swimmerCountry) || record.Country.Three_letter_code.ToUpper().Equals(swimmerCountry) || record.Country.Country_number.ToString().Equals(swimmerCountry);
                     case csRecordsManager.european_record:
-                        record.Subtype = (int)csRecord.RECORD_ORDER.report_continental_record;
+                        record.Subtype = (int)ORDER_RECORDS.continental_record;
                         return checkSwimmerContinent(csRecordsManager.europe, swimmerCountry);
                     case csRecordsManager.north_american_record:
-                        record.Subtype = (int)csRecord.RECORD_ORDER.report_continental_record;
+                        record.Subtype = (int)ORDER_RECORDS.continental_record;
                         return checkSwimmerContinent(csRecordsManager.north_america, swimmerCountry);
                     case csRecordsManager.south_american_record:
-                        record.Subtype = (int)csRecord.RECORD_ORDER.report_continental_record;
+                        record.Subtype = (int)ORDER_RECORDS.continental_record;
                         return checkSwimmerContinent(csRecordsManager.south_america, swimmerCountry);
                     case csRecordsManager.asian_record:
-                        record.Subtype = (int)csRecord.RECORD_ORDER.report_continental_record;
+                        record.Subtype = (int)ORDER_RECORDS.continental_record;
                         return checkSwimmerContinent(csRecordsManager.asia, swimmerCountry);
                     case csRecordsManager.african_record:
-                        record.Subtype = (int)csRecord.RECORD_ORDER.report_continental_record;
+                        record.Subtype = (int)ORDER_RECORDS.continental_record;
                         return checkSwimmerContinent(csRecordsManager.africa, swimmerCountry);
                     case csRecordsManager.oceanian_record:
-                        record.Subtype = (int)csRecord.RECORD_ORDER.report_continental_record;
+                        record.Subtype = (int)ORDER_RECORDS.continental_record;
                         return checkSwimmerContinent(csRecordsManager.oceania, swimmerCountry);
                     case csRecordsManager.world_record:
-                        record.Subtype = (int)csRecord.RECORD_ORDER.report_world_record;
+                        record.Subtype = (int)ORDER_RECORDS.world_record;
                         return true;
                     case csRecordsManager.championship_record:
-                        record.Subtype = (int)csRecord.RECORD_ORDER.report_championship_record;
+                        record.Subtype = (int)ORDER_RECORDS.championship_record;
                         return true;
                     default:
-                        record.Subtype = (int)csRecord.RECORD_ORDER.report_others_records;
+                        record.Subtype = (int)ORDER_RECORDS.others;
                         return true;
                 }
             }
@@ -724,15 +724,15 @@ namespace SyneLin.AppActions.Meet
             {
                 switch (record.Subtype)
                 {
-                    case (int)csRecord.RECORD_ORDER.report_world_record:
+                    case (int)ORDER_RECORDS.world_record:
                         return csTreeMeetManager.TREE_IMAGE_WR;
-                    case (int)csRecord.RECORD_ORDER.report_continental_record:
+                    case (int)ORDER_RECORDS.continental_record:
                         return csTreeMeetManager.TREE_IMAGE_RECORD;
-                    case (int)csRecord.RECORD_ORDER.report_national_record:
+                    case (int)ORDER_RECORDS.national_record:
                         return csTreeMeetManager.TREE_IMAGE_RECORD;
-                    case (int)csRecord.RECORD_ORDER.report_championship_record:
+                    case (int)ORDER_RECORDS.championship_record:
                         return csTreeMeetManager.TREE_IMAGE_RECORD;
-                    case (int)csRecord.RECORD_ORDER.report_others_records:
+                    case (int)ORDER_RECORDS.others:
                         return csTreeMeetManager.TREE_IMAGE_RECORD;
                     default:
                         // No break yet

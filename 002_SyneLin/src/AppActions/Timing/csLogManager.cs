@@ -36,10 +36,8 @@ namespace SyneLin.AppActions.Timing
         {
             try
             {
-                // The log sits beside the meet file, with the same name and a .LOG extension. The
-                // path is upper-cased first so that ".swim" in any case is matched. Because the
-                // whole path is upper-cased, the log name is always in capitals.
-                TextWriter myTextWriter = new StreamWriter(Program.MeetManager.TaltaniaMeet.meetPath.ToUpper().Replace(".SWIM", ".LOG"), true);
+                // The log sits beside the meet file, with the same name and a .LOG extension.
+                TextWriter myTextWriter = new StreamWriter(Path.ChangeExtension(Program.MeetManager.TaltaniaMeet.meetPath, ".LOG"), true);
 
                 // This line needs a running heat. If there is none, the exception is swallowed and
                 // nothing is written.
@@ -73,8 +71,7 @@ namespace SyneLin.AppActions.Timing
             try
             {
                 String logPath = Program.MeetManager.TaltaniaMeet.meetPath;
-                logPath = logPath.ToUpper();
-                logPath = logPath.Replace(".SWIM", ".LOG");
+                logPath = Path.ChangeExtension(logPath, ".LOG");
 
                 //Comprobamos si estamos en BACKUP, en ese caso, los LOGS se modifican
                 if (Settings.Default.APP_RUN_MODE == (int)csGlobal.APP_Version.BACKUP && !string.IsNullOrEmpty(logFile))
@@ -129,8 +126,7 @@ namespace SyneLin.AppActions.Timing
                 if (csAppManager.Show(Strings.RECORDS_DeleteListMsg2, Strings.APPLICATION_TaltaniaMeet, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                 {
                     String path = Program.MeetManager.TaltaniaMeet.meetPath;
-                    path = path.ToUpper();
-                    path = path.Replace(".SWIM", ".LOG");
+                    path = Path.ChangeExtension(path, ".LOG");
 
                     if (File.Exists(path))
                     {
@@ -223,7 +219,7 @@ namespace SyneLin.AppActions.Timing
         {
             try
             {
-                TextWriter myTextWriter = new StreamWriter(Program.MeetManager.TaltaniaMeet.meetPath.ToUpper().Replace(".SWIM", ".LOG"), true);
+                TextWriter myTextWriter = new StreamWriter(Path.ChangeExtension(Program.MeetManager.TaltaniaMeet.meetPath, ".LOG"), true);
                 String logString = "DATE TIME:[" + DateTime.Now.ToString() + "." + DateTime.Now.Millisecond.ToString() + " ] " + data;
                 myTextWriter.WriteLine(logString);
                 myTextWriter.Close();
@@ -262,7 +258,7 @@ namespace SyneLin.AppActions.Timing
                  * Leemos el fichero LOG para meterlo en la lista de tiempos y ver el backup de los tiempos
                  */
                 string correoEntrada = string.Empty;
-                using (StreamReader entradaFichero = new StreamReader(Program.MeetManager.TaltaniaMeet.meetPath.ToUpper().Replace(".SWIM", ".LOG")))
+                using (StreamReader entradaFichero = new StreamReader(Path.ChangeExtension(Program.MeetManager.TaltaniaMeet.meetPath, ".LOG")))
                 {
                     // The list is replaced only after the file opens. If the file is missing, the
                     // previous list and binding stay as they were.

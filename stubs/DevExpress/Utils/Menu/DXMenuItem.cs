@@ -30,14 +30,12 @@ namespace DevExpress.Utils.Menu
         public Image Image { get; set; }
         public object Tag { get; set; }
         public bool BeginGroup { get; set; }
-        public bool Enabled { get; set; } = true;
-        public bool Visible { get; set; } = true;
 
         public void PerformClick() { Click?.Invoke(this, EventArgs.Empty); }
 
         internal virtual ToolStripMenuItem CreateToolStripItem()
         {
-            ToolStripMenuItem item = new ToolStripMenuItem(Caption, Image) { Tag = Tag, Enabled = Enabled };
+            ToolStripMenuItem item = new ToolStripMenuItem(Caption, Image) { Tag = Tag };
             item.Click += delegate { PerformClick(); };
             return item;
         }
@@ -57,7 +55,7 @@ namespace DevExpress.Utils.Menu
 
         internal override ToolStripMenuItem CreateToolStripItem()
         {
-            ToolStripMenuItem item = new ToolStripMenuItem(Caption, Image) { Tag = Tag, Enabled = Enabled };
+            ToolStripMenuItem item = new ToolStripMenuItem(Caption, Image) { Tag = Tag };
             AddItems(item.DropDownItems, Items);
             return item;
         }
@@ -66,8 +64,6 @@ namespace DevExpress.Utils.Menu
         {
             foreach (DXMenuItem menuItem in items)
             {
-                if (!menuItem.Visible)
-                    continue;
                 if (menuItem.BeginGroup && target.Count > 0)
                     target.Add(new ToolStripSeparator());
                 target.Add(menuItem.CreateToolStripItem());

@@ -103,6 +103,8 @@ namespace DevExpress.XtraBars.Ribbon
         private void Build()
         {
             buildPending = false;
+            if (IsDisposed)
+                return;
             SuspendLayout();
             BarItem.Release(header.Items);
             if (ApplicationButtonDropDownControl != null && ShowApplicationButton != DefaultBoolean.False)

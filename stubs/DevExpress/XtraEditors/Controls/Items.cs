@@ -73,10 +73,6 @@ namespace DevExpress.XtraEditors.Controls
 
     public class CheckedListBoxItem
     {
-        public CheckedListBoxItem() { }
-
-        public CheckedListBoxItem(object value) { Value = value; }
-
         public object Value { get; set; }
         public CheckState CheckState { get; set; }
 

@@ -10,17 +10,14 @@ using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors.Repository
 {
-    public class RepositoryItem
+    public class RepositoryItem : System.ComponentModel.ISupportInitialize
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
         public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public BorderStyles BorderStyle { get; set; }
         public bool ReadOnly { get; set; }
-        public string Name { get; set; }
-        public object Tag { get; set; }
 
         // The editor control for these settings (used by editors in tree cells).
         public virtual Control CreateEditor() { return new TextEdit(); }
@@ -35,6 +32,10 @@ namespace DevExpress.XtraEditors.Repository
             target.ReadOnly = ReadOnly;
             CopyAppearance(Appearance, target.Appearance);
         }
+
+        public void BeginInit() { }
+
+        public void EndInit() { }
 
         internal static void CopyAppearance(AppearanceObject source, AppearanceObject target)
         {

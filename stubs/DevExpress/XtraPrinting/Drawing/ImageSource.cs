@@ -9,7 +9,7 @@ namespace DevExpress.XtraPrinting.Drawing
     [Serializable]
     public class ImageSource
     {
-        public ImageSource(Image image)
+        private ImageSource(Image image)
         {
             Image = image;
         }

@@ -16,7 +16,6 @@ namespace DevExpress.XtraReports.UI
     {
         private float heightF;
 
-        public string Name { get; set; }
         public bool Visible { get; set; } = true;
         public Color BackColor { get; set; } = Color.Empty;
         public List<XRControl> Controls { get; } = new List<XRControl>();
@@ -156,9 +155,12 @@ namespace DevExpress.XtraReports.UI
                     across.Items.Add(new ReportItem { Band = detail, Row = row, X = across.Items.Count * ColumnWidth, Width = ColumnWidth });
                     continue;
                 }
-                ReportLine.Add(lines, detail, row, lists.Count > 0);
+                ReportLine line = ReportLine.Add(lines, detail, row, false);
+                int count = lines.Count;
                 foreach (DetailReportBand list in lists)
                     list.Layout(row, row, width, lines);
+                if (line != null)
+                    line.KeepWithNext = lines.Count > count;
             }
             ReportLine.Add(lines, footer, parentRow, false);
         }
@@ -184,10 +186,13 @@ namespace DevExpress.XtraReports.UI
 
         public float Height { get { return Items.Max(i => i.Band.HeightF); } }
 
-        public static void Add(List<ReportLine> lines, Band band, object row, bool keepWithNext)
+        public static ReportLine Add(List<ReportLine> lines, Band band, object row, bool keepWithNext)
         {
-            if (band != null && band.Visible && band.HeightF > 0)
-                lines.Add(new ReportLine { KeepWithNext = keepWithNext, Items = { new ReportItem { Band = band, Row = row } } });
+            if (band == null || !band.Visible || band.HeightF <= 0)
+                return null;
+            ReportLine line = new ReportLine { KeepWithNext = keepWithNext, Items = { new ReportItem { Band = band, Row = row } } };
+            lines.Add(line);
+            return line;
         }
     }
 }

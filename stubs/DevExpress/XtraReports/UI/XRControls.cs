@@ -30,7 +30,6 @@ namespace DevExpress.XtraReports.UI
         public string DataField { get; set; }
         public string TextFormatString { get; set; }
         public Font Font { get; set; } = DefaultFont;
-        public Color ForeColor { get; set; } = Color.Black;
         public StringAlignment Alignment { get; set; } = StringAlignment.Near;
 
         protected virtual string GetText(object row, int page, int pages)
@@ -43,13 +42,17 @@ namespace DevExpress.XtraReports.UI
 
         internal override void Draw(Graphics graphics, RectangleF bounds, object row, int page, int pages)
         {
+            string text = GetText(row, page, pages);
+            bounds.Inflate(-2, 0);
             using (StringFormat format = new StringFormat(StringFormatFlags.NoWrap))
-            using (Brush brush = new SolidBrush(ForeColor))
             {
                 format.Alignment = Alignment;
                 format.LineAlignment = StringAlignment.Center;
                 format.Trimming = StringTrimming.EllipsisCharacter;
-                graphics.DrawString(GetText(row, page, pages), Font, brush, bounds, format);
+                // A text that fits is not clipped, so no stroke reaching past the last letter is cut off.
+                if (graphics.MeasureString(text, Font).Width <= bounds.Width)
+                    format.FormatFlags |= StringFormatFlags.NoClip;
+                graphics.DrawString(text, Font, Brushes.Black, bounds, format);
             }
         }
     }

@@ -1,7 +1,6 @@
 // Stand-in for DevExpress (DevExpress.XtraReports.UI): not served here and not runnable on Mono.
 // A plain report renderer: the report lays out its bands from its DataSource on A4 pages of a
 // System.Drawing.Printing document (page header, the lines of data, page footer); ReportPrintTool previews it.
-using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
@@ -19,8 +18,8 @@ namespace DevExpress.XtraReports.UI
         public object DataSource { get; set; }
         public bool Landscape { get; set; }
 
-        public PageHeaderBand PageHeader { get { return GetBand<PageHeaderBand>(); } }
-        public PageFooterBand PageFooter { get { return GetBand<PageFooterBand>(); } }
+        private PageHeaderBand PageHeader { get { return GetBand<PageHeaderBand>(); } }
+        private PageFooterBand PageFooter { get { return GetBand<PageFooterBand>(); } }
 
         /// <summary>Printable width of the A4 page in hundredths of an inch.</summary>
         public float PageWidthF { get { return (Landscape ? 1169 : 827) - 2 * PageMargin; } }

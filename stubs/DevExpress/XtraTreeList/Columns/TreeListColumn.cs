@@ -57,8 +57,6 @@ namespace DevExpress.XtraTreeList.Columns
                     VisibleIndex = value ? int.MaxValue : -1;
             }
         }
-
-        public override string ToString() { return Caption; }
     }
 
     public class TreeListColumnCollection : IEnumerable<TreeListColumn>
@@ -75,9 +73,9 @@ namespace DevExpress.XtraTreeList.Columns
         public TreeListColumn this[int index] { get { return index >= 0 && index < columns.Count ? columns[index] : null; } }
 
         // The program gives its columns no field names and looks them up by caption ("SIGLAS").
-        internal TreeListColumn ColumnByFieldName(string fieldName)
+        internal TreeListColumn ColumnByCaption(string caption)
         {
-            return columns.Find(c => c.Caption == fieldName);
+            return columns.Find(c => c.Caption == caption);
         }
 
         public TreeListColumn Add()

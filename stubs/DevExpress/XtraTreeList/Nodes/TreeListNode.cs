@@ -104,8 +104,6 @@ namespace DevExpress.XtraTreeList.Nodes
             int index = owner == null ? -1 : owner.IndexOf(this) + step;
             return owner != null && index >= 0 && index < owner.Count ? owner[index] : null;
         }
-
-        public override string ToString() { return GetDisplayText(0); }
     }
 
     public class TreeListNodes : IEnumerable<TreeListNode>
