@@ -39,10 +39,8 @@ namespace SyneLin.Forms
                     // source file later never overwrites a target the user already chose.
                     if (string.IsNullOrEmpty(this.txtTaltaniaPath.Text)) 
                     {
-                        // The whole source path is upper-cased before the extension swap, so the
-                        // suggested target path is always in upper case, and only text that
-                        // matches the upper-cased path gets replaced.
-                        this.txtTaltaniaPath.Text = this.fileLenex.ToUpper().Replace(Properties.Settings.Default.LENEX_FILES, Properties.Settings.Default.swimFilesType);
+                        // The suggested target is the source file with the meet file extension.
+                        this.txtTaltaniaPath.Text = System.IO.Path.ChangeExtension(this.fileLenex, Properties.Settings.Default.swimFilesType);
                         // The import reads fileLenex and fileTaltania, not the text boxes, so both
                         // fields are set here alongside the box text.
                         this.fileTaltania = this.txtTaltaniaPath.Text;

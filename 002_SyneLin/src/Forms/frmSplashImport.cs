@@ -64,12 +64,8 @@ namespace SyneLin.Forms
                     // apply save dialog filename
                     if (String.IsNullOrEmpty(txtTaltaniaPath.Text))
                     {
-                        // The whole path is uppercased before the replace. String.Replace is
-                        // case-sensitive and replaces every match anywhere in the path. For
-                        // example, if SPLASH_FILES were ".ABC" and swimFilesType ".DEF",
-                        // "c:\m\open.abc" would become "C:\M\OPEN.DEF".
-                        String originalPath = fileSplash.ToUpper();
-                        txtTaltaniaPath.Text = originalPath.Replace(Properties.Settings.Default.SPLASH_FILES, Properties.Settings.Default.swimFilesType);
+                        // The suggested meet file is the source file with the meet file extension.
+                        txtTaltaniaPath.Text = System.IO.Path.ChangeExtension(fileSplash, Properties.Settings.Default.swimFilesType);
                         // The output path is suggested only once, when the field is still empty. A
                         // path the user has already chosen is kept.
                         fileTaltania = txtTaltaniaPath.Text;

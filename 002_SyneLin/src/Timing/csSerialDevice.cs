@@ -19,6 +19,10 @@ namespace SyneLin.Timing
     /// </summary>
     public class csSerialDevice : csDevice
     {
+        /// <summary>
+        /// 19200 8N1, no handshake: the port settings of the unit's time-string decoding in
+        /// frmExportManager.
+        /// </summary>
         private const int BAUD_RATE = 19200;
         /// <summary>
         /// An 8H time frame: "T", minutes, seconds, hundredths, the twelve sensor groups

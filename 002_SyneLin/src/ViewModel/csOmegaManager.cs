@@ -290,9 +290,8 @@ namespace SyneLin.ViewModel
                 totalHeats = 0;
 
                 importProgress.Reset();
-                // The meet path is stored in upper case and is the same path used for both saves
-                // below.
-                Program.MeetManager.TaltaniaMeet.meetPath = fileTaltania.ToUpper();
+                // The meet path is the same path used for both saves below.
+                Program.MeetManager.TaltaniaMeet.meetPath = fileTaltania;
 
                 Program.MeetManager.saveMeetBasicData(MeetName, Program.MeetManager.TaltaniaMeet.meetPath, City, Country);
                 csImportManager.processDateTimeMeet(startDate, startTime);

@@ -141,8 +141,8 @@ namespace SyneLin.ViewModel
         #region times
 
         /// <summary>
-        /// Milliseconds as shown everywhere in the program: "ss.hh", "m:ss.hh" or "h:mm:ss.hh"
-        /// (hundredths truncated). For example 64230 gives "1:04.23".
+        /// Milliseconds as shown everywhere in the program: "s.hh", "m:ss.hh" or "h:mm:ss.hh"
+        /// (hundredths truncated). For example 64230 gives "1:04.23" and 650 gives "0.65".
         /// </summary>
         public static string convertTimeFromMilliseconds(int milliSeconds)
         {
@@ -163,7 +163,7 @@ namespace SyneLin.ViewModel
                     return sign + hours + ":" + minutes.ToString().PadLeft(2, '0') + ":" + secHun;
                 if (minutes > 0)
                     return sign + minutes + ":" + secHun;
-                return sign + secHun;
+                return sign + seconds + "." + (hundreths % 100).ToString().PadLeft(2, '0');
             }
             catch (Exception)
             {
@@ -429,7 +429,7 @@ namespace SyneLin.ViewModel
                 labelRanking.Text = getLabelRanking(heat);
 
                 loadHeatResults(treeHeat, treeMeetControl);
-                loadRanking(false);
+                loadRanking(false, true);
 
                 btnSave.ImageOptions.ImageIndex = heat.HeatStatus.Equals("HEAT_FINISHED") || heat.HeatStatus.Equals("HEAT_OFFICIAL") ? SAVE_IMAGE_EDIT : SAVE_IMAGE_SAVE;
                 treeHeat.OptionsBehavior.Editable = btnSave.ImageOptions.ImageIndex == SAVE_IMAGE_SAVE;
@@ -790,6 +790,9 @@ namespace SyneLin.ViewModel
                 }
 
                 setHeatRank(runningHeat.SwimmersHeatList);
+                // Once every heat was in, the qualification marks stand (they may have been set by
+                // hand); before that they are worked out anew.
+                bool keepMarks = AllHeatsFinished(runningEvent);
                 // A saved heat lists its swimmers by result: valid times first, then by lane.
                 runningHeat.SwimmersHeatList = runningHeat.SwimmersHeatList.OrderBy(x => string.IsNullOrEmpty(x.RankHeat) ? 1 : 0)
                     .ThenBy(x => string.IsNullOrEmpty(x.RankHeat) ? x.SwimmerLaneNumber : x.SwimmerResultTimeMilliSeconds).ToList();
@@ -808,7 +811,7 @@ namespace SyneLin.ViewModel
                 csRecordsManager.checkRecordsInResults(treeHeat, runningHeat.SwimmersHeatList, runningHeat, runningEvent, fastestMale, fastestFemale);
 
                 refreshRunningHeatNode();
-                loadRanking(true);
+                loadRanking(true, keepMarks);
                 setMainTreeStatusBar();
 
                 treeHeat.OptionsBehavior.Editable = false;
@@ -895,7 +898,7 @@ namespace SyneLin.ViewModel
 
                 loadHeatResults(treeHeat, treeMeetControl);
                 refreshRunningHeatNode();
-                loadRanking(true);
+                loadRanking(true, false);
                 setMainTreeStatusBar();
                 treeHeat.OptionsBehavior.Editable = true;
                 setHeatStatus(resultBar, btnSave);
@@ -920,11 +923,11 @@ namespace SyneLin.ViewModel
 
         /// <summary>
         /// Event ranking of the saved heats: valid results by time first, then the others. When the
-        /// results changed (recalculate), rank and qualification for the next round are worked out
-        /// anew by csMeetManager.orderRankingSetQualified and stored in the event's heats;
-        /// otherwise the marks set by hand stay.
+        /// results changed (recalculate), rank and qualification for the next round come from
+        /// csMeetManager.orderRankingSetQualified and are stored in the event's heats. It keeps the
+        /// marks of swimmers already placed in a final, so unless keepMarks they are cleared first.
         /// </summary>
-        private static void loadRanking(bool recalculate)
+        private static void loadRanking(bool recalculate, bool keepMarks)
         {
             try
             {
@@ -938,10 +941,10 @@ namespace SyneLin.ViewModel
                                  .ThenBy(x => x.SwimmerResultTimeMilliSeconds).ToList();
                 if (recalculate)
                 {
-                    // orderRankingSetQualified keeps the marks it finds, so the marks of the former
-                    // standing are cleared first.
                     foreach (csMeetSwimmerEvent swimmer in ranking)
                     {
+                        if (keepMarks)
+                            continue;
                         swimmer.Rank = string.Empty;
                         swimmer.QSemis = string.Empty;
                         swimmer.QFinals = new csQualyFinal();

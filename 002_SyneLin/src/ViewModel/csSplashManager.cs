@@ -98,8 +98,8 @@ namespace SyneLin.ViewModel
 
                 // create new meet and set some basic fields
                 Program.MeetManager.TaltaniaMeet = new csMeetMain();
-                // The meet path is stored upper-cased and is later passed to saveTaltaniaMeet.
-                Program.MeetManager.TaltaniaMeet.meetPath = fileTaltania.ToUpper();
+                // The meet path is later passed to saveTaltaniaMeet.
+                Program.MeetManager.TaltaniaMeet.meetPath = fileTaltania;
                 Program.MeetManager.TaltaniaMeet.meetType = "CHAMPIONSHIP";
                 Program.MeetManager.TaltaniaMeet.SplashMDBFile = fileName;
                 Program.MeetManager.saveMeetBasicData(MeetName, Program.MeetManager.TaltaniaMeet.meetPath,
