@@ -941,10 +941,8 @@ namespace SyneLin.ViewModel
                                  .ThenBy(x => x.SwimmerResultTimeMilliSeconds).ToList();
                 if (recalculate)
                 {
-                    foreach (csMeetSwimmerEvent swimmer in ranking)
+                    foreach (csMeetSwimmerEvent swimmer in keepMarks ? new List<csMeetSwimmerEvent>() : ranking)
                     {
-                        if (keepMarks)
-                            continue;
                         swimmer.Rank = string.Empty;
                         swimmer.QSemis = string.Empty;
                         swimmer.QFinals = new csQualyFinal();
