@@ -307,7 +307,7 @@ namespace SyneLin.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("TimingSystems.xml")]
+        [global::System.Configuration.DefaultSettingValueAttribute("/TimingSystems.xml")]
         public string TIMING_SYSTEMS {
             get {
                 return ((string)(this["TIMING_SYSTEMS"]));
@@ -316,7 +316,7 @@ namespace SyneLin.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("DSQCodes.xml")]
+        [global::System.Configuration.DefaultSettingValueAttribute("/DSQCodes.xml")]
         public string DSQ_CODES {
             get {
                 return ((string)(this["DSQ_CODES"]));
@@ -325,7 +325,7 @@ namespace SyneLin.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("WorldRecordsSCM.xml")]
+        [global::System.Configuration.DefaultSettingValueAttribute("/WorldRecordsSCM.xml")]
         public string WR_SCM_FILE {
             get {
                 return ((string)(this["WR_SCM_FILE"]));
@@ -334,7 +334,7 @@ namespace SyneLin.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("WorldRecordsLCM.xml")]
+        [global::System.Configuration.DefaultSettingValueAttribute("/WorldRecordsLCM.xml")]
         public string WR_LCM_FILE {
             get {
                 return ((string)(this["WR_LCM_FILE"]));
@@ -361,7 +361,7 @@ namespace SyneLin.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("SplashExport.mdb")]
+        [global::System.Configuration.DefaultSettingValueAttribute("/SplashExport.mdb")]
         public string EXPORT_SPLASH_MDB {
             get {
                 return ((string)(this["EXPORT_SPLASH_MDB"]));
@@ -370,7 +370,7 @@ namespace SyneLin.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("Splash.png")]
+        [global::System.Configuration.DefaultSettingValueAttribute("/Splash.png")]
         public string SPLASH_IMAGE {
             get {
                 return ((string)(this["SPLASH_IMAGE"]));
@@ -379,7 +379,7 @@ namespace SyneLin.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("Loading.png")]
+        [global::System.Configuration.DefaultSettingValueAttribute("/Loading.png")]
         public string LOAD_IMAGE {
             get {
                 return ((string)(this["LOAD_IMAGE"]));
@@ -388,7 +388,7 @@ namespace SyneLin.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("Samples/ISL.swim")]
+        [global::System.Configuration.DefaultSettingValueAttribute("/Samples/ISL.swim")]
         public string WIZARD_ISL {
             get {
                 return ((string)(this["WIZARD_ISL"]));
@@ -406,7 +406,7 @@ namespace SyneLin.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("Samples/WorldCup.swim")]
+        [global::System.Configuration.DefaultSettingValueAttribute("/Samples/WorldCup.swim")]
         public string WIZARD_WORLDCUP {
             get {
                 return ((string)(this["WIZARD_WORLDCUP"]));
@@ -424,7 +424,7 @@ namespace SyneLin.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("Samples/WorldChampionships.swim")]
+        [global::System.Configuration.DefaultSettingValueAttribute("/Samples/WorldChampionships.swim")]
         public string WIZARD_WORLD_CHAMPIONSHIPS {
             get {
                 return ((string)(this["WIZARD_WORLD_CHAMPIONSHIPS"]));
@@ -442,7 +442,7 @@ namespace SyneLin.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("Samples/MastersEurope.swim")]
+        [global::System.Configuration.DefaultSettingValueAttribute("/Samples/MastersEurope.swim")]
         public string WIZARD_MASTERS_EUROPE {
             get {
                 return ((string)(this["WIZARD_MASTERS_EUROPE"]));
@@ -487,7 +487,7 @@ namespace SyneLin.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("Cache/")]
+        [global::System.Configuration.DefaultSettingValueAttribute("/Cache/")]
         public string APP_CACHE {
             get {
                 return ((string)(this["APP_CACHE"]));
