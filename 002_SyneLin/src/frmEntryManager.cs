@@ -2672,8 +2672,8 @@ namespace SyneLin
         /// </summary>
         internal enum ToolBarActions
         {
-            AddClub, DeleteClub, EditClub, AddSwimmer, DeleteSwimmer, EditSwimmer, AddEvent,
-            DeleteRelay, EditRelay, AddRelay, RemoveEvent, ImportEntries, ExportEntries
+            AddClub, DeleteClub, EditClub, AddSwimmer, DeleteSwimmer, EditSwimmer, AddRelay,
+            DeleteRelay, EditRelay, AddEvent, RemoveEvent, ImportEntries, ExportEntries
         }
 
         /// <summary>

@@ -353,9 +353,9 @@ namespace SyneLin.Forms
 
         private void btnExit_Click(object sender, EventArgs e)
         {
-            // Dispose, unlike ESC's Hide, so the form cannot be shown again after Exit. imported
-            // is a plain field, and the caller can still read its value.
-            this.Dispose();
+            // Close ends the dialog and enables the form that opened it again (Dispose ends it
+            // without that under Mono). imported is a plain field, and the caller reads its value.
+            this.Close();
         }
 
         /// <summary>

@@ -60,7 +60,8 @@ namespace SyneLin.Forms
                         selectedGender = "X";
                         break;
                 }
-                Hide();
+                // A dialog result ends the dialog; on Mono a hidden dialog leaves its owner disabled.
+                DialogResult = DialogResult.OK;
             }
             catch (Exception ex)
             {
@@ -71,7 +72,7 @@ namespace SyneLin.Forms
         void cancelForm()
         {
             isOK = false;
-            Hide();
+            DialogResult = DialogResult.Cancel;
         }
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)

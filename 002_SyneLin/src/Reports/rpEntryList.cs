@@ -16,8 +16,8 @@ namespace SyneLin.Reports
             DetailReportBand entries = addEvents(false).AddList("entryList");
             entries.AddColumn(Strings.REPORTS_HeaderSwimmer, "SwimmerEntrySummary", 0, 300);
             entries.AddColumn(Strings.REPORTS_HeaderYear, "SwimmerEntered.swimmerBirthYear", 300, 45);
-            entries.AddColumn(Strings.REPORTS_Headerclub, "SwimmerEntered.swimmerClub", 345, 250);
-            entries.AddColumn(Strings.REPORTS_HeaderEntryTime, "EntryTimeParsedDisplay", 595, 132, null, StringAlignment.Far);
+            entries.AddColumn(Strings.REPORTS_Headerclub, "SwimmerEntered.swimmerClub", 345, 160);
+            entries.AddColumn(Strings.REPORTS_HeaderEntryTime, "EntryTimeParsedDisplay", 505, 222, null, StringAlignment.Far);
             relayMembers = entries.AddList("RelayMembersList");
             relayMembers.Detail.AddField("swimmerName", 20, 280);
             relayMembers.Detail.AddField("swimmerBirthYear", 300, 45);

@@ -16,8 +16,8 @@ namespace SyneLin.Reports
             swimmers.AddColumn(Strings.REPORTS_HeaderLane, "LaneDisplay", 0, 45);
             swimmers.AddColumn(Strings.REPORTS_HeaderSwimmer, "SwimmerEntrySummary", 45, 255);
             swimmers.AddColumn(Strings.REPORTS_HeaderYear, "SwimmerEntered.swimmerBirthYear", 300, 45);
-            swimmers.AddColumn(Strings.REPORTS_Headerclub, "SwimmerEntered.swimmerClub", 345, 250);
-            swimmers.AddColumn(Strings.REPORTS_HeaderEntryTime, "EntryTimeParsedDisplay", 595, 132, null, StringAlignment.Far);
+            swimmers.AddColumn(Strings.REPORTS_Headerclub, "SwimmerEntered.swimmerClub", 345, 160);
+            swimmers.AddColumn(Strings.REPORTS_HeaderEntryTime, "EntryTimeParsedDisplay", 505, 222, null, StringAlignment.Far);
             relayMembers = swimmers.AddList("RelayMembersList");
             relayMembers.Detail.AddField("swimmerName", 65, 235);
             relayMembers.Detail.AddField("swimmerBirthYear", 300, 45);

@@ -640,9 +640,9 @@ namespace SyneLin.ViewModel
                 if (!itemExist)
                 {
                     //get filename from path
-                    int positionSeparator = filename.LastIndexOf("\\");
-                    // If there is no backslash, LastIndexOf returns -1, so the whole string
-                    // becomes the name. For "C:\\meets\\a.mdb" the name is "a.mdb".
+                    int positionSeparator = filename.LastIndexOfAny(new[] { '\\', '/' });
+                    // If there is no separator, LastIndexOfAny returns -1, so the whole string
+                    // becomes the name. For "C:\\meets\\a.mdb" or "/meets/a.mdb" the name is "a.mdb".
                     String value = filename.Substring(positionSeparator + 1);
                     //add file
                     recentFilesList.Add(new SyneLin.DataModel.Settings.csRecentFile()

@@ -87,7 +87,7 @@ namespace DevExpress.Utils
             string member = (change as PropertyChangedEventArgs)?.PropertyName;
             if (member == null || member == "BackColor")
                 if (!backColor.IsEmpty && control.BackColor != backColor)
-                    control.BackColor = backColor;
+                    try { control.BackColor = backColor; } catch (ArgumentException) { } // e.g. Transparent on a text box
             if (member == null || member == "ForeColor")
                 if (!foreColor.IsEmpty && control.ForeColor != foreColor)
                     control.ForeColor = foreColor;

@@ -105,7 +105,10 @@ namespace DevExpress.XtraEditors
                 BackColor = AppearanceHovered.BackColor;
             FlatAppearance.BorderSize = ButtonStyle == BorderStyles.NoBorder ? 0 : 1;
             Color border = hovered && !AppearanceHovered.BorderColor.IsEmpty ? AppearanceHovered.BorderColor : Appearance.BorderColor;
-            if (!border.IsEmpty)
+            // A transparent border (which FlatAppearance refuses) is drawn as none.
+            if (border.A == 0 && !border.IsEmpty)
+                FlatAppearance.BorderSize = 0;
+            else if (!border.IsEmpty)
                 FlatAppearance.BorderColor = border;
             ImageOptions.ApplyTo(this);
         }

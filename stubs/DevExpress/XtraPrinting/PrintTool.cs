@@ -32,7 +32,11 @@ namespace DevExpress.XtraPrinting
                 dialog.Document = document;
                 FieldInfo pages = typeof(PrintPreviewControl).GetField("page_infos", BindingFlags.Instance | BindingFlags.NonPublic);
                 if (pages != null && document is PageDocument && !document.PrinterSettings.IsValid)
+                {
                     pages.SetValue(dialog.PrintPreviewControl, ((PageDocument)document).DrawPages());
+                    // Closing, the preview drops its pages and would print them again for the last paint.
+                    dialog.FormClosing += (sender, e) => dialog.Document = null;
+                }
                 dialog.UseAntiAlias = true;
                 dialog.PrintPreviewControl.Zoom = 1;
                 dialog.Bounds = Screen.PrimaryScreen.WorkingArea;

@@ -118,6 +118,9 @@ namespace DevExpress.XtraTreeList
         // An ImageCollection or an ImageList: its images are drawn before node captions by StateImageIndex.
         public object StateImageList { get; set; }
 
+        // True while cells are drawn: a node changed by a cell style handler needs no new paint.
+        internal bool painting;
+
         public BaseEdit ActiveEditor { get; private set; }
 
         public TreeListNode FocusedNode
@@ -560,6 +563,7 @@ namespace DevExpress.XtraTreeList
             using (Pen vertLine = new Pen(ColorOr(Appearance.VertLine.BackColor, Color.Gainsboro)))
             {
                 g.SetClip(data);
+                painting = true;
                 for (int row = topRow; row < rows.Count && RowBounds(row).Top < data.Bottom; row++)
                 {
                     Rectangle rowBounds = RowBounds(row);
@@ -572,6 +576,7 @@ namespace DevExpress.XtraTreeList
                     }
                     g.DrawLine(horzLine, 0, rowBounds.Bottom - 1, Math.Min(data.Right, ContentWidth() - leftOffset), rowBounds.Bottom - 1);
                 }
+                painting = false;
                 g.ResetClip();
             }
             DrawHeaders(g, widths);

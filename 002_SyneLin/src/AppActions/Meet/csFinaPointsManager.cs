@@ -9,19 +9,21 @@ namespace SyneLin.AppActions.Meet
     public static class csFinaPointsManager
     {
         public static DataModel.Swim.csMainRecord mainRecord = new DataModel.Swim.csMainRecord();
+        // The record file mainRecord was read from, so a meet in the other pool length reads its own.
+        static string recordsFile = string.Empty;
 
         static void loadRecords()
         {
             try
             {
-                if (mainRecord.EventsRecordsList.Count == 0)
+                // A pool length of exactly "25m" selects the short-course record file; any
+                // other value selects the long-course file.
+                string FileXmlSource = AppDomain.CurrentDomain.BaseDirectory +
+                    (Program.MeetManager.TaltaniaMeet.meetpoolLength.Equals("25m") ? Properties.Settings.Default.WR_SCM_FILE : Properties.Settings.Default.WR_LCM_FILE);
+                if (mainRecord.EventsRecordsList.Count == 0 || !FileXmlSource.Equals(recordsFile))
                 {
                     List<DataModel.Swim.csMainRecord> SwimRecordsList = new List<DataModel.Swim.csMainRecord>();
                     XmlDocument xd = new XmlDocument();
-                    // A pool length of exactly "25m" selects the short-course record file; any
-                    // other value selects the long-course file.
-                    string FileXmlSource = AppDomain.CurrentDomain.BaseDirectory +
-                        (Program.MeetManager.TaltaniaMeet.meetpoolLength.Equals("25m") ? Properties.Settings.Default.WR_SCM_FILE : Properties.Settings.Default.WR_LCM_FILE);
                     xd.Load(FileXmlSource);
                     using (TextReader read = new StringReader(xd.OuterXml))
                     {
@@ -33,6 +35,7 @@ namespace SyneLin.AppActions.Meet
                     }
                     // Only the record set with Type 0 is kept from the file.
                     mainRecord = SwimRecordsList.Find(x => x.Type == 0);
+                    recordsFile = FileXmlSource;
                 }               
             }
             catch (Exception) { }
@@ -42,9 +45,8 @@ namespace SyneLin.AppActions.Meet
         {
             try
             {
-                // Records are read once and kept in the static mainRecord for later calls.
-                if (mainRecord.EventsRecordsList.Count == 0)
-                    loadRecords();
+                // Records are read once per record file and kept in the static mainRecord for later calls.
+                loadRecords();
 
                 DataModel.csMeetBasicEvent bItem = Program.MeetManager.getItemEvent(swimmer.EventKey);
                 // Mixed-gender individual events are looked up by distance, stroke and the

@@ -146,6 +146,9 @@ namespace SyneLin.AppActions.Meet
                 if (!open)
                 {
                     raceControlForm = new frmRaceControl();
+                    // The device answers through Invoke on the timing control, which needs the
+                    // window's handle.
+                    raceControlForm.Show();
                     raceControlForm.setTimingControl(Program.MeetManager.TaltaniaMeet.TimingSettings.Protocol == "SOLRIVAN");
                 }
                 raceControlForm.loadDataRaceGroup(heat, heatNode, treeHeat, treeMeet);

@@ -32,7 +32,7 @@ namespace DevExpress.XtraReports.UI
         public Font Font { get; set; } = DefaultFont;
         public StringAlignment Alignment { get; set; } = StringAlignment.Near;
 
-        protected virtual string GetText(object row, int page, int pages)
+        protected internal virtual string GetText(object row, int page, int pages)
         {
             object value = DataField == null ? Text : XtraReportBase.GetValue(row, DataField);
             if (value == null)
@@ -65,7 +65,7 @@ namespace DevExpress.XtraReports.UI
             TextFormatString = "{0} / {1}";
         }
 
-        protected override string GetText(object row, int page, int pages)
+        protected internal override string GetText(object row, int page, int pages)
         {
             return string.Format(TextFormatString, page, pages);
         }

@@ -5,9 +5,13 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using DevExpress.Utils;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.Drawing;
+
+// The tests read the text a report lays out, which a printed page no longer holds.
+[assembly: InternalsVisibleTo("SyneLin.Tests")]
 
 namespace DevExpress.XtraReports.UI
 {

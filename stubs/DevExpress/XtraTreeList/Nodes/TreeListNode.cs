@@ -34,7 +34,7 @@ namespace DevExpress.XtraTreeList.Nodes
         public TreeListNode PrevNode { get { return Sibling(-1); } }
 
         internal bool Expanded { get { return expanded; } set { if (expanded != value) { expanded = value; TreeList?.LayoutChanged(); } } }
-        public int StateImageIndex { get { return stateImageIndex; } set { stateImageIndex = value; TreeList?.Invalidate(); } }
+        public int StateImageIndex { get { return stateImageIndex; } set { stateImageIndex = value; if (TreeList != null && !TreeList.painting) TreeList.Invalidate(); } }
 
         public bool Selected
         {
