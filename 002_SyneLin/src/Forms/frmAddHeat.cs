@@ -52,13 +52,13 @@ namespace SyneLin.Forms
             }
             newHeatNumber = heat;
             overWrite = heat <= numberHeats;
-            Hide();
+            DialogResult = DialogResult.OK;
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
             newHeatNumber = int.MinValue;
-            Hide();
+            DialogResult = DialogResult.Cancel;
         }
     }
 }
