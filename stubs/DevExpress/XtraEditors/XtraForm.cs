@@ -1,7 +1,9 @@
 // Stand-in for DevExpress (DevExpress.XtraEditors): not served here and not runnable on Mono.
 // XtraForm is a Form and XtraUserControl a UserControl; Appearance and IconOptions are put on them.
 using System;
+using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
@@ -71,6 +73,28 @@ namespace DevExpress.XtraEditors
         {
             get { return BackgroundImageLayout; }
             set { BackgroundImageLayout = value; }
+        }
+
+        public new DialogResult ShowDialog()
+        {
+            return ShowDialog(null);
+        }
+
+        /// <summary>
+        /// Mono leaves the other windows disabled when a modal form ends by being hidden rather
+        /// than closed; the windows that were enabled before are enabled again, as Windows Forms
+        /// does.
+        /// </summary>
+        public new DialogResult ShowDialog(IWin32Window owner)
+        {
+            List<Form> enabled = Application.OpenForms.Cast<Form>().Where(f => f != this && f.Enabled).ToList();
+            DialogResult result = base.ShowDialog(owner);
+            foreach (Form form in enabled)
+            {
+                if (!form.IsDisposed)
+                    form.Enabled = true;
+            }
+            return result;
         }
     }
 
