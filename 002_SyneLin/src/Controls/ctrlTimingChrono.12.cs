@@ -34,46 +34,7 @@ namespace SyneLin.Controls
                     item = new ToolStripDropDownButton { Tag = 3 };
                     statusRace.Items.Add(item);
                 }
-                switch (status)
-                {
-                    case csTimingConstants.START_RESP:
-                    case csTimingConstants.START_UNIT_RESP2:
-                        item.Image = imageList.Images[csTimingConstants.INDEX_IMAGE_OK];
-                        item.Text = Strings.TIMING_StartRaceOK;
-                        break;
-                    case csTimingConstants.START_UNIT_RESP:
-                        item.Image = imageList.Images[csTimingConstants.INDEX_IMAGE_SWIM];
-                        item.Text = Strings.TIMING_RaceStarted;
-                        break;
-                    case csTimingConstants.STOP_RESP:
-                        item.Image = imageList.Images[csTimingConstants.INDEX_IMAGE_FLAG];
-                        item.Text = Strings.TIMING_StopRaceOK;
-                        break;
-                    case csTimingConstants.WAIT_START:
-                        item.Image = imageList.Images[csTimingConstants.INDEX_IMAGE_WAITING_SU];
-                        item.Text = Strings.RUN_MEET_StartingRace;
-                        break;
-                    case csTimingConstants.WAIT_START_SYSTEM:
-                        item.Image = imageList.Images[csTimingConstants.INDEX_IMAGE_WAIT];
-                        item.Text = Strings.TIMING_WaitForStart1 + " " + extra + " " + Strings.TIMING_WaitForStart2;
-                        break;
-                    case csTimingConstants.SYSTEM_READY:
-                        item.Image = imageList.Images[csTimingConstants.INDEX_IMAGE_OK];
-                        item.Text = Strings.TIMING_SystemReady;
-                        break;
-                    case csTimingConstants.EVENT_FILE_SAVED:
-                        item.Image = imageList.Images[csTimingConstants.INDEX_IMAGE_SAVE];
-                        item.Text = extra + " " + Strings.TIMING_MODE_FileSaved;
-                        break;
-                    case csTimingConstants.EVENT_FILE_ERR:
-                        item.Image = imageList.Images[csTimingConstants.INDEX_IMAGE_ERR];
-                        item.Text = Strings.TIMING_MODE_FileSavedErr + " " + extra;
-                        break;
-                    default:
-                        item.Image = null;
-                        item.Text = string.Empty;
-                        break;
-                }
+                csRaceControlManager.setStatusRaceItem(item, imageList, status, extra);
             }
             catch (Exception)
             {

@@ -121,34 +121,7 @@ namespace SyneLin.Controls
             try
             {
                 ToolStripDropDownButton item = new ToolStripDropDownButton();
-                switch (status)
-                {
-                    case csTimingConstants.START_RESP:
-                    case csTimingConstants.START_UNIT_RESP2:
-                        item.Image = imageList.Images[csTimingConstants.INDEX_IMAGE_OK];
-                        item.Text = Strings.TIMING_StartRaceOK;
-                        break;
-                    case csTimingConstants.START_UNIT_RESP:
-                        item.Image = imageList.Images[csTimingConstants.INDEX_IMAGE_SWIM];
-                        item.Text = Strings.TIMING_RaceStarted;
-                        break;
-                    case csTimingConstants.STOP_RESP:
-                        item.Image = imageList.Images[csTimingConstants.INDEX_IMAGE_FLAG];
-                        item.Text = Strings.TIMING_StopRaceOK;
-                        break;
-                    case csTimingConstants.WAIT_START:
-                        item.Image = imageList.Images[csTimingConstants.INDEX_IMAGE_WAITING_SU];
-                        item.Text = Strings.RUN_MEET_StartingRace;
-                        break;
-                    case csTimingConstants.EVENT_FILE_SAVED:
-                        item.Image = imageList.Images[csTimingConstants.INDEX_IMAGE_SAVE];
-                        item.Text = fileName + " " + Strings.TIMING_MODE_FileSaved;
-                        break;
-                    case csTimingConstants.EVENT_FILE_ERR:
-                        item.Image = imageList.Images[csTimingConstants.INDEX_IMAGE_ERR];
-                        item.Text = Strings.TIMING_MODE_FileSavedErr + " " + fileName;
-                        break;
-                }
+                csRaceControlManager.setStatusRaceItem(item, imageList, status, fileName);
                 statusRace.Items.Clear();
                 statusRace.Items.Add(item);
             }

@@ -27,6 +27,54 @@ namespace SyneLin.AppActions.Meet
     public static class csRaceControlManager
     {
         /// <summary>
+        /// The race state shown in a timing control's status bar item: its image and text. extra is
+        /// the file name of the file states, or the seconds left while the unit gets ready.
+        /// </summary>
+        public static void setStatusRaceItem(ToolStripItem item, ImageCollection images, string status, string extra)
+        {
+            switch (status)
+            {
+                case csTimingConstants.START_RESP:
+                case csTimingConstants.START_UNIT_RESP2:
+                    item.Image = images.Images[csTimingConstants.INDEX_IMAGE_OK];
+                    item.Text = Strings.TIMING_StartRaceOK;
+                    break;
+                case csTimingConstants.START_UNIT_RESP:
+                    item.Image = images.Images[csTimingConstants.INDEX_IMAGE_SWIM];
+                    item.Text = Strings.TIMING_RaceStarted;
+                    break;
+                case csTimingConstants.STOP_RESP:
+                    item.Image = images.Images[csTimingConstants.INDEX_IMAGE_FLAG];
+                    item.Text = Strings.TIMING_StopRaceOK;
+                    break;
+                case csTimingConstants.WAIT_START:
+                    item.Image = images.Images[csTimingConstants.INDEX_IMAGE_WAITING_SU];
+                    item.Text = Strings.RUN_MEET_StartingRace;
+                    break;
+                case csTimingConstants.WAIT_START_SYSTEM:
+                    item.Image = images.Images[csTimingConstants.INDEX_IMAGE_WAIT];
+                    item.Text = Strings.TIMING_WaitForStart1 + " " + extra + " " + Strings.TIMING_WaitForStart2;
+                    break;
+                case csTimingConstants.SYSTEM_READY:
+                    item.Image = images.Images[csTimingConstants.INDEX_IMAGE_OK];
+                    item.Text = Strings.TIMING_SystemReady;
+                    break;
+                case csTimingConstants.EVENT_FILE_SAVED:
+                    item.Image = images.Images[csTimingConstants.INDEX_IMAGE_SAVE];
+                    item.Text = extra + " " + Strings.TIMING_MODE_FileSaved;
+                    break;
+                case csTimingConstants.EVENT_FILE_ERR:
+                    item.Image = images.Images[csTimingConstants.INDEX_IMAGE_ERR];
+                    item.Text = Strings.TIMING_MODE_FileSavedErr + " " + extra;
+                    break;
+                default:
+                    item.Image = null;
+                    item.Text = string.Empty;
+                    break;
+            }
+        }
+
+        /// <summary>
         /// Sensor codes of the expected lap lists (csTimingLap.Sensor): relay pad or start block,
         /// push button, and laps typed by hand.
         /// </summary>
