@@ -345,6 +345,33 @@ namespace SyneLin.Tests
         }
 
         [Fact]
+        public void LanguageChoiceReloadsTheCaptionsOfTheOpenMeetSettings()
+        {
+            string file = saveSampleMeet("language.swim");
+            using (frmMeetManagerMain main = mainWindow())
+            {
+                Assert.True(csFileManager.openTaltaniaMeet(file));
+                frmMeetProgram program = new frmMeetProgram(false);
+                program.Show();
+                var data = field<ctrlMeetData>(program, "ctrlData");
+                Func<string[]> timing = () => field<DevExpress.XtraEditors.RadioGroup>(data, "radioGroupChrono").Controls[0].Controls.Cast<Control>().Select(c => c.Text).ToArray();
+                try
+                {
+                    csAppManager.setCulture(Settings.Default.LANG_ES, "ribbonMeetTab");
+                    Assert.Equal(new[] { "Electrónico", "Manual" }, timing());
+                    Assert.Equal("Nº 1ª calle", field<DevExpress.XtraEditors.LabelControl>(data, "labelFirstlane").Text);
+                    csAppManager.setCulture(Settings.Default.LANG_EN, "ribbonMeetTab");
+                    Assert.Equal(new[] { "Automatic", "Manual" }, timing());
+                    Assert.Equal("First lane", field<DevExpress.XtraEditors.LabelControl>(data, "labelFirstlane").Text);
+                }
+                finally
+                {
+                    csAppManager.setCulture(Settings.Default.LANG_EN, string.Empty);
+                }
+            }
+        }
+
+        [Fact]
         public void EachHelpButtonOpensThePageOfItsCaption()
         {
             // The help addresses are application settings: each is pointed here, in memory only,

@@ -25,17 +25,20 @@ namespace SyneLin.Tests
         }
 
         [Fact]
-        public void StringsFallBackToEnglishInEveryLanguageTheMenuOffers()
+        public void StringsAreTranslatedInEveryLanguageTheMenuOffers()
         {
             CultureInfo culture = Strings.Culture;
+            string title(string language)
+            {
+                Program.SetCultureApp(language);
+                Strings.Culture = CultureInfo.GetCultureInfo(language);
+                return Strings.ADD_HEAT_Title;
+            }
             try
             {
-                foreach (string language in new[] { Settings.Default.LANG_EN, Settings.Default.LANG_ES, Settings.Default.LANG_RU })
-                {
-                    Program.SetCultureApp(language);
-                    Strings.Culture = CultureInfo.GetCultureInfo(language);
-                    Assert.Equal("Add a Heat", Strings.ADD_HEAT_Title);
-                }
+                Assert.Equal("Add a Heat", title(Settings.Default.LANG_EN));
+                Assert.Equal("Añadir una serie", title(Settings.Default.LANG_ES));
+                Assert.Matches(@"\p{IsCyrillic}", title(Settings.Default.LANG_RU));
             }
             finally
             {

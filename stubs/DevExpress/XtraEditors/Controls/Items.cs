@@ -49,10 +49,15 @@ namespace DevExpress.XtraEditors.Controls
             Tag = tag;
         }
 
+        private string description;
+
         public object Value { get; set; }
-        public string Description { get; set; }
+        // A new description shows at once in the group that holds the item, as in DevExpress.
+        public string Description { get { return description; } set { description = value; Changed?.Invoke(this, EventArgs.Empty); } }
         public bool Enabled { get; set; } = true;
         public object Tag { get; set; }
+
+        internal event EventHandler Changed;
     }
 
     public class RadioGroupItemCollection : Collection<RadioGroupItem>
@@ -62,11 +67,19 @@ namespace DevExpress.XtraEditors.Controls
         public void AddRange(RadioGroupItem[] items)
         {
             foreach (RadioGroupItem item in items)
+            {
                 Items.Add(item);
+                item.Changed += (s, e) => Changed?.Invoke(this, EventArgs.Empty);
+            }
             Changed?.Invoke(this, EventArgs.Empty);
         }
 
-        protected override void InsertItem(int index, RadioGroupItem item) { base.InsertItem(index, item); Changed?.Invoke(this, EventArgs.Empty); }
+        protected override void InsertItem(int index, RadioGroupItem item)
+        {
+            base.InsertItem(index, item);
+            item.Changed += (s, e) => Changed?.Invoke(this, EventArgs.Empty);
+            Changed?.Invoke(this, EventArgs.Empty);
+        }
 
         protected override void ClearItems() { base.ClearItems(); Changed?.Invoke(this, EventArgs.Empty); }
     }
