@@ -38,7 +38,7 @@ namespace SyneLin.Tests
             {
                 Assert.Equal("Add a Heat", title(Settings.Default.LANG_EN));
                 Assert.Equal("Añadir una serie", title(Settings.Default.LANG_ES));
-                Assert.Matches(@"\p{IsCyrillic}", title(Settings.Default.LANG_RU));
+                Assert.Equal("Добавить заплыв", title(Settings.Default.LANG_RU));
             }
             finally
             {
