@@ -127,12 +127,11 @@ namespace SyneLin
                             treeMeetPreview.OptionsBehavior.Editable = false;
                             if (remakeMemoryTree)
                             {
-                                DateTime realdate = new DateTime(); DateTime realtime = new DateTime();
-                                parseDateTime(textDay, textDayTime, ref realdate, ref realtime);
+                                csMeetSessions sessionKept = treeMeetPreview.Nodes[i].Nodes[j].GetValue(csTreeMeetManager.TREE_OBJECTDATA) as csMeetSessions;
                                 // A session is added once per non-datetime child z, so a session
                                 // with several such children is appended several times, and the
                                 // index j used for its events is taken from the tree position.
-                                Program.MeetManager.TaltaniaMeet.meetDaysList[i].daySessionList.Add(new csMeetSessions(int.Parse(sessionKeyFullParsed), realdate, realtime));
+                                Program.MeetManager.TaltaniaMeet.meetDaysList[i].daySessionList.Add(new csMeetSessions(int.Parse(sessionKeyFullParsed), sessionKept.dateStart, sessionKept.timeStart));
                             }
 
                             if (treeMeetPreview.Nodes[i].Nodes[j].Nodes[z].Selected)

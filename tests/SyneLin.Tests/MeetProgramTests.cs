@@ -263,6 +263,67 @@ namespace SyneLin.Tests
     
 
         [Fact]
+        public void RebuildingABlankMeetsSessionKeepsRaceTypesNumbersAndTheSessionDateAndTime()
+        {
+            Program.MeetManager = new csMeetManager();
+            Program.MeetManager.createMeet();
+            Program.MeetManager.saveMeetBasicData("Blank Gala", string.Empty, "Bergen", "NOR");
+            Program.MeetManager.savePoolData("25m", "E", "ONE_SIDE", "1", "8", string.Empty, string.Empty);
+            csMeetMain taltania = Program.MeetManager.TaltaniaMeet;
+            using (frmMeetProgram form = openProgram(out TreeList tree))
+            {
+                ctrlTreeMeet ctrl = field<ctrlTreeMeet>(form, "ctrlTreeMeet");
+                ListBoxControl list = field<ListBoxControl>(ctrl, "cbEventsList");
+                form.executeToolBarAction(1);
+                DateTime date = taltania.meetDaysList[0].daySessionList[0].dateStart;
+                tree.FocusedNode = tree.FindNodeByFieldValue("SIGLAS", "DAY1treeSESSIONKey1*EVENTS*");
+                foreach (string name in new[] { "50 Butterfly Female", "100 Freestyle Male", "200 Backstroke Female" })
+                    list.SetSelected(list.Items.IndexOf(name), true);
+                call(ctrl, "btnAddToSession_Click", null, EventArgs.Empty);
+                DialogAnswerer created = null;
+                using (whenShown<Forms.frmNewEvent>(dialog =>
+                {
+                    field<ComboBoxEdit>(dialog, "comboStroke").SelectedIndex = 0;
+                    field<TextEdit>(dialog, "txtDistance").Text = "100";
+                    field<TextEdit>(dialog, "txtAdditional").Text = "Kick";
+                    created = new DialogAnswerer();
+                    call(dialog, "btnOk_Click", null, EventArgs.Empty);
+                }))
+                {
+                    call(ctrl, "btnNewEvent_Click", null, EventArgs.Empty);
+                }
+                created?.Dispose();
+                list.SelectedIndex = list.Items.IndexOf("100 Freestyle Kick Male");
+                call(ctrl, "btnAddToSession_Click", null, EventArgs.Empty);
+
+                TreeListNode back = tree.FindNodeByFieldValue("SIGLAS", "DAY1treeSESSIONKey1200BKF");
+                tree.FocusedNode = back;
+                back.SetValue(csTreeMeetManager.TREE_COL_RACE_TYPE, "PRELIM");
+                TreeListNode time = tree.FindNodeByFieldValue("SIGLAS", "DAY1treeSESSIONKey1").FirstNode;
+                tree.FocusedNode = time;
+                time.SetValue(csTreeMeetManager.TREE_COL_RACE_TYPE, "10:15");
+                using (new DialogAnswerer(DialogResult.Yes))
+                {
+                    tree.FocusedNode = tree.FindNodeByFieldValue("SIGLAS", "DAY1treeSESSIONKey1100FRM");
+                    form.executeToolBarAction((int)frmMeetProgram.ToolBarActions.DuplicateEvents);
+                    call(ctrl, "MoveEventDown", new DXMenuItem { Tag = tree.FindNodeByFieldValue("SIGLAS", "DAY1treeSESSIONKey1100FRM") }, EventArgs.Empty);
+                    tree.FocusedNode = tree.FindNodeByFieldValue("SIGLAS", "DAY1treeSESSIONKey150BUF");
+                    form.executeToolBarAction((int)frmMeetProgram.ToolBarActions.DeleteEvents);
+                }
+
+                csMeetSessions session = taltania.meetDaysList[0].daySessionList[0];
+                Assert.Equal(new[] { "200BKF", "100FRM", "100FRKICM", "100FRM" }, events(session));
+                Assert.Equal(new[] { 1, 2, 3, 4 }, session.sessionEventList.Select(e => e.eventOrder));
+                Assert.Equal(new[] { "PRELIM", "", "", "" }, session.sessionEventList.Select(e => e.raceType));
+                Assert.Equal(new[] { date.ToString("d"), "10:15" }, new[] { session.dateStart.ToString("d"), session.timeStart.ToString("HH:mm") });
+                TreeListNode day = tree.FindNodeByFieldValue("SIGLAS", "DAY1");
+                foreach (TreeListNode row in new[] { day, day.FirstNode, day.FirstNode.LastNode }.Concat(day.FirstNode.LastNode.Nodes.Cast<TreeListNode>()))
+                    Assert.DoesNotContain("Repository", row.GetDisplayText(csTreeMeetManager.TREE_COL_RACE_TYPE));
+            }
+        }
+    
+
+        [Fact]
         public void EventEntriesEditedFromTheProgramDropTheRemovedSwimmer()
         {
             csMeetMain taltania = meet();

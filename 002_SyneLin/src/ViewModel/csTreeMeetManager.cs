@@ -1050,9 +1050,8 @@ namespace SyneLin.ViewModel
 
                 if (!heatsMode)
                 {
-                    // In CHAMPIONSHIP mode with no converted time, slot 6 is filled with a new
-                    // RepositoryItemComboBox object, not a race-type string. Code that reads slot
-                    // 6 gets that object's ToString text.
+                    // In CHAMPIONSHIP mode with no converted time, slot 6 holds the race type of
+                    // the event given as nodeObject, empty for any other node.
                     if (Program.MeetManager.TaltaniaMeet.meetType.Equals("CHAMPIONSHIP"))
                     {
                         if (string.IsNullOrEmpty(timeConverted))
@@ -1065,7 +1064,7 @@ namespace SyneLin.ViewModel
                                     dateStart,
                                     timeStart,
                                     internalId,
-                                    getRaceTypeList(),
+                                    (nodeObject as csMeetBasicEvent)?.raceType ?? string.Empty,
                                     validated,
                                     laneNumber,
                                     heatNumber,
@@ -1218,7 +1217,7 @@ namespace SyneLin.ViewModel
                         dateStart,
                         timeStart,
                         internalId,
-                        getRaceTypeList(),
+                        raceType,
                         validated,
                         null,
                         null,
@@ -1230,9 +1229,6 @@ namespace SyneLin.ViewModel
                         subFinal
                     }, parentNode);
 
-                // Overwrites the combo placed in slot 6 by the array above. The cell ends up
-                // holding the race-type string that checkEvents compares.
-                node.SetValue(TREE_COL_RACE_TYPE, raceType);
                 node.StateImageIndex = imageIndex;
                 treeMeetPreview.EndUnboundLoad();
                 treeMeetPreview.Refresh();
