@@ -12,6 +12,7 @@ using Mono.Data.Sqlite;
 using SyneLin.AppActions.Export;
 using SyneLin.AppActions.Import;
 using SyneLin.AppActions.Meet;
+using SyneLin.AppActions.Timing;
 using SyneLin.DataModel;
 using SyneLin.Forms;
 using SyneLin.ViewModel;
@@ -597,6 +598,150 @@ namespace SyneLin.Tests
             {
                 Directory.Delete(folder, true);
                 File.Delete(meetFile);
+            }
+        }
+
+        /// <summary>
+        /// The run-meet screen opened on a meet, its first heat shown.
+        /// </summary>
+        private static frmRunMeet showRunMeet()
+        {
+            frmRunMeet runMeet = new frmRunMeet();
+            runMeet.Show();
+            Application.DoEvents();
+            return runMeet;
+        }
+
+        [Fact]
+        public void RunMeetGivesAnOmegaMeetItsDataFolderAndSendsTheShownHeat()
+        {
+            string folder = omegaFolder(), meetFile = temp(".swim"), data = temp();
+            Directory.CreateDirectory(data);
+            try
+            {
+                Program.MeetManager = new csMeetManager();
+                Program.MeetManager.createMeet();
+                Assert.True(importOmega(folder, meetFile));
+                csOmegaAres21Manager.OmegaStartList.Clear();
+                using (frmRunMeet runMeet = showRunMeet())
+                {
+                    // The settings button: the user types the Omega data folder and presses OK.
+                    bool typed = false;
+                    using (User user = new User(form =>
+                    {
+                        if (!(form is frmExportSettings)) return false;
+                        if (!typed)
+                        {
+                            typed = true;
+                            later(form, () => { control<TextEdit>(form, "txtMeetPath").Text = data; press(form, "btnOk"); });
+                        }
+                        return true;
+                    }))
+                    {
+                        press(runMeet, "btnExportSettings");
+                    }
+                    Assert.Equal(data, Program.MeetManager.TaltaniaMeet.TimingSettings.OmegaTiming.DataFolder);
+
+                    using (User user = new User(form => false))
+                        press(runMeet, "btnExportHeat");
+                    Assert.Contains(File.ReadAllLines(Path.Combine(data, "LSTRSL.TXT")), line => line.Contains(";4;"));
+                }
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+                Directory.Delete(data, true);
+                File.Delete(meetFile);
+            }
+        }
+
+        private static void closeTimingWindows()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f is Forms.Timing_Results.frmRaceControl || f is frmRunMeet || f is frmOmegaTiming || f is frmOmegaAux).ToList())
+                form.Dispose();
+        }
+
+        /// <summary>
+        /// The text of the heat grid's row of lane 4 in the column with that caption.
+        /// </summary>
+        private static string heatLane4(string caption)
+        {
+            DevExpress.XtraTreeList.TreeList grid = csResultsManager.treeHeatRunning;
+            int lane = Enumerable.Range(0, grid.Columns.Count).First(i => grid.Columns[i].Caption == "Lane");
+            int column = Enumerable.Range(0, grid.Columns.Count).Single(i => grid.Columns[i].Caption == caption);
+            return grid.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Single(n => n.GetDisplayText(lane) == "4").GetDisplayText(column);
+        }
+
+        [Fact]
+        public void OmegaResultsFileReachesTheTimesOfTheHeatGrid()
+        {
+            string folder = omegaFolder(), meetFile = temp(".swim"), timing = temp();
+            Directory.CreateDirectory(timing);
+            try
+            {
+                Program.MeetManager = new csMeetManager();
+                Program.MeetManager.createMeet();
+                Assert.True(importOmega(folder, meetFile));
+                Program.MeetManager.TaltaniaMeet.TimingSettings.Protocol = "OMEGA_ARES";
+                frmRunMeet runMeet = showRunMeet();
+
+                // The Omega timing settings: folder, saved, start list sent.
+                csTimingProtocolManager.showOmegaAres();
+                frmOmegaTiming omega = Application.OpenForms.OfType<frmOmegaTiming>().Single();
+                control<TextEdit>(omega, "txtFolder").Text = timing;
+                press(omega, "btnExport");
+                using (new DialogAnswerer())
+                    press(omega, "btnSendFiles");
+                omega.Dispose();
+
+                runMeet.executeToolBarAction((int)frmRunMeet.ToolBarActions.RaseControl);
+                Application.DoEvents();
+                // ARES 21 writes its results file (the program's own Omega simulator plays it).
+                using (new DialogAnswerer())
+                    csOmegaAres21Manager.simulateResults(csRaceControlManager.runningHeat);
+                ((Button)csRaceControlManager.TimingChrono.Controls.Find("btnOmegaGetResults", true).Single()).PerformClick();
+                Application.DoEvents();
+
+                Assert.Equal("30.35", heatLane4("50"));
+                Assert.Equal("1:00.60", heatLane4("Time"));
+            }
+            finally
+            {
+                closeTimingWindows();
+                Directory.Delete(folder, true);
+                Directory.Delete(timing, true);
+                File.Delete(meetFile);
+            }
+        }
+
+        [Fact]
+        public void NorwayTypedAsNorIsTakenAndExportedToLenexAsNor()
+        {
+            string database = splashDatabase(), meetFile = temp(".swim"), target = temp(".lef");
+            try
+            {
+                Assert.True(importSplash(database, meetFile));
+                using (frmMeetSettings form = new frmMeetSettings(true))
+                using (User user = new User(f => false))
+                {
+                    form.Show();
+                    TextEdit country = control<TextEdit>(form, "textCountry");
+                    country.Text = "NOR";
+                    typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(country, new object[] { new KeyEventArgs(Keys.R) });
+                    press(form, "btnMeetNext");
+                    Assert.Empty(user.Texts);
+                }
+
+                export(EEXPORTACTION.EXPLENEXALL, target);
+
+                XElement meet = XDocument.Load(target).Root.Element("MEETS").Element("MEET");
+                Assert.Equal(new[] { "NOR", "NOR", "NOR" }, new[] { meet }.Concat(meet.Descendants("CLUB")).Select(e => (string)e.Attribute("nation")));
+            }
+            finally
+            {
+                File.Delete(database);
+                File.Delete(meetFile);
+                File.Delete(target);
             }
         }
 

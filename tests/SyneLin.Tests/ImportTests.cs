@@ -83,7 +83,7 @@ namespace SyneLin.Tests
         }
 
         [Fact]
-        public void HytekFileGivesTeamsSwimmersEventsAndSeedTimes()
+        public void HytekFileGivesTeamsSwimmersEventsInOrderAndSeedTimes()
         {
             string hy3 = temp(".hy3"), meetFile = temp(".swim");
             File.WriteAllLines(hy3, new[]
@@ -95,6 +95,7 @@ namespace SyneLin.Tests
                 record("E1", 2, "F", 3, "  101", 14, "F", 15, "   100", 21, "B", 38, "   3", 42, "   65.43", 50, "L"),
                 record("D1", 2, "M", 3, "  102", 8, "Jones", 28, "Ben", 88, "11022007"),
                 record("E1", 2, "M", 3, "  102", 14, "M", 15, "    50", 21, "A", 38, "   1", 42, "   24.90", 50, "L"),
+                record("E1", 2, "M", 3, "  102", 14, "M", 15, "   200", 21, "E", 38, "   2", 42, "  150.00", 50, "L"),
             });
             try
             {
@@ -117,7 +118,8 @@ namespace SyneLin.Tests
                 Assert.Equal("F", club.swimmersList[0].swimmerGender);
                 Assert.Equal(2008, club.swimmersList[0].swimmerBirthYear);
                 csMeetSessions[] sessions = meet.meetDaysList.SelectMany(d => d.daySessionList).ToArray();
-                Assert.Equal(new[] { "100BKF", "50FRM" }, Assert.Single(sessions).sessionEventList.Select(e => e.eventKey));
+                // Events stand in event-number order, whatever the order of their first entries.
+                Assert.Equal(new[] { "50FRM", "200MEM", "100BKF" }, Assert.Single(sessions).sessionEventList.Select(e => e.eventKey));
                 csMeetSwimmerEvent entry = Assert.Single(club.swimmersList[0].swimmerEntriesList);
                 Assert.Equal(65430, entry.SwimmerEntryMilliSeconds);
                 Assert.True(File.Exists(meetFile));

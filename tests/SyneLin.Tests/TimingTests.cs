@@ -349,10 +349,6 @@ namespace SyneLin.Tests
                 using (new DialogAnswerer())
                     csOmegaAres21Manager.simulateResults(csRaceControlManager.runningHeat);
                 Assert.True(File.Exists(Path.Combine(folder, "LSTRSL.TXT")));
-                // On Mono the Omega page, left the only one shown, stays hidden until picked again.
-                DevExpress.XtraTab.XtraTabControl tabs = find<DevExpress.XtraTab.XtraTabControl>(chrono, "tabConnections");
-                tabs.SelectedIndex = -1;
-                tabs.SelectedTabPage = find<DevExpress.XtraTab.XtraTabPage>(chrono, "tabOmega");
                 find<SimpleButton>(chrono, "btnOmegaGetResults").PerformClick();
 
                 wait(300);

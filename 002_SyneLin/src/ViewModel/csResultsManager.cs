@@ -227,7 +227,7 @@ namespace SyneLin.ViewModel
 
         /// <summary>
         /// Run mode: the meet tree is read only, the heat results tab comes first and the export
-        /// buttons show only for a meet imported from Splash or Omega.
+        /// buttons show, enabled, only for a meet imported from Splash or Omega.
         /// </summary>
         public static void setTreeEventsSettings(TreeList treeEvents, GroupControl groupPreview, XtraTabControl tabHeats)
         {
@@ -237,9 +237,9 @@ namespace SyneLin.ViewModel
                 tabHeats.SelectedTabPageIndex = 0;
 
                 bool imported = csExportManager.ImportedMeet();
-                btnExportHeat.Visible = imported;
-                btnSplashAllHeats.Visible = imported;
-                btnExportSettings.Visible = imported;
+                btnExportHeat.Visible = btnExportHeat.Enabled = imported;
+                btnSplashAllHeats.Visible = btnSplashAllHeats.Enabled = imported;
+                btnExportSettings.Visible = btnExportSettings.Enabled = imported;
                 checkExport.Visible = imported;
                 separatorSplash.Visible = imported;
             }

@@ -110,6 +110,13 @@ namespace DevExpress.XtraTab
             ResumeLayout();
             if (selected != null && selected.PageVisible && SelectedTab != selected)
                 SelectedTab = selected;
+            // Mono leaves hidden the page that takes the place of a removed selected page: it is selected anew.
+            else if (SelectedTab != selected && SelectedTab != null && IsHandleCreated)
+            {
+                TabPage page = SelectedTab;
+                SelectedIndex = -1;
+                SelectedTab = page;
+            }
         }
 
         protected override void OnSelecting(TabControlCancelEventArgs e)

@@ -1528,7 +1528,8 @@ namespace SyneLin.AppActions.Common
         }
 
         /// <summary>
-        /// This validates the text in the box. It is accepted only when exactly one country has a
+        /// This validates the text in the box. A country whose three-letter code is the text, ignoring
+        /// case, is taken first. Otherwise it is accepted only when exactly one country has a
         /// three-letter code or a name starting with it, ignoring case. For example, with countries
         /// "Niger" and "Nigeria", typing "Nige" matches both and is marked invalid, while "Nigeria"
         /// matches one and is accepted.
@@ -1548,7 +1549,10 @@ namespace SyneLin.AppActions.Common
                 else
                 {
 
-                    List<csCountry> selection = Program.MeetManager.countryList.allCountries.FindAll(x => x.Three_letter_code.ToUpper().StartsWith(textCountry.Text.ToUpper()) || x.Name.ToUpper().StartsWith(textCountry.Text.ToUpper()));
+                    // An exact three-letter code comes before the names that start with it: "NOR" is Norway.
+                    List<csCountry> selection = Program.MeetManager.countryList.allCountries.FindAll(x => x.Three_letter_code.ToUpper().Equals(textCountry.Text.ToUpper()));
+                    if (selection.Count == 0)
+                        selection = Program.MeetManager.countryList.allCountries.FindAll(x => x.Three_letter_code.ToUpper().StartsWith(textCountry.Text.ToUpper()) || x.Name.ToUpper().StartsWith(textCountry.Text.ToUpper()));
                     // The same single-match test drives the colour, the selection, the picture
                     // visibility and the image, so these four always agree after this call.
                     textCountry.BackColor = (selection.Count == 1) ? Color.White : Color.LightSalmon;
@@ -1720,15 +1724,17 @@ namespace SyneLin.AppActions.Common
         }
 
         /// <summary>
-        /// This returns the code of the first country whose code or name starts with the text,
-        /// ignoring case. Like setDefaultCountry, an ambiguous prefix resolves to the first country
-        /// in list order, and empty text returns the first country's code.
+        /// This returns the code of the country whose code is the text, or else of the first country
+        /// whose code or name starts with the text, ignoring case. Like setDefaultCountry, an
+        /// ambiguous prefix resolves to the first country in list order, and empty text returns the
+        /// first country's code.
         /// </summary>
         public static string getNationCode(string txtCountry)
         {
             try
             {
-                csCountry val = Program.MeetManager.countryList.allCountries.Find(x => x.Three_letter_code.ToUpper().StartsWith(txtCountry.ToUpper()) || x.Name.ToUpper().StartsWith(txtCountry.ToUpper()));
+                csCountry val = Program.MeetManager.countryList.allCountries.Find(x => x.Three_letter_code.ToUpper().Equals(txtCountry.ToUpper()))
+                    ?? Program.MeetManager.countryList.allCountries.Find(x => x.Three_letter_code.ToUpper().StartsWith(txtCountry.ToUpper()) || x.Name.ToUpper().StartsWith(txtCountry.ToUpper()));
                 // No match and a null input (through the catch) both give an empty string. Callers
                 // cannot tell these two cases apart.
                 return (val == null) ? string.Empty : val.Three_letter_code;

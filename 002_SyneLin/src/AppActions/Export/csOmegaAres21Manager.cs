@@ -1395,7 +1395,8 @@ namespace SyneLin.AppActions.Export
         {
             try
             {
-                DevExpress.XtraTreeList.Nodes.TreeListNode readingNode = raceNode.GetValue(1) as DevExpress.XtraTreeList.Nodes.TreeListNode;
+                // The heat grid's row of the lane (the race grid's column 1 holds the swimmer's name, not this row).
+                DevExpress.XtraTreeList.Nodes.TreeListNode readingNode = csRaceControlManager.runningTree.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().FirstOrDefault(x => x.GetValue(0) is csMeetSwimmerEvent s && s.SwimmerLaneNumber.ToString().Equals(laneUnit.LaneNumber));
                 if (readingNode != null)
                 {
                     csMeetSwimmerEvent swimmerEvent = readingNode.GetValue(0) as csMeetSwimmerEvent;

@@ -185,8 +185,8 @@ namespace SyneLin.AppActions.Import
 
         /// <summary>
         /// The event of an E1 record (event number, distance, stroke A-E, gender), added to the
-        /// session the first time it is named. The key is built as the Lenex import builds it:
-        /// distance, stroke key and gender, e.g. "100FRM".
+        /// session in event-number order the first time it is named. The key is built as the Lenex
+        /// import builds it: distance, stroke key and gender, e.g. "100FRM".
         /// </summary>
         private static csMeetBasicEvent getEvent(csMeetSessions session, string line)
         {
@@ -217,7 +217,7 @@ namespace SyneLin.AppActions.Import
             meetEvent.eventKey = meetEvent.eventDistance + strokeKey + meetEvent.eventGender;
             meetEvent.raceType = "TIMED EVENT";
             meetEvent.HeatsList = new List<csMeetHeats>();
-            session.sessionEventList.Add(meetEvent);
+            session.sessionEventList.Insert(session.sessionEventList.FindAll(x => x.eventOrder < eventNumber).Count, meetEvent);
             return meetEvent;
         }
 
