@@ -285,5 +285,26 @@ namespace SyneLin.Tests
                 Assert.Empty(club.relaysEntryList);
             }
         }
+
+        [Fact]
+        public void RelayWindowShowsItsTimingChoicesInTheProgramLanguage()
+        {
+            meet();
+            using (frmEntryManager form = openEntries(out TreeList tree))
+            {
+                string[] captions = null;
+                using (whenShown<frmRelays>(relay =>
+                {
+                    RadioGroup timing = field<RadioGroup>(relay, "radioGroupChrono");
+                    captions = timing.Controls.Cast<Control>().SelectMany(c => c.Controls.OfType<RadioButton>()).Select(b => b.Text).ToArray();
+                    relay.Close();
+                }))
+                {
+                    tree.FocusedNode = tree.FindNodeByFieldValue("SIGLAS", "*RELAYS*BSK");
+                    form.executeToolBarAction((int)frmEntryManager.ToolBarActions.AddRelay);
+                }
+                Assert.Equal(new[] { TranslateResources.Strings.MEET_POOL_DATA_Automatic, TranslateResources.Strings.MEET_POOL_DATA_Manual }, captions);
+            }
+        }
     }
 }

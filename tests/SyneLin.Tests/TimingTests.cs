@@ -156,6 +156,29 @@ namespace SyneLin.Tests
             Assert.Equal("SWIM3", Program.MeetManager.TaltaniaMeet.TimingSettings.Protocol);
         }
 
+        [Fact]
+        public void ProtocolWindowDrawsTheProtocolsNotAvailableGreyed()
+        {
+            newMeetWithHeat();
+            csRaceControlManager.initTimingSystems();
+            System.Collections.Generic.Dictionary<string, System.Drawing.Color> colours = new System.Collections.Generic.Dictionary<string, System.Drawing.Color>();
+
+            using (answer(form =>
+            {
+                ImageListBoxControl list = find<ImageListBoxControl>(form, "timingSysList");
+                // Added after the window's own draw handler, so it reads the colour that handler gave.
+                list.DrawItem += (sender, e) => colours[((DataModel.Timing.csTimingProtocol)list.GetItem(e.Index)).Value] = e.Appearance.ForeColor;
+                list.Refresh();
+                find<SimpleButton>(form, "btnCancel").PerformClick();
+            }))
+            {
+                csTimingProtocolManager.loadFormProtocol();
+            }
+
+            Assert.Equal(System.Drawing.Color.White, colours["SIMULATOR"]);
+            Assert.Equal(AppActions.Common.csDesignManager.ColorLightGray, colours["OMEGA_ARES"]);
+        }
+
         /// <summary>
         /// The race-control window as the Run Meet work area opens it for its selected heat.
         /// </summary>

@@ -103,6 +103,7 @@ namespace DevExpress.XtraEditors
                 RadioGroupItem item = Properties.Items[i];
                 int index = i;
                 RadioButton button = new RadioButton { Text = item.Description, Enabled = item.Enabled, Tag = item.Tag };
+                item.Button = button;
                 button.CheckedChanged += (s, e) =>
                 {
                     if (selecting || !button.Checked)

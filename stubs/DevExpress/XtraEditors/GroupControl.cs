@@ -1,6 +1,6 @@
 // Stand-in for DevExpress (DevExpress.XtraEditors): not served here and not runnable on Mono.
-// GroupControl is a Panel that draws its caption in a band at the top; PanelControl a Panel; both take
-// their colours from Appearance.
+// GroupControl is a Panel that draws its caption in a band at the top (none without a border); PanelControl a
+// Panel; both take their colours from Appearance.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -65,12 +65,15 @@ namespace DevExpress.XtraEditors
             set { showCaption = value; PerformLayout(); Invalidate(); }
         }
 
+        // A borderless group shows no caption.
+        private bool CaptionShown { get { return showCaption && HasBorder; } }
+
         public override Rectangle DisplayRectangle
         {
             get
             {
                 Rectangle rect = base.DisplayRectangle;
-                if (showCaption)
+                if (CaptionShown)
                 {
                     rect.Y += CaptionHeight;
                     rect.Height -= CaptionHeight;
@@ -83,7 +86,7 @@ namespace DevExpress.XtraEditors
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            if (showCaption)
+            if (CaptionShown)
             {
                 Rectangle band = new Rectangle(0, 0, Width, CaptionHeight);
                 Color back = !AppearanceCaption.BackColor.IsEmpty ? AppearanceCaption.BackColor : ControlPaint.Dark(BackColor.A == 0 ? SystemColors.Control : BackColor, 0.05f);

@@ -1,6 +1,7 @@
 // Stand-in for DevExpress (DevExpress.XtraEditors): not served here and not runnable on Mono.
-// ListBoxControl and ImageListBoxControl are owner-drawn ListBoxes: DrawItem hands each item's appearance to the
-// program's handler, then the item is drawn with it (with its image, for ImageListBoxControl).
+// ListBoxControl and ImageListBoxControl are owner-drawn ListBoxes: DrawItem hands each item's appearance and value
+// (the ValueMember's, else the item) to the program's handler, then the item is drawn with it (with its image, for
+// ImageListBoxControl).
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -95,7 +96,7 @@ namespace DevExpress.XtraEditors
             appearance.ForeColor = selected ? (AppearanceSelected.ForeColor.IsEmpty ? SystemColors.HighlightText : AppearanceSelected.ForeColor) : ForeColor;
             appearance.Font = Font;
             object item = Items[e.Index];
-            ListBoxDrawItemEventArgs args = new ListBoxDrawItemEventArgs(e.Graphics, appearance, e.Bounds, item, e.Index, e.State);
+            ListBoxDrawItemEventArgs args = new ListBoxDrawItemEventArgs(e.Graphics, appearance, e.Bounds, string.IsNullOrEmpty(ValueMember) ? item : FilterItemOnProperty(item, ValueMember), e.Index, e.State);
             DrawItem?.Invoke(this, args);
             using (SolidBrush brush = new SolidBrush(appearance.BackColor))
                 e.Graphics.FillRectangle(brush, e.Bounds);

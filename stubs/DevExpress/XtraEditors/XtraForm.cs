@@ -75,6 +75,18 @@ namespace DevExpress.XtraEditors
             set { BackgroundImageLayout = value; }
         }
 
+        /// <summary>
+        /// Without a control box the caption comes with the text; Mono keeps the frame it worked out
+        /// before the text was set, so the client area the designer set is put back, as Windows Forms
+        /// keeps it (else the form scales by a frame without caption and comes out lower).
+        /// </summary>
+        protected override void OnTextChanged(EventArgs e)
+        {
+            if (!ControlBox && !IsHandleCreated)
+                ClientSize = ClientSize;
+            base.OnTextChanged(e);
+        }
+
         public new DialogResult ShowDialog()
         {
             return ShowDialog(null);
@@ -107,5 +119,15 @@ namespace DevExpress.XtraEditors
         }
 
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        /// <summary>
+        /// Mono scales a user control's controls when it is built, and then only its place when the
+        /// form it stands on scales; its size is scaled with its place, so that it holds its scaled
+        /// controls, as Windows Forms scales the two as one.
+        /// </summary>
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+            base.ScaleControl(factor, specified == BoundsSpecified.Location ? BoundsSpecified.All : specified);
+        }
     }
 }

@@ -37,6 +37,8 @@ namespace DevExpress.XtraEditors.Controls
 
     public class RadioGroupItem
     {
+        private string description;
+
         public RadioGroupItem() { }
 
         public RadioGroupItem(object value, string description) : this(value, description, true, null) { }
@@ -50,9 +52,17 @@ namespace DevExpress.XtraEditors.Controls
         }
 
         public object Value { get; set; }
-        public string Description { get; set; }
+        public string Description
+        {
+            get { return description; }
+            set { description = value; if (Button != null) Button.Text = value; }
+        }
+
         public bool Enabled { get; set; } = true;
         public object Tag { get; set; }
+
+        // The radio button that shows the item, so that a new description shows on it.
+        internal RadioButton Button { get; set; }
     }
 
     public class RadioGroupItemCollection : Collection<RadioGroupItem>
