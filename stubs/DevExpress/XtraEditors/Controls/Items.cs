@@ -37,6 +37,8 @@ namespace DevExpress.XtraEditors.Controls
 
     public class RadioGroupItem
     {
+        private string description;
+
         public RadioGroupItem() { }
 
         public RadioGroupItem(object value, string description) : this(value, description, true, null) { }
@@ -49,15 +51,18 @@ namespace DevExpress.XtraEditors.Controls
             Tag = tag;
         }
 
-        private string description;
-
         public object Value { get; set; }
-        // A new description shows at once in the group that holds the item, as in DevExpress.
-        public string Description { get { return description; } set { description = value; Changed?.Invoke(this, EventArgs.Empty); } }
+        public string Description
+        {
+            get { return description; }
+            set { description = value; if (Button != null) Button.Text = value; }
+        }
+
         public bool Enabled { get; set; } = true;
         public object Tag { get; set; }
 
-        internal event EventHandler Changed;
+        // The radio button that shows the item, so that a new description shows on it.
+        internal RadioButton Button { get; set; }
     }
 
     public class RadioGroupItemCollection : Collection<RadioGroupItem>
@@ -67,19 +72,11 @@ namespace DevExpress.XtraEditors.Controls
         public void AddRange(RadioGroupItem[] items)
         {
             foreach (RadioGroupItem item in items)
-            {
                 Items.Add(item);
-                item.Changed += (s, e) => Changed?.Invoke(this, EventArgs.Empty);
-            }
             Changed?.Invoke(this, EventArgs.Empty);
         }
 
-        protected override void InsertItem(int index, RadioGroupItem item)
-        {
-            base.InsertItem(index, item);
-            item.Changed += (s, e) => Changed?.Invoke(this, EventArgs.Empty);
-            Changed?.Invoke(this, EventArgs.Empty);
-        }
+        protected override void InsertItem(int index, RadioGroupItem item) { base.InsertItem(index, item); Changed?.Invoke(this, EventArgs.Empty); }
 
         protected override void ClearItems() { base.ClearItems(); Changed?.Invoke(this, EventArgs.Empty); }
     }
