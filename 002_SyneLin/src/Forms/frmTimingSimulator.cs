@@ -154,7 +154,7 @@ namespace SyneLin.Forms
 
         /// <summary>
         /// The fixed size is set after InitializeComponent so it overrides whatever the designer
-        /// set.
+        /// set; it is scaled as the designer's controls were (font 6x13 at design time).
         /// </summary>
         public frmTimingSimulator()
         {
@@ -162,8 +162,8 @@ namespace SyneLin.Forms
             {
                 InitializeComponent();
 
-                this.Width = 695;
-                this.Height= 695;
+                this.Width = (int)(695 * CurrentAutoScaleDimensions.Width / 6F);
+                this.Height= (int)(695 * CurrentAutoScaleDimensions.Height / 13F);
             }
             catch (Exception ex)
             {
