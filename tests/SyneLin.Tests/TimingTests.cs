@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
@@ -170,7 +172,7 @@ namespace SyneLin.Tests
 
         private static void closeTimingWindows()
         {
-            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f is frmRaceControl || f is frmRunMeet || f is frmTimingSimulator || f is frmOmegaTiming || f is frmOmegaAux).ToList())
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f is frmRaceControl || f is frmRunMeet || f is frmTempTiming || f is frmTimingSimulator || f is frmOmegaTiming || f is frmOmegaAux).ToList())
                 form.Dispose();
         }
 
@@ -397,6 +399,221 @@ namespace SyneLin.Tests
             finally
             {
                 closeTimingWindows();
+            }
+        }
+
+        /// <summary>
+        /// The central unit at the far end of a pseudo-terminal pair, whose other end is the
+        /// program's serial port. A pseudo-terminal has no modem lines, and Mono's SerialPort.Open
+        /// fails setting DTR/RTS on one; that native call alone (MonoPosixHelper's set_signal) is
+        /// mapped to libc's abs, which returns the descriptor as a wired port's success would.
+        /// </summary>
+        private sealed class UnitOnPort : IDisposable
+        {
+            [DllImport("__Internal")] private static extern void mono_dllmap_insert(IntPtr assembly, string dll, string func, string tdll, string tfunc);
+            [DllImport("libc")] private static extern int posix_openpt(int flags);
+            [DllImport("libc")] private static extern int grantpt(int fd);
+            [DllImport("libc")] private static extern int unlockpt(int fd);
+            [DllImport("libc")] private static extern IntPtr ptsname(int fd);
+            [DllImport("libc")] private static extern IntPtr read(int fd, byte[] buffer, IntPtr count);
+            [DllImport("libc")] private static extern IntPtr write(int fd, byte[] buffer, IntPtr count);
+            [DllImport("libc")] private static extern int close(int fd);
+
+            private static readonly Encoding latin1 = Encoding.GetEncoding(28591);
+            private readonly int master;
+            private string heard = string.Empty;
+            public readonly string PortName;
+
+            static UnitOnPort()
+            {
+                // The first match in Mono's map names the library and a later one the call's
+                // replacement, so the second entry keeps set_signal's neighbours where they are.
+                mono_dllmap_insert(IntPtr.Zero, "MonoPosixHelper", "set_signal", "libc.so.6", "abs");
+                mono_dllmap_insert(IntPtr.Zero, "MonoPosixHelper", null, "libMonoPosixHelper.so", null);
+            }
+
+            public UnitOnPort()
+            {
+                // O_RDWR | O_NOCTTY | O_NONBLOCK
+                master = posix_openpt(0x2 | 0x100 | 0x800);
+                grantpt(master);
+                unlockpt(master);
+                PortName = Marshal.PtrToStringAnsi(ptsname(master));
+            }
+
+            /// <summary>
+            /// Waits, running the message loop, until the program has sent the command, then
+            /// answers it with the replies.
+            /// </summary>
+            public bool gets(string command, params string[] replies)
+            {
+                byte[] buffer = new byte[256];
+                for (DateTime end = DateTime.Now.AddSeconds(5); !heard.Contains(command); )
+                {
+                    if (DateTime.Now > end)
+                        return false;
+                    int count = (int)read(master, buffer, (IntPtr)buffer.Length);
+                    if (count > 0)
+                        heard += latin1.GetString(buffer, 0, count);
+                    else
+                        wait(10);
+                }
+                heard = heard.Substring(heard.IndexOf(command) + command.Length);
+                foreach (string reply in replies)
+                    say(reply);
+                return true;
+            }
+
+            public void say(string message)
+            {
+                byte[] bytes = latin1.GetBytes(message);
+                write(master, bytes, (IntPtr)bytes.Length);
+            }
+
+            public void Dispose()
+            {
+                csRaceControlManager.getdeviceConnected().endCommunication();
+                close(master);
+            }
+        }
+
+        /// <summary>
+        /// The timing settings as Timing settings opens them for a Swim-3, with the unit's port in
+        /// the port list, connected with Initialize system to that port: picked in the list, or
+        /// the last connected port.
+        /// </summary>
+        private static ctrlTimingSystem settingsConnectedTo(UnitOnPort unit, bool lastConnected = false)
+        {
+            newMeetWithHeat();
+            csRaceControlManager.initTimingSystems();
+            Assert.Equal(0, chooseProtocol("SWIM3"));
+            frmTempTiming settings = new frmTempTiming();
+            settings.Show();
+            ctrlTimingSystem timingSystem = find<ctrlTimingSystem>(settings, "ctrlSettings");
+            ComboBoxEdit listPorts = find<ComboBoxEdit>(timingSystem, "listPorts");
+            listPorts.Properties.Items.Add(unit.PortName);
+            if (lastConnected)
+                csUSBManager.lastPortConnected = unit.PortName;
+            else
+                listPorts.SelectedItem = unit.PortName;
+            find<SimpleButton>(timingSystem, "btnInitSystem").PerformClick();
+            Assert.True(unit.gets("RESET_>", "OK_RESET<"));
+            return timingSystem;
+        }
+
+        /// <summary>
+        /// The item of race control's status bar that shows the connection (tag 0) or the output
+        /// port (tag 1).
+        /// </summary>
+        private static ToolStripDropDownItem statusItem(ctrlTimingChrono chrono, int tag)
+        {
+            return find<StatusStrip>(chrono, "statusRace").Items.OfType<ToolStripDropDownItem>().Single(i => tag.Equals(i.Tag));
+        }
+
+        [Fact]
+        public void StartIdListsTheLaneUnitsThatAnswerAndMapsThemToLanes()
+        {
+            using (UnitOnPort unit = new UnitOnPort())
+            {
+                try
+                {
+                    ctrlTimingSystem timingSystem = settingsConnectedTo(unit);
+
+                    find<SimpleButton>(timingSystem, "btnMTID").PerformClick();
+                    Assert.True(unit.gets("RESET_>", "OK_RESET<"));
+                    Assert.True(unit.gets("MTID_>", new[] { "OK_MTID<" }.Concat(Enumerable.Range(11, 8).Select(id => id + "<")).ToArray()));
+                    wait(500);
+
+                    TreeList laneUnits = find<TreeList>(timingSystem, "treeLaneUnits");
+                    Assert.Equal(Enumerable.Range(11, 8).Select(id => id.ToString()), laneUnits.Nodes.Cast<TreeListNode>().Select(n => n.GetDisplayText(1)));
+                    foreach (TreeListNode node in laneUnits.Nodes.Cast<TreeListNode>().ToList())
+                        laneUnits.SetRowCellValue(node, laneUnits.Columns[2], (laneUnits.Nodes.IndexOf(node) + 1).ToString());
+                    find<SimpleButton>(timingSystem, "btnSaveStart").PerformClick();
+                    Assert.Equal(Enumerable.Range(11, 8).Select(id => id.ToString()), Program.MeetManager.TaltaniaMeet.TimingSettings.LaneUnitsList.Select(l => l.IdStartSide));
+                }
+                finally
+                {
+                    closeTimingWindows();
+                }
+            }
+        }
+
+        [Fact]
+        public void RaceControlReopeningTheUnitsPortGetsItsRepliesToTheStart()
+        {
+            using (UnitOnPort unit = new UnitOnPort())
+            {
+                try
+                {
+                    settingsConnectedTo(unit);
+                    csTimingProtocolManager.setDefaultLaneUnits();
+
+                    openRaceControl();
+                    Assert.True(unit.gets("RESET_>", "OK_RESET<"));
+                    wait(300);
+                    ctrlTimingChrono chrono = csRaceControlManager.TimingChrono;
+                    Assert.Equal(SyneLin.TranslateResources.Strings.TIMING_Connected, statusItem(chrono, 0).Text);
+                    find<SimpleButton>(chrono, "btnInitRace").PerformClick();
+                    Assert.True(unit.gets("STOP_>", "OK_STOP<"));
+                    Assert.True(unit.gets("RESET_>", "OK_RESET<"));
+                    Assert.True(unit.gets("START_>", "OK_START<", "T000000<"));
+                    wait(300);
+                    Assert.True(chrono.raceRunning());
+                }
+                finally
+                {
+                    closeTimingWindows();
+                }
+            }
+        }
+
+        [Fact]
+        public void InitializeSystemReconnectsToTheLastConnectedPort()
+        {
+            using (UnitOnPort unit = new UnitOnPort())
+            {
+                try
+                {
+                    settingsConnectedTo(unit, true);
+
+                    Assert.True(csRaceControlManager.getdeviceConnected().isTimingPortOpen());
+                    Assert.Equal(unit.PortName, csRaceControlManager.getdeviceConnected().responseCU.PortName);
+                }
+                finally
+                {
+                    csUSBManager.lastPortConnected = string.Empty;
+                    closeTimingWindows();
+                }
+            }
+        }
+
+        [Fact]
+        public void RefreshingTheOutputPortsKeepsTheOpenScoreboardPortShown()
+        {
+            newMeetWithHeat();
+            csRaceControlManager.initTimingSystems();
+            Assert.Equal(0, chooseProtocol("SWIM3"));
+            Program.MeetManager.TaltaniaMeet.TimingSettings.OutputCOMEnabled = true;
+            using (UnitOnPort scoreboard = new UnitOnPort())
+            {
+                try
+                {
+                    openRaceControl();
+                    ctrlTimingChrono chrono = csRaceControlManager.TimingChrono;
+                    find<DevExpress.XtraTab.XtraTabControl>(chrono, "tabConnections").SelectedTabPage = find<DevExpress.XtraTab.XtraTabPage>(chrono, "tabOutput");
+                    find<ComboBoxEdit>(chrono, "comboOutput").Text = scoreboard.PortName;
+                    find<SimpleButton>(chrono, "btnOpenOutputPort").PerformClick();
+
+                    find<SimpleButton>(chrono, "btnRefreshOutput").PerformClick();
+
+                    ToolStripDropDownItem output = statusItem(chrono, 1);
+                    Assert.Equal(SyneLin.TranslateResources.Strings.TIMING_Outputstatusopen + scoreboard.PortName, output.DropDownItems[output.DropDownItems.Count - 1].Text);
+                }
+                finally
+                {
+                    csTimingOutput.closeOutputPort();
+                    closeTimingWindows();
+                }
             }
         }
     }

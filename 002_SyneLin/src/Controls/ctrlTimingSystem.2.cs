@@ -758,7 +758,7 @@ namespace SyneLin.Controls
                     // chosen.
                     csRaceControlManager.getdeviceConnected().initializeResponseCU();
                     csRaceControlManager.getdeviceConnected().responseCU.ModeIDLU = true;
-                    csRaceControlManager.getdeviceConnected().responseCU.ActionsMDTID = new csActionsMTID();
+                    csRaceControlManager.getdeviceConnected().responseCU.ActionsMDTID = new csActionsMTID { StartSide = "BEGIN", TurnSide = "END" };
                     csRaceControlManager.getdeviceConnected().responseCU.ActionsMDTID.InitAction = true;
                     csRaceControlManager.getdeviceConnected().responseCU.ModeInitRace = false;
                     csRaceControlManager.getdeviceConnected().responseCU.ModeCheckPressButtons = false;

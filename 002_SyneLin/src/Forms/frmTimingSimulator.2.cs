@@ -80,8 +80,9 @@ namespace SyneLin.Forms
         /// <returns>return a list of COM</returns>
         public string[] GetDeviceList()
         {
-            // The only device offered is the simulator itself, under this fixed name.
-            return new string[] { "SIMULATOR" };
+            // The only device offered is the simulator itself, under this fixed name, in the first
+            // of the ten entries the callers read.
+            return new string[] { "SIMULATOR" }.Concat(new string[9]).ToArray();
         }
 
         /// <summary>

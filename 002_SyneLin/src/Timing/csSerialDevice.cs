@@ -42,11 +42,12 @@ namespace SyneLin.Timing
         #region connection
 
         /// <summary>
-        /// The serial ports of this machine, USB adapters first (Linux lists every /dev/ttyS*).
+        /// The serial ports of this machine, USB adapters first (Linux lists every /dev/ttyS*), in
+        /// the ten entries the callers read, empty where there is no port.
         /// </summary>
         public string[] GetDeviceList()
         {
-            return SerialPort.GetPortNames().OrderBy(p => p.StartsWith("/dev/ttyS")).ToArray();
+            return SerialPort.GetPortNames().OrderBy(p => p.StartsWith("/dev/ttyS")).Concat(new string[10]).Take(10).ToArray();
         }
 
         public void initDevice(csDeviceInterface clientDevice)
@@ -62,13 +63,17 @@ namespace SyneLin.Timing
             try
             {
                 deviceInterface = clientDevice;
+                // The reader of the closed port ends first (within its read timeout): a read it
+                // still has pending would take a byte from the port opened here.
+                readThread?.Join(1000);
                 serialPort = new SerialPort(deviceTimingResponse.PortName, BAUD_RATE, Parity.None, 8, StopBits.One);
                 serialPort.Handshake = Handshake.None;
                 serialPort.Encoding = latin1;
                 serialPort.ReadTimeout = 500;
                 serialPort.Open();
                 deviceTimingResponse.OK_PORT_OPEN = true;
-                readThread = new Thread(readPort) { IsBackground = true };
+                SerialPort port = serialPort;
+                readThread = new Thread(() => readPort(port)) { IsBackground = true };
                 readThread.Start();
                 return true;
             }
@@ -119,14 +124,18 @@ namespace SyneLin.Timing
             }
         }
 
-        private void readPort()
+        /// <summary>
+        /// Reads the port it was started for until that port is closed, so a reopened port has
+        /// one reader.
+        /// </summary>
+        private void readPort(SerialPort port)
         {
             List<byte> frame = new List<byte>();
-            while (isTimingPortOpen())
+            while (port.IsOpen)
             {
                 try
                 {
-                    int value = serialPort.ReadByte();
+                    int value = port.ReadByte();
                     if (value < 0)
                         continue;
                     frame.Add((byte)value);

@@ -37,7 +37,8 @@ namespace SyneLin.AppActions.Timing
         {
             try
             {
-
+                if (lastPort && listPorts.Properties.Items.Contains(lastPortConnected))
+                    listPorts.SelectedItem = lastPortConnected;
             }
             catch (Exception exp)
             {
