@@ -996,8 +996,8 @@ namespace SyneLin
         }
 
         /// <summary>
-        /// Disposes the wall only if one is open and the user confirms. The wall is disposed
-        /// directly, so any closing event on that form is not raised.
+        /// Closes the wall only if one is open and the user confirms. Its FormClosed releases
+        /// csResultsManager.videoWallform, so the next wall opened takes its place.
         /// </summary>
         private void closeVideoWall() {
             try {
@@ -1009,7 +1009,7 @@ namespace SyneLin
                                         MessageBoxButtons.YesNo,
                                         MessageBoxIcon.Question) == DialogResult.Yes) {
                         // Close now
-                        FormVideoWall.Dispose();
+                        ((Form)FormVideoWall).Close();
                     }
                 }
             }

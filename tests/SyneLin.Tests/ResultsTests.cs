@@ -20,10 +20,10 @@ namespace SyneLin.Tests
     {
         /// <summary>
         /// A meet with a morning session of a 100 m freestyle men prelim (heats of one swimmer per
-        /// lane) and a 50 m freestyle, and an evening final A of as many swimmers as lanes, in a
-        /// 50 m pool (or the pool given).
+        /// lane) and a 50 m freestyle (unless the prelim ends the session), and an evening final A
+        /// of as many swimmers as lanes, in a 50 m pool (or the pool given).
         /// </summary>
-        private static csMeetBasicEvent newMeet(int heats, int lanes, string pool = "50m")
+        private static csMeetBasicEvent newMeet(int heats, int lanes, string pool = "50m", bool prelimLast = false)
         {
             Program.MeetManager = new csMeetManager();
             Program.MeetManager.createMeet();
@@ -33,7 +33,8 @@ namespace SyneLin.Tests
             Program.MeetManager.addMeetSession(1, 1, new DateTime(2026, 12, 5), new DateTime(2026, 12, 5, 9, 30, 0));
             Program.MeetManager.addMeetSession(1, 2, new DateTime(2026, 12, 5), new DateTime(2026, 12, 5, 17, 0, 0));
             Program.MeetManager.addEventsSession(1, 1, new csMeetBasicEvent(string.Empty, string.Empty, string.Empty, string.Empty, "100FRM"));
-            Program.MeetManager.addEventsSession(1, 1, new csMeetBasicEvent(string.Empty, string.Empty, string.Empty, string.Empty, "50FRM"));
+            if (!prelimLast)
+                Program.MeetManager.addEventsSession(1, 1, new csMeetBasicEvent(string.Empty, string.Empty, string.Empty, string.Empty, "50FRM"));
             Program.MeetManager.addEventsSession(1, 2, new csMeetBasicEvent(string.Empty, string.Empty, string.Empty, string.Empty, "100FRM"));
             csMeetBasicEvent prelim = Program.MeetManager.TaltaniaMeet.meetDaysList[0].daySessionList[0].sessionEventList[0];
             Program.MeetManager.updateRaceModeEvent("1", "1", "100FRM", "PRELIM", prelim.eventIdInternal);
@@ -119,6 +120,30 @@ namespace SyneLin.Tests
         private static List<csMeetSwimmerEvent> ranking()
         {
             return csResultsManager.treeRanking.Nodes.Cast<TreeListNode>().Select(n => (csMeetSwimmerEvent)n.GetValue(0)).ToList();
+        }
+
+        /// <summary>
+        /// Generates the swim-off; the user picks every tied swimmer and keeps the place the dialog
+        /// proposes in the program.
+        /// </summary>
+        private static void swimOff(frmRunMeet runMeet)
+        {
+            using (Timer user = new Timer { Interval = 50 })
+            {
+                user.Tick += (sender, e) =>
+                {
+                    frmSwimOff swimOff = Application.OpenForms.OfType<frmSwimOff>().FirstOrDefault(f => f.Visible);
+                    if (swimOff == null)
+                        return;
+                    user.Stop();
+                    foreach (TreeListNode node in ((DevExpress.XtraTreeList.TreeList)swimOff.Controls.Find("treeSwimmers", true).Single()).Nodes)
+                        node.Selected = true;
+                    swimOff.BeginInvoke((Action)(() => ((Button)swimOff.Controls.Find("btnOk", true).Single()).PerformClick()));
+                };
+                user.Start();
+                using (new DialogAnswerer(DialogResult.OK))
+                    press(runMeet, "btnSwimOff");
+            }
         }
 
         [Fact]
@@ -278,23 +303,7 @@ namespace SyneLin.Tests
 
                 // The user picks both tied swimmers and the proposed place in the program (the end
                 // of the prelim's session).
-                using (Timer user = new Timer { Interval = 50 })
-                {
-                    user.Tick += (sender, e) =>
-                    {
-                        frmSwimOff swimOff = Application.OpenForms.OfType<frmSwimOff>().FirstOrDefault(f => f.Visible);
-                        if (swimOff == null)
-                            return;
-                        user.Stop();
-                        foreach (TreeListNode node in ((DevExpress.XtraTreeList.TreeList)swimOff.Controls.Find("treeSwimmers", true).Single()).Nodes)
-                            node.Selected = true;
-                        // No DoEvents here: the dialog's swimmer count is rebuilt on every paint of its tree.
-                        swimOff.BeginInvoke((Action)(() => ((Button)swimOff.Controls.Find("btnOk", true).Single()).PerformClick()));
-                    };
-                    user.Start();
-                    using (new DialogAnswerer(DialogResult.OK))
-                        press(runMeet, "btnSwimOff");
-                }
+                swimOff(runMeet);
 
                 List<csMeetBasicEvent> morning = Program.MeetManager.TaltaniaMeet.meetDaysList[0].daySessionList[0].sessionEventList;
                 Assert.Equal(new[] { "PRELIM", string.Empty, "SWIM OFF" }, morning.Select(x => x.raceType));
@@ -304,6 +313,61 @@ namespace SyneLin.Tests
                 Assert.Equal("SWIM OFF", csResultsManager.runningEvent.raceType);
                 Assert.Equal(swimOffEvent.eventIdInternal, csResultsManager.runningEvent.eventIdInternal);
                 Assert.Equal(2, csResultsManager.treeHeatRunning.Nodes.Count);
+            }
+        }
+
+        [Fact]
+        public void HeatSavedThenMadeOfficialLeavesTheQualifyingCount()
+        {
+            newMeet(3, 4);
+            using (frmRunMeet runMeet = showRunMeet())
+            {
+                officialHeats(runMeet, new[] { "53.10", "55.00", "56.20", "57.40" }, new[] { "54.10", "53.90", "55.50", "58.00" });
+                press(runMeet, "btnNextHeat");
+                enter("53.50", "54.40", "56.90", "57.90");
+                press(runMeet, "btnSaveResults");
+                press(runMeet, "btnOfficialResults");
+
+                List<csMeetSwimmerEvent> ranked = ranking();
+                Assert.Equal(Enumerable.Range(1, 12).Select(x => x.ToString()), ranked.Select(s => s.Rank));
+                Assert.Equal(new[] { "Q", "Q", "Q", "Q" }, ranked.Select(s => s.QFinals.FinalA).Where(x => x.Length != 0));
+                showRanking(runMeet);
+                using (new DialogAnswerer(DialogResult.OK))
+                    press(runMeet, "btnGenerateNext");
+                Assert.Equal(4, final().HeatsList.SelectMany(h => h.SwimmersHeatList).Count(s => s.SwimmerEntered != null));
+            }
+        }
+
+        [Fact]
+        public void EverySwimmerTiedAtTheCutIsPending()
+        {
+            newMeet(2, 4);
+            using (frmRunMeet runMeet = showRunMeet())
+            {
+                officialHeats(runMeet, new[] { "53.10", "53.60", "55.00", "56.00" }, new[] { "53.20", "53.60", "53.30", "53.60" });
+
+                List<csMeetSwimmerEvent> ranked = ranking();
+                Assert.Equal(new[] { "Q", "Q", "Q", "?", "?", "?", "", "" }, ranked.Select(s => s.QFinals.FinalA));
+                Assert.Equal(new[] { "4", "4", "4" }, ranked.Skip(3).Take(3).Select(s => s.Rank));
+            }
+        }
+
+        [Fact]
+        public void SwimOffProposedBeforeTheNextSessionGoesThere()
+        {
+            newMeet(2, 4, prelimLast: true);
+            using (frmRunMeet runMeet = showRunMeet())
+            {
+                officialHeats(runMeet, new[] { "55.12", "53.10", "54.00", "56.00" }, new[] { "56.50", "55.12", "53.90", "57.00" });
+                showRanking(runMeet);
+                // The prelim ends its session: the dialog proposes the final A, the first event of
+                // the evening, to go before.
+                swimOff(runMeet);
+
+                List<csMeetBasicEvent> evening = Program.MeetManager.TaltaniaMeet.meetDaysList[0].daySessionList[1].sessionEventList;
+                Assert.Equal(new[] { "SWIM OFF", "FINAL A" }, evening.Select(x => x.raceType));
+                Assert.Equal(2, evening[0].HeatsList.SelectMany(h => h.SwimmersHeatList).Count(s => s.SwimmerEntered != null));
+                Assert.Equal("SWIM OFF", csResultsManager.runningEvent.raceType);
             }
         }
     }

@@ -66,6 +66,15 @@ namespace SyneLin.Tests
             Application.DoEvents();
         }
 
+        /// <summary>
+        /// Clicks a Video Wall button of the main window (its ItemClick handler).
+        /// </summary>
+        private static void click(frmMeetManagerMain main, string item)
+        {
+            typeof(frmMeetManagerMain).GetMethod(item + "_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, null });
+            Application.DoEvents();
+        }
+
         private static string[] rows(frmVideoWall wall)
         {
             return wall.getGridResults().Items.Cast<ListViewItem>()
@@ -193,6 +202,43 @@ namespace SyneLin.Tests
                 }
                 Assert.Equal("Start!", closing.Text);
                 Assert.True(closing.Visible);
+            }
+        }
+
+        [Fact]
+        public void WallClosedByOffIsOpenedAgainByInfoView()
+        {
+            newMeet();
+            using (frmMeetManagerMain main = new frmMeetManagerMain())
+            {
+                frmVideoWall wall = showWall();
+                using (new DialogAnswerer(DialogResult.Yes))
+                    click(main, "btnVWOff");
+                Assert.True(wall.IsDisposed);
+                Assert.Null(csResultsManager.videoWallform);
+
+                // Info > View with a message, then the dialog's close box.
+                using (Timer user = new Timer { Interval = 50 })
+                {
+                    user.Tick += (sender, e) =>
+                    {
+                        frmVideoInfo info = Application.OpenForms.OfType<frmVideoInfo>().FirstOrDefault(f => f.Visible);
+                        if (info == null)
+                            return;
+                        user.Stop();
+                        ((RadioGroup)info.Controls.Find("radioVideo", true).Single()).SelectedIndex = 2;
+                        info.Controls.Find("memoMessage", true).Single().Text = "Warm-up pool closed";
+                        press(info, "btnApply");
+                        info.Close();
+                    };
+                    user.Start();
+                    click(main, "btnVWInfo");
+                }
+                using (frmVideoWall shown = csResultsManager.videoWallform)
+                {
+                    Assert.False(shown.IsDisposed);
+                    Assert.Equal("Warm-up pool closed", shown.Controls.Find("memoTime", true).Single().Text);
+                }
             }
         }
     }

@@ -30,7 +30,8 @@ namespace SyneLin.Forms
         public List<csMeetSwimmerEvent> listSwimmerSelected = new List<csMeetSwimmerEvent>();
         /// <summary>
         /// Event node picked by loadDefaultSwimOFF. If the user keeps it, the swim-off is appended
-        /// to the end of that session instead of being inserted after the selected event.
+        /// to the end of that session (or inserted before it, with beforeInsert) instead of being
+        /// inserted after the selected event.
         /// </summary>
         TreeListNode nodeProposal;
 
@@ -523,9 +524,10 @@ namespace SyneLin.Forms
                 return;
             }
 
-            // The swim-off has to be swum before the next round. If no event was chosen,
-            // numberEventOld is 0 and the form stays open with no message.
-            if (numberNextRace <= numberEventOld)
+            // The swim-off has to be swum before the next round (a proposal that goes before an
+            // event may be the next round itself). If no event was chosen, numberEventOld is 0 and
+            // the form stays open with no message.
+            if (numberNextRace <= numberEventOld - (nodeProgramSelected == this.nodeProposal && beforeInsert ? 1 : 0))
             {
                 csAppManager.Show(Strings.SWIM_OFF_ErrorEvent3, Strings.SWIM_OFF_Title);
                 return;
@@ -566,8 +568,8 @@ namespace SyneLin.Forms
 
                 if (nodeProgramSelected == this.nodeProposal)
                 {
-                    //insertar el swim off proposo en la sesión seleccionada
-                    sessionSelected.sessionEventList.Add(this.newSwimOFF);
+                    //insertar el swim off proposo en la sesión seleccionada, antes de la prueba propuesta si beforeInsert
+                    sessionSelected.sessionEventList.Insert(beforeInsert ? indexDestination - 1 : sessionSelected.sessionEventList.Count, this.newSwimOFF);
 
                 }
                 else

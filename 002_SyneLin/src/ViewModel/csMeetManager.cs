@@ -4043,7 +4043,7 @@ namespace SyneLin.ViewModel
                     else if ((nLastNotQualified == -1) || (i <= nLastNotQualified))
                     {
                         // Only rows with no final assigned yet are recalculated. A row already
-                        // placed in a final keeps its rank and marks.
+                        // placed in a final keeps its rank and marks, and counts in the order.
                         if (string.IsNullOrEmpty(swimmer.QFinals.getFinalType()))
                         {
                             swimmer.QSemis = string.Empty;
@@ -4118,7 +4118,8 @@ namespace SyneLin.ViewModel
                                         // The first swimmer past the cut who ties the time just
                                         // above it turns that qualifier and every earlier swimmer
                                         // with the same time into "?". tiedSwimmerMoveBack makes
-                                        // sure this only happens once per ranking.
+                                        // sure this only happens once per ranking; later swimmers
+                                        // with the same time take the "?" of the one above.
                                         if ((secondsCompare == swimmer.SwimmerResultTimeMilliSeconds) && !tiedSwimmerMoveBack)
                                         {
                                             // Starts two rows back because the row right above is
@@ -4172,6 +4173,12 @@ namespace SyneLin.ViewModel
                                                 }
                                             }
                                         }
+                                        else if (secondsCompare == swimmer.SwimmerResultTimeMilliSeconds)
+                                        {
+                                            // A later swimmer with the same time is pending as the one above.
+                                            swimmer.QSemis = rankingList[i - 1].QSemis;
+                                            swimmer.QFinals = (csQualyFinal)rankingList[i - 1].QFinals.Clone();
+                                        }
                                         tiedSwimmerMoveBack = true;
                                     }
                                 }
@@ -4210,8 +4217,8 @@ namespace SyneLin.ViewModel
                                     secondsCompare = swimmer.SwimmerResultTimeMilliSeconds;
                                 }
                             }
-                            order++;
                         }
+                        order++;
                     }
                 }
                 // With no later phase the ranking is always reported as done. Otherwise the result

@@ -790,9 +790,6 @@ namespace SyneLin.ViewModel
                 }
 
                 setHeatRank(runningHeat.SwimmersHeatList);
-                // Once every heat was in, the qualification marks stand (they may have been set by
-                // hand); before that they are worked out anew.
-                bool keepMarks = AllHeatsFinished(runningEvent);
                 // A saved heat lists its swimmers by result: valid times first, then by lane.
                 runningHeat.SwimmersHeatList = runningHeat.SwimmersHeatList.OrderBy(x => string.IsNullOrEmpty(x.RankHeat) ? 1 : 0)
                     .ThenBy(x => string.IsNullOrEmpty(x.RankHeat) ? x.SwimmerLaneNumber : x.SwimmerResultTimeMilliSeconds).ToList();
@@ -811,7 +808,7 @@ namespace SyneLin.ViewModel
                 csRecordsManager.checkRecordsInResults(treeHeat, runningHeat.SwimmersHeatList, runningHeat, runningEvent, fastestMale, fastestFemale);
 
                 refreshRunningHeatNode();
-                loadRanking(true, keepMarks);
+                loadRanking(true, false);
                 setMainTreeStatusBar();
 
                 treeHeat.OptionsBehavior.Editable = false;

@@ -567,6 +567,9 @@ namespace DevExpress.XtraTreeList
                 for (int row = topRow; row < rows.Count && RowBounds(row).Top < data.Bottom; row++)
                 {
                     Rectangle rowBounds = RowBounds(row);
+                    // Only the rows in the region to paint: the cell style handlers run for no other.
+                    if (!rowBounds.IntersectsWith(e.ClipRectangle))
+                        continue;
                     for (int i = 0; i < widths.Length; i++)
                     {
                         Rectangle cell = ColumnBounds(i, widths, rowBounds.Top, rowBounds.Height);
