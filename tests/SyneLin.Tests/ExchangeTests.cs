@@ -655,23 +655,6 @@ namespace SyneLin.Tests
             }
         }
 
-        private static void closeTimingWindows()
-        {
-            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f is Forms.Timing_Results.frmRaceControl || f is frmRunMeet || f is frmOmegaTiming || f is frmOmegaAux).ToList())
-                form.Dispose();
-        }
-
-        /// <summary>
-        /// The text of the heat grid's row of lane 4 in the column with that caption.
-        /// </summary>
-        private static string heatLane4(string caption)
-        {
-            DevExpress.XtraTreeList.TreeList grid = csResultsManager.treeHeatRunning;
-            int lane = Enumerable.Range(0, grid.Columns.Count).First(i => grid.Columns[i].Caption == "Lane");
-            int column = Enumerable.Range(0, grid.Columns.Count).Single(i => grid.Columns[i].Caption == caption);
-            return grid.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Single(n => n.GetDisplayText(lane) == "4").GetDisplayText(column);
-        }
-
         [Fact]
         public void OmegaResultsFileReachesTheTimesOfTheHeatGrid()
         {
@@ -702,12 +685,12 @@ namespace SyneLin.Tests
                 ((Button)csRaceControlManager.TimingChrono.Controls.Find("btnOmegaGetResults", true).Single()).PerformClick();
                 Application.DoEvents();
 
-                Assert.Equal("30.35", heatLane4("50"));
-                Assert.Equal("1:00.60", heatLane4("Time"));
+                Assert.Equal("30.35", TimingTests.lane4(csResultsManager.treeHeatRunning, "50"));
+                Assert.Equal("1:00.60", TimingTests.lane4(csResultsManager.treeHeatRunning, "Time"));
             }
             finally
             {
-                closeTimingWindows();
+                TimingTests.closeTimingWindows();
                 Directory.Delete(folder, true);
                 Directory.Delete(timing, true);
                 File.Delete(meetFile);

@@ -193,7 +193,7 @@ namespace SyneLin.Tests
             return runMeet;
         }
 
-        private static void closeTimingWindows()
+        internal static void closeTimingWindows()
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f is frmRaceControl || f is frmRunMeet || f is frmTempTiming || f is frmTimingSimulator || f is frmOmegaTiming || f is frmOmegaAux).ToList())
                 form.Dispose();
@@ -202,7 +202,7 @@ namespace SyneLin.Tests
         /// <summary>
         /// The text of the race-control row or heat row of lane 4 in the column with that caption.
         /// </summary>
-        private static string lane4(TreeList tree, string caption)
+        internal static string lane4(TreeList tree, string caption)
         {
             TreeListNode node = tree.Nodes.Cast<TreeListNode>().Single(n => Enumerable.Range(0, tree.Columns.Count).Any(i => tree.Columns[i].Caption == "Lane" && n.GetDisplayText(i) == "4"));
             return node.GetDisplayText(Enumerable.Range(0, tree.Columns.Count).Single(i => tree.Columns[i].Caption == caption));
