@@ -642,9 +642,16 @@ namespace SyneLin.Tests
                     }
                     Assert.Equal(data, Program.MeetManager.TaltaniaMeet.TimingSettings.OmegaTiming.DataFolder);
 
+                    // Times typed in the Time column, Official with send ticked, then send heat.
+                    csResultsManager.treeHeatRunning.Nodes[0].SetValue((int)csResultsManager.RESULTS_COLUMNS.time, "57.31");
+                    csResultsManager.treeHeatRunning.Nodes[1].SetValue((int)csResultsManager.RESULTS_COLUMNS.time, "56.95");
+                    control<CheckEdit>(runMeet, "checkExport").Checked = true;
+                    press(runMeet, "btnOfficialResults");
                     using (User user = new User(form => false))
                         press(runMeet, "btnExportHeat");
-                    Assert.Contains(File.ReadAllLines(Path.Combine(data, "LSTRSL.TXT")), line => line.Contains(";4;"));
+                    string[] lines = File.ReadAllLines(Path.Combine(data, "LSTRSL.TXT"));
+                    Assert.Contains(lines, line => line.Contains(";100;4;0;2;57310;57.31;"));
+                    Assert.Contains(lines, line => line.Contains(";100;5;0;1;56950;56.95;"));
                 }
             }
             finally

@@ -612,8 +612,8 @@ namespace SyneLin.ViewModel
 
         /// <summary>
         /// After a cell edit: a time (final, reaction or lap) is parsed and written back in the
-        /// program's format, a status is turned into its code, and the swimmer is updated. A finish
-        /// lap also sets the final time; a time on a swimmer without status makes it VALID.
+        /// program's format, a status is turned into its code, and the swimmer is updated. The finish
+        /// lap and the final time set each other; a time on a swimmer without status makes it VALID.
         /// </summary>
         public static void validateSelectedNode(TreeList treeHeat, TreeListNode node, int columnIndex, TreeListColumn column)
         {
@@ -640,6 +640,11 @@ namespace SyneLin.ViewModel
                 {
                     int milliSeconds = parseTime(node.GetValue(columnIndex), ref parsed);
                     node.SetValue(columnIndex, parsed);
+                    if (columnIndex == (int)RESULTS_COLUMNS.time && treeHeat.Columns.Count > (int)RESULTS_COLUMNS.first_lap)
+                    {
+                        node.SetValue(treeHeat.Columns.Count - 1, parsed);
+                        setLapTime(swimmer, treeHeat.Columns[treeHeat.Columns.Count - 1].Caption, milliSeconds, parsed);
+                    }
                     if (columnIndex >= (int)RESULTS_COLUMNS.first_lap)
                     {
                         setLapTime(swimmer, column.Caption, milliSeconds, parsed);

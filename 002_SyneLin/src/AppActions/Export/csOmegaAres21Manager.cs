@@ -1079,10 +1079,12 @@ namespace SyneLin.AppActions.Export
 
                         if (realSwimmerEvent != null)
                         {
-                            // While connected, times come from the lane unit's sensor lists.
-                            // Otherwise touchpad times come from the stored lap list, and the
-                            // button and third columns are left empty.
-                            int realLapTP = Program.MeetManager.TaltaniaMeet.TimingSettings.Connected ? getLapTime(realSwimmerEvent.LaneUnitTimingSys.TouchPadLapList, itemLap) : getLapTime(null, itemLap, realSwimmerEvent.LapTimesList);
+                            // While connected, times come from the lane unit's sensor lists. A
+                            // touchpad lap not found there (unconnected, or a heat typed by hand)
+                            // comes from the heat's stored lap list; unconnected, the button and
+                            // third columns are left empty.
+                            int realLapTP = Program.MeetManager.TaltaniaMeet.TimingSettings.Connected ? getLapTime(realSwimmerEvent.LaneUnitTimingSys.TouchPadLapList, itemLap) : int.MinValue;
+                            if (realLapTP == int.MinValue) { realLapTP = getLapTime(null, itemLap, realSwimmerEvent.LapTimesList); }
                             int realLapBT = Program.MeetManager.TaltaniaMeet.TimingSettings.Connected ? getLapTime(realSwimmerEvent.LaneUnitTimingSys.ButtonLapList, itemLap) : int.MinValue;
                             int realLapRP = Program.MeetManager.TaltaniaMeet.TimingSettings.Connected ? getLapTime(realSwimmerEvent.LaneUnitTimingSys.RelayPadLapList, itemLap) : int.MinValue;
                             resultWriter.WriteLine(_omegaHeatItem.EventIndex.ToString() + ";" + _omegaHeatItem.Round + ";" + _omegaHeatItem.HeatNumber.ToString() + ";" + itemLap + ";" + _omegaHeatItem.LaneNumber.ToString() + ";" +
