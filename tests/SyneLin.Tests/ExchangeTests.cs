@@ -687,6 +687,13 @@ namespace SyneLin.Tests
 
                 Assert.Equal("30.35", TimingTests.lane4(csResultsManager.treeHeatRunning, "50"));
                 Assert.Equal("1:00.60", TimingTests.lane4(csResultsManager.treeHeatRunning, "Time"));
+
+                // Made official and sent from Run Meet, the times reach the data folder's file.
+                Program.MeetManager.TaltaniaMeet.TimingSettings.OmegaTiming.DataFolder = folder;
+                press(runMeet, "btnOfficialResults");
+                using (User user = new User(form => false))
+                    press(runMeet, "btnExportHeat");
+                Assert.Contains(File.ReadAllLines(Path.Combine(folder, "LSTRSL.TXT")), line => line.Contains(";4;0;1;30350;30.35;"));
             }
             finally
             {

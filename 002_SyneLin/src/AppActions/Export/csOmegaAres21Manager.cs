@@ -923,7 +923,10 @@ namespace SyneLin.AppActions.Export
                 // An empty millisecond field means that sensor gave no time for this lap, so
                 // nothing is added.
                 if (string.IsNullOrEmpty(millliSeconds)) { return; }
-                stopWatch.IDLaneUnit = lane.PadLeft(2, '0');
+                // The match is on the unpadded lane text. The lap carries the start-side id of
+                // the lane unit, as that unit's expected laps do, so the lap lists take its time.
+                csLaneUnit _gridLaneUnit = Program.MeetManager.TaltaniaMeet.TimingSettings.LaneUnitsList.Find(x => x.LaneNumber.Equals(lane));
+                stopWatch.IDLaneUnit = _gridLaneUnit?.IdStartSide;
                 stopWatch.DisplayTimeVideoWall = displayTime;
                 stopWatch.DisplayTime = displayTime;
                 stopWatch.LapCaption = lap;
@@ -948,10 +951,6 @@ namespace SyneLin.AppActions.Export
                                             LapTimeSeconds + "." + LapTimeMilli;
                 stopWatch.DisplayTimeVideoWall = LapTimeHours + ":" + LapTimeMinutes + ":" + LapTimeSeconds + "." + LapTimeMilli;
                 csTimingLap newWatch = csRaceControlManager.cloneTimingLap(stopWatch);
-
-                // The match is on the unpadded lane text. IDLaneUnit above carries the two-digit
-                // form instead.
-                csLaneUnit _gridLaneUnit = Program.MeetManager.TaltaniaMeet.TimingSettings.LaneUnitsList.Find(x => x.LaneNumber.Equals(lane));
 
                 if (_gridLaneUnit != null)
                 {
