@@ -934,11 +934,11 @@ namespace SyneLin.AppActions.Common
                     else
                     {
 
-                        // A heat swimmer key is styled as a plain entry here and never reaches the
-                        // later tests in this chain.
+                        // A heat swimmer key is styled here, as an invalid or plain entry, and never
+                        // reaches the later tests in this chain.
                         if (key.Contains("*HEAT_SWIMMER*"))
                         {
-                            csDesignManager.setAppearance((int)COLORS.entries, e.Appearance, false, null);
+                            csDesignManager.setAppearance(e.Node.StateImageIndex == csTreeMeetManager.TREE_IMAGE_NO ? (int)COLORS.invalid_entry : (int)COLORS.entries, e.Appearance, false, null);
                         }
                         else
                         {
