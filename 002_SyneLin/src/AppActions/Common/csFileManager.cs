@@ -114,8 +114,10 @@ namespace SyneLin.AppActions.Common
                 BinaryFormatter binaryFormat = new BinaryFormatter();
 
                 Stream outputStream = new FileStream(meetFileName, FileMode.Create, FileAccess.Write, FileShare.None);
-                binaryFormat.Serialize(outputStream, Program.MeetManager.TaltaniaMeet);
+                GZipStream zipStream = new GZipStream(outputStream, CompressionMode.Compress);
+                binaryFormat.Serialize(zipStream, Program.MeetManager.TaltaniaMeet);
 
+                zipStream.Close();
                 outputStream.Close();
 
                 return true;
