@@ -482,6 +482,25 @@ namespace SyneLin.Tests
         }
 
         [Fact]
+        public void LenexFileThatCannotBeSavedIsReportedAsFailedOnly()
+        {
+            string database = splashDatabase(), meetFile = temp(".swim");
+            try
+            {
+                Assert.True(importSplash(database, meetFile));
+
+                List<string> texts = export(EEXPORTACTION.EXPLENEXALL, Path.Combine(temp(), "meet.lef"));
+
+                Assert.Equal(new[] { SyneLin.TranslateResources.Strings.EXPORT_LenexErr }, texts);
+            }
+            finally
+            {
+                File.Delete(database);
+                File.Delete(meetFile);
+            }
+        }
+
+        [Fact]
         public void LinkedSplashDatabaseIsSetOnlyToAFileThatExists()
         {
             string database = splashDatabase(), meetFile = temp(".swim"), other = splashDatabase();

@@ -28,8 +28,8 @@ namespace SyneLin.AppActions.Export
                 // second LENEX root to the old one and fail.
                 LenexFile = new XmlDocument();
                 createLenexFile();
-                // The success message still appears when createLenexFile fails, since that method
-                // catches its own errors and shows the error box itself.
+                // createLenexFile passes its errors on, so a failure shows the error box below
+                // instead of the success message.
                 csScreenLoadManager.Hide();
                 csAppManager.Show(Strings.EXPORT_LenexOK, Strings.APPLICATION_TaltaniaMeet, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
@@ -78,14 +78,13 @@ namespace SyneLin.AppActions.Export
             }
             catch (System.Exception)
             {
-                csScreenLoadManager.Hide();
-                csAppManager.Show(Strings.EXPORT_LenexErr, Strings.APPLICATION_TaltaniaMeet, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                throw;
             }
         }
 
         /// <summary>
         /// Sessions are built before clubs so session numbers are generated first; any exception is
-        /// swallowed and leaves a partial MEET.
+        /// passed on to the caller.
         /// </summary>
         private static void createMeetNode(XmlElement xmlMeets)
         {
@@ -116,6 +115,7 @@ namespace SyneLin.AppActions.Export
             }
             catch (System.Exception)
             {
+                throw;
             }
         }
 
@@ -175,6 +175,7 @@ namespace SyneLin.AppActions.Export
             }
             catch (System.Exception)
             {
+                throw;
             }
         }
 
@@ -254,6 +255,7 @@ namespace SyneLin.AppActions.Export
             }
             catch (System.Exception)
             {
+                throw;
             }
         }
 
