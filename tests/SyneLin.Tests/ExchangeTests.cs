@@ -730,6 +730,60 @@ namespace SyneLin.Tests
             }
         }
 
+        /// <summary>
+        /// One check of the Omega results file as the timer's countdown reaches it (the first
+        /// of a polling run if first). Kept apart so that the manager's statics are first read
+        /// once a meet is loaded.
+        /// </summary>
+        private static void pollOmegaResults(bool first)
+        {
+            if (first)
+                csOmegaAres21Manager.checkedTimeResult = false;
+            csOmegaAres21Manager.countdownTime = 0;
+            csOmegaAres21Manager.checkResultsFile();
+        }
+
+        [Fact]
+        public void OmegaResultsFileFirstWrittenWhilePollingIsLoaded()
+        {
+            string folder = omegaFolder(), meetFile = temp(".swim"), timing = temp();
+            Directory.CreateDirectory(timing);
+            try
+            {
+                Program.MeetManager = new csMeetManager();
+                Program.MeetManager.createMeet();
+                Assert.True(importOmega(folder, meetFile));
+                Program.MeetManager.TaltaniaMeet.TimingSettings.Protocol = "OMEGA_ARES";
+                frmRunMeet runMeet = showRunMeet();
+                csTimingProtocolManager.showOmegaAres();
+                frmOmegaTiming omega = Application.OpenForms.OfType<frmOmegaTiming>().Single();
+                control<TextEdit>(omega, "txtFolder").Text = timing;
+                press(omega, "btnExport");
+                using (new DialogAnswerer())
+                    press(omega, "btnSendFiles");
+                omega.Dispose();
+                runMeet.executeToolBarAction((int)frmRunMeet.ToolBarActions.RaseControl);
+                Application.DoEvents();
+                File.Delete(Path.Combine(timing, "LSTRSL.TXT"));
+
+                // Polling finds no results file, then ARES 21 writes its first one.
+                pollOmegaResults(true);
+                using (new DialogAnswerer())
+                    csOmegaAres21Manager.simulateResults(csRaceControlManager.runningHeat);
+                pollOmegaResults(false);
+                Application.DoEvents();
+
+                Assert.Equal("30.35", TimingTests.lane4(csResultsManager.treeHeatRunning, "50"));
+            }
+            finally
+            {
+                TimingTests.closeTimingWindows();
+                Directory.Delete(folder, true);
+                Directory.Delete(timing, true);
+                File.Delete(meetFile);
+            }
+        }
+
         [Fact]
         public void NorwayTypedAsNorIsTakenAndExportedToLenexAsNor()
         {

@@ -1379,6 +1379,11 @@ namespace SyneLin.AppActions.Export
                             setStatusTiming((int)STATUS_TIMING.results_heat_not_found);
                         }
                     }
+                    else
+                    {
+                        checkedTimeResult = true;
+                        lastTimeResult = DateTime.MinValue;
+                    }
                 }
                 else
                 {
