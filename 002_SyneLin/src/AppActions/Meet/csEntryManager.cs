@@ -748,9 +748,11 @@ namespace SyneLin.AppActions.Meet
                 {
                     swimmerCountTotal += club.swimmersList.Count;
                 }
-                // The ID is the total swimmer count plus one, padded to five digits. With 42
-                // swimmers in all clubs the result is "00043".
+                // The ID starts at the total swimmer count plus one, padded to five digits, and
+                // moves up past IDs already in use. With 42 swimmers in all clubs it starts at "00043".
                 swimmerCountTotal++;
+                while (getSwimmerByID(swimmerCountTotal.ToString().PadLeft(5, '0')) != null)
+                    swimmerCountTotal++;
                 return swimmerCountTotal.ToString().PadLeft(5, '0');
             }
             catch (Exception)
@@ -775,7 +777,9 @@ namespace SyneLin.AppActions.Meet
                         if (!singleEvent.raceType.StartsWith("SWIM OFF"))
                         {
                             //Obtiene los swimmers entries de los event   
-                            singleEvent.entryList = getEntriesbyEvent(singleEvent);
+                            List<csMeetSwimmerEvent> entriesInner = getEntriesbyEvent(singleEvent);
+                            if (entriesInner != null)
+                                singleEvent.entryList = entriesInner;
                         }
                         //Ordena los entries segun su tiempo
                         singleEvent.entryList.Sort(delegate (csMeetSwimmerEvent x, csMeetSwimmerEvent y)
