@@ -149,6 +149,17 @@ namespace SyneLin.Tests
         }
 
         [Fact]
+        public void PoolWhoseLanesStartAtTwoSeedsIntoItsOwnLanes()
+        {
+            csMeetBasicEvent freestyle = smallMeet();
+            Program.MeetManager.TaltaniaMeet.meet1stLane = 2;
+            Program.MeetManager.TaltaniaMeet.meetLastLane = 5;
+            csStartListManager.createStartLists();
+
+            Assert.Equal(new[] { "2 Swimmer5", "3 Swimmer3", "4 Swimmer4" }, swimmers(freestyle.HeatsList[0]));
+        }
+
+        [Fact]
         public void CreateStartListCancelledInTheScheduleDialogSeedsNothing()
         {
             csMeetBasicEvent freestyle = smallMeet();

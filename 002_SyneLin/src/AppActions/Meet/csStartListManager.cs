@@ -1348,10 +1348,9 @@ namespace SyneLin.AppActions.Meet
         {
             try
             {
-                // Only a single-event call rebuilds entry lists and clears every heat in the meet.
-                // A full run seeds over the existing heats, and seedEvent clears each event's
-                // heats itself.
-                if(!internalID.Equals(string.Empty))
+                // Only a full run rebuilds entry lists and clears every heat in the meet. A
+                // single-event call clears just that event's heats in the loop below.
+                if(internalID.Equals(string.Empty))
                 {
                     //Recheck entries list
                     csEntryManager.setEntryListPerEvent(false);
@@ -1375,8 +1374,6 @@ namespace SyneLin.AppActions.Meet
                                 itemEvent.HeatsList.Clear();
                             }
 
-                            // Events with no entries keep their heats, because seedEvent returns
-                            // before clearing them.
                             if (internalID.Equals(string.Empty) || itemEvent.eventIdInternal == int.Parse(internalID))
                             {
                                 seedEvent(itemEvent);
@@ -1489,13 +1486,13 @@ namespace SyneLin.AppActions.Meet
                     }
                 }
 
-                // The shift adds meet1stLane itself. Example: first lane 2 turns table lane 1 into
-                // 3.
+                // The shift adds meet1stLane minus one. Example: first lane 2 turns table lane 1
+                // into 2.
                 if (nLanes < 10 && Program.MeetManager.TaltaniaMeet.meet1stLane > 1)
                 {
                     for (int index = 0; index < orderLanes.Count; index++)
                     {
-                        orderLanes[index] = orderLanes[index] + Program.MeetManager.TaltaniaMeet.meet1stLane;
+                        orderLanes[index] = orderLanes[index] + Program.MeetManager.TaltaniaMeet.meet1stLane - 1;
                     }
                 }
             }
@@ -2559,9 +2556,9 @@ namespace SyneLin.AppActions.Meet
                 }
 
                 nextEventRace.entryList = rankingList;
-                // The race type is always passed as "SEMIS", so when the next phase is a final no
-                // event matches the seeding filter.
-                createStartsListsMeet(nextEventRace.eventIdInternal.ToString(), nextEventRace.eventKey, true, "SEMIS");
+                // The race type of the phase found above is passed, so semis or final match the
+                // seeding filter.
+                createStartsListsMeet(nextEventRace.eventIdInternal.ToString(), nextEventRace.eventKey, true, nextEventRace.raceType);
 
                 nextEvent = nextEventRace;
 
