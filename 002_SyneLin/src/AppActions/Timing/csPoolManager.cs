@@ -3,6 +3,7 @@ using SyneLin.Timing;
 using SyneLin.ViewModel;
 using System;
 using System.Diagnostics;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -36,11 +37,13 @@ namespace SyneLin.AppActions.Timing
                 {
                     // Only the lane picture is kept. Every icon for this lane is disposed so the
                     // icons can be recreated without duplicates.
-                    foreach (Control ctr in groupLanes.Controls)
+                    foreach (Control ctr in groupLanes.Controls.Cast<Control>().ToList())
                     {
                         if (ctr.Name.Equals("PIC_LANE_" + laneIndex.ToString()))
                             new_line_picture = ctr as PictureEdit;
                         else if (ctr.Name.Equals("PIC_BUT_START_" + (laneIndex).ToString())
+                        || ctr.Name.Equals("LABELSTART_" + (laneIndex).ToString())
+                        || ctr.Name.Equals("LABELTURN_" + (laneIndex).ToString())
                         || ctr.Name.Equals("PIC_PAD_START_" + (laneIndex).ToString())
                         || ctr.Name.Equals("PIC_RT_START_" + (laneIndex).ToString())
                         || ctr.Name.Equals("PIC_PAD_TURN_" + (laneIndex).ToString())
@@ -57,9 +60,9 @@ namespace SyneLin.AppActions.Timing
                 // labelTop is not read again in this method.
                 int top_ = pictureLanes.Top, labelTop = picPADStart.Top;
 
-                // Moves the lane picture down by one row height from the sample's Top. For
-                // example, with Top 30 and Height 42, the row is placed at 72.
-                new_line_picture.Top = top_ + new_line_picture.Height;
+                // Places the lane picture one row height below the sample's Top for each lane
+                // after it, counting from the last lane, which sits at the sample's Top.
+                new_line_picture.Top = top_ + (Program.MeetManager.TaltaniaMeet.meetLastLane - laneIndex) * pictureLanes.Height;
                 int top = new_line_picture.Top, index_top = new_line_picture.Top;
                 // The last lane keeps the Top value just computed.
                 if (laneIndex == Program.MeetManager.TaltaniaMeet.meetLastLane)
@@ -182,7 +185,7 @@ namespace SyneLin.AppActions.Timing
                 // Turn sensor icons appear only for meets timed on both pool sides.
                 if (Program.MeetManager.isMeetTwoSides())
                 {
-                    if (laneUnit.StartConnected && (!string.IsNullOrEmpty(laneUnit.IdTurnSide)))
+                    if (laneUnit.StartConnectedTurnSide && (!string.IsNullOrEmpty(laneUnit.IdTurnSide)))
                     {
                         PictureEdit rt = new PictureEdit();
                         rt.Image = picRTTurn.Image;
@@ -198,7 +201,7 @@ namespace SyneLin.AppActions.Timing
                         groupLanes.Controls.Add(rt);
 
                     }
-                    if (laneUnit.ButtonConnected && (!string.IsNullOrEmpty(laneUnit.IdTurnSide)))
+                    if (laneUnit.ButtonConnectedTurnSide && (!string.IsNullOrEmpty(laneUnit.IdTurnSide)))
                     {
                         PictureEdit but = new PictureEdit();
                         but.Image = picButTurn.Image;
@@ -214,7 +217,7 @@ namespace SyneLin.AppActions.Timing
                         groupLanes.Controls.Add(but);
 
                     }
-                    if (laneUnit.TouchPadConnected && (!string.IsNullOrEmpty(laneUnit.IdTurnSide)))
+                    if (laneUnit.TouchPadConnectedTurnSide && (!string.IsNullOrEmpty(laneUnit.IdTurnSide)))
                     {
 
                         PictureEdit pad = new PictureEdit();
@@ -256,19 +259,19 @@ namespace SyneLin.AppActions.Timing
             {
                 if (!string.IsNullOrEmpty(laneUnit.LaneNumber))
                 {
-                    foreach (Control ctr in groupLanes.Controls)
+                    foreach (Control ctr in groupLanes.Controls.Cast<Control>().ToList())
                     {
                         // The names match the icon names built by the create methods. isTurn picks
                         // the TURN_ or the START_ set.
                         string but_name = isTurn ? "PIC_BUT_TURN_" + (laneUnit.LaneNumber).ToString() : "PIC_BUT_START_" + (laneUnit.LaneNumber).ToString();
                         string pad_name = isTurn ? "PIC_PAD_TURN_" + (laneUnit.LaneNumber).ToString() : "PIC_PAD_START_" + (laneUnit.LaneNumber).ToString();
                         string sw = isTurn ? "PIC_RT_TURN_" + (laneUnit.LaneNumber).ToString() : "PIC_RT_START_" + (laneUnit.LaneNumber).ToString();
-                        // The matches use StartsWith rather than an exact comparison of the names.
-                        if (ctr.Name.StartsWith(but_name))
+                        // The matches use an exact comparison of the names.
+                        if (ctr.Name.Equals(but_name))
                             ctr.Dispose();
-                        if (ctr.Name.StartsWith(pad_name))
+                        if (ctr.Name.Equals(pad_name))
                             ctr.Dispose();
-                        if (ctr.Name.StartsWith(sw))
+                        if (ctr.Name.Equals(sw))
                             ctr.Dispose();
                     }
                 }
