@@ -91,6 +91,8 @@ namespace SyneLin.Controls
                         else
                             treeLaneUnits.CellValueChanged -= treeLaneUnits_CellValueChanged;
 
+                        try
+                        {
                         nodeLap.LapCaption = clonedLap.LapCaption;
                         nodeLap.ArmedLane = clonedLap.ArmedLane;
 
@@ -142,11 +144,14 @@ namespace SyneLin.Controls
                             Invoke(new Action(() => { nodeTime.SetValue(5, clonedLap.ArmedLane ? imageList.Images[35] : imageList.Images[36]); }));
                         else
                             nodeTime.SetValue(5, clonedLap.ArmedLane ? imageList.Images[35] : imageList.Images[36]);
-
+                        }
+                        finally
+                        {
                         if (isTurn)
                             treeTurnSide.CellValueChanged += treeTurnSide_CellValueChanged;
                         else
                             treeLaneUnits.CellValueChanged += treeLaneUnits_CellValueChanged;
+                        }
                     }
                 }
 
@@ -174,6 +179,8 @@ namespace SyneLin.Controls
             {
                 string sensorValue = string.Empty;
                 paramTree.BeginUnboundLoad();
+                try
+                {
 
                 // Sensor codes: 2 is the button ("BT"), 1 the touchpad ("TP") and 0 the relay pad.
                 // Any other code leaves the label empty.
@@ -241,12 +248,16 @@ namespace SyneLin.Controls
                         nodeNew.StateImageIndex = string.IsNullOrEmpty(laptime.LapCaption) ? 2 : 3;
                     }
                 }
+                }
+                finally
+                {
                 // This closes the BeginUnboundLoad above. Refresh and ExpandAll follow so the new
                 // row is drawn and visible under its lane.
                 if (paramTree.InvokeRequired)
                     Invoke(new Action(() => { paramTree.EndUnboundLoad(); }));
                 else
                     paramTree.EndUnboundLoad();
+                }
 
                 if (paramTree.InvokeRequired)
                     Invoke(new Action(() => { paramTree.Refresh(); }));
