@@ -530,6 +530,28 @@ namespace SyneLin.Tests
         }
 
         [Fact]
+        public void BluetoothRaceControlShowsTheRaceStateOnce()
+        {
+            newMeetWithHeat();
+            try
+            {
+                openRaceControl();
+                ctrlTimingChrono chrono = csRaceControlManager.TimingChrono;
+                chrono.initControlBlueTooth();
+                wait(300);
+
+                chrono.setStatusRace("OK_STOP<");
+                chrono.setStatusRace("OK_STOP<");
+
+                Assert.Single(find<StatusStrip>(chrono, "statusRace").Items.Cast<ToolStripItem>(), i => 3.Equals(i.Tag));
+            }
+            finally
+            {
+                closeTimingWindows();
+            }
+        }
+
+        [Fact]
         public void StartIdListsTheLaneUnitsThatAnswerAndMapsThemToLanes()
         {
             using (UnitOnPort unit = new UnitOnPort())

@@ -374,14 +374,13 @@ namespace SyneLin.Controls
         {
             try
             {
-                // Every item in statusRace is cast to ToolStripDropDownButton and its Tag unboxed
-                // as int. An item of another type or with a null or non-int Tag throws, and the
-                // catch then reports "not found", which makes callers add a duplicate item.
-                foreach (ToolStripDropDownButton item in statusRace.Items)
+                // Only drop-down buttons whose Tag is an int are compared. Items of another type
+                // or with a null or non-int Tag are skipped.
+                foreach (ToolStripItem item in statusRace.Items)
                 {
-                    if ((int)item.Tag == barType)
+                    if (item is ToolStripDropDownButton && item.Tag is int && (int)item.Tag == barType)
                     {
-                        itemFound = item;
+                        itemFound = (ToolStripDropDownButton)item;
                         return true;
                     }
                 }
