@@ -303,6 +303,38 @@ namespace SyneLin.Tests
             }
         }
 
+        [Fact]
+        public void TurnButtonIsNotTheLapTimeWhereTheTurnEndHasATouchPad()
+        {
+            newMeetWithHeat();
+            csRaceControlManager.initTimingSystems();
+            Assert.Equal(0, chooseProtocol("SWIM3"));
+            Program.MeetManager.TaltaniaMeet.meetpoolTouchpads = "TWO_SIDES";
+            csTimingProtocolManager.setDefaultLaneUnits();
+            csLaneUnit lane = Program.MeetManager.TaltaniaMeet.TimingSettings.LaneUnitsList.Single(l => l.LaneNumber == "4");
+            lane.TouchPadConnected = false;
+            Program.MeetManager.TaltaniaMeet.TimingSettings.SensorsDisableTime = 1000;
+            try
+            {
+                openRaceControl();
+                ctrlTimingChrono chrono = csRaceControlManager.TimingChrono;
+                chrono.beginStartProcedure();
+                foreach (string reply in new[] { "OK_STOP<", "OK_RESET<", "OK_START<", "T000000<" })
+                    unitSends(reply);
+                wait(2500);
+                // The button of lane 4's turn-end unit (24); that end's touch pad gives the times.
+                unitSends("T001250000024<");
+
+                csTimingLap lap = lane.ButtonLapList.Single(l => l.LapProcessed);
+                Assert.Equal("12.50", lap.DisplayTime);
+                Assert.Equal("", lane4(csRaceControlManager.runningTree, lap.LapCaption));
+            }
+            finally
+            {
+                closeTimingWindows();
+            }
+        }
+
         /// <summary>
         /// The file window answered as a user would: its Save or Open button, then OK on the
         /// message that follows.

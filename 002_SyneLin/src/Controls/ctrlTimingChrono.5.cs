@@ -191,7 +191,7 @@ namespace SyneLin.Controls
                                     // touchpad when one is connected, otherwise the button when a
                                     // button is connected. The turn side is checked against its
                                     // own connection flags.
-                                    if (((lapTimed.Sensor == 2 && !laneUnit.TouchPadConnected && laneUnit.ButtonConnected) || (lapTimed.Sensor == 1 && laneUnit.TouchPadConnected) || (isTurnSide &&
+                                    if (((!isTurnSide && ((lapTimed.Sensor == 2 && !laneUnit.TouchPadConnected && laneUnit.ButtonConnected) || (lapTimed.Sensor == 1 && laneUnit.TouchPadConnected))) || (isTurnSide &&
                                         ((lapTimed.Sensor == 2 && !laneUnit.TouchPadConnectedTurnSide && laneUnit.ButtonConnectedTurnSide) || (lapTimed.Sensor == 1 && laneUnit.TouchPadConnectedTurnSide)))))
                                     {
                                         // Grid cells are set on the UI thread through Invoke.
@@ -245,12 +245,15 @@ namespace SyneLin.Controls
                                         // is recorded.
                                         if (i == csRaceControlManager.runningTree.Columns.Count - 1)
                                         {
-                                            swimmerNode.SetValue(8, lapTimed.DisplayTime);
+                                            Invoke(new Action(() =>
+                                            {
+                                                swimmerNode.SetValue(8, lapTimed.DisplayTime);
 
-                                            meetRunningData.ResultStatus = "VALID";
-                                            swimmerNode.SetValue(10, meetRunningData.ResultStatus);
-                                            swimmerNode.SetValue(0, meetRunningData);
-                                            swimmerNode.StateImageIndex = csTreeMeetManager.TREE_IMAGE_OK;
+                                                meetRunningData.ResultStatus = "VALID";
+                                                swimmerNode.SetValue(10, meetRunningData.ResultStatus);
+                                                swimmerNode.SetValue(0, meetRunningData);
+                                                swimmerNode.StateImageIndex = csTreeMeetManager.TREE_IMAGE_OK;
+                                            }));
 
                                             switch (lapTimed.Sensor)
                                             {
