@@ -118,6 +118,7 @@ namespace SyneLin.Controls {
                                     tlA, laneUnit, imageList, true,
                                     lapTimed.IDLaneUnit.Equals(laneUnit.IdTurnSide), true);
                             }
+                            lapTimed.DiffTP_BT = rpLap.DiffTP_BT;
                             sendReactionTimeOutputPort(lapTimed, laneUnit.LaneNumber, relayLeg);
                             clonedLap.LapCaption = rpLap.LapCaption;
                             clonedLap.IsRTDiff = true;
@@ -360,7 +361,7 @@ namespace SyneLin.Controls {
                         tlTimed.LapProcessed = true;
                         lapTimed.LapCaption = tlTimed.LapCaption;
                         // Touchpad hits are logged here. The button branch below logs in the same
-                        // way but writes to ButtonLogList only when no other lap is picked.
+                        // way to ButtonLogList.
                         laneUnit.TouchPadLogList.Add(lapTimed);
                         break;
                     }
@@ -407,7 +408,7 @@ namespace SyneLin.Controls {
                                 lapToCheck.LapProcessedMilliseconds = lapTimed.LapProcessedMilliseconds;
                                 lapToCheck.LapProcessed = true;
                                 lapTimed.LapCaption = lapToCheck.LapCaption;
-                                laneUnit.TouchPadLogList.Add(lapTimed);
+                                laneUnit.ButtonLogList.Add(lapTimed);
                                 break;
                             }
                         }
@@ -427,7 +428,7 @@ namespace SyneLin.Controls {
                                 lapToCheck2.LapProcessedMilliseconds = lapTimed.LapProcessedMilliseconds;
                                 lapToCheck2.LapProcessed = true;
                                 lapTimed.LapCaption = lapToCheck2.LapCaption;
-                                laneUnit.TouchPadLogList.Add(lapTimed);
+                                laneUnit.ButtonLogList.Add(lapTimed);
                                 break;
                             }
                         }
