@@ -75,7 +75,7 @@ namespace SyneLin.Controls
                         {
                             timeBT = laneUnitReplacingValues.TargetLap.MilliSecondsReceived;
                             timeTP = csRaceControlManager.findOtherSensorValues(laneUnit.TouchPadLapList, laneUnitReplacingValues.SourceLap.LapCaption);
-                            temp = laneUnit.TouchPadLapList.Find(x => x.LapCaption.Equals(laneUnitReplacingValues.TargetLap.LapCaption));
+                            temp = laneUnit.TouchPadLapList.Find(x => x.LapCaption.Equals(laneUnitReplacingValues.SourceLap.LapCaption));
                             // For a button lap, the difference cell is one column to the right of
                             // the lap; for a touchpad lap, it is two columns to the right.
                             columIndex = laneUnitReplacingValues.SourceIndex + 1;
@@ -86,7 +86,7 @@ namespace SyneLin.Controls
                             timeTP = laneUnitReplacingValues.TargetLap.MilliSecondsReceived;
                             timeBT = csRaceControlManager.findOtherSensorValues(laneUnit.ButtonLapList, laneUnitReplacingValues.SourceLap.LapCaption);
                             columIndex = laneUnitReplacingValues.SourceIndex + 2;
-                            temp = laneUnit.ButtonLapList.Find(x => x.LapCaption.Equals(laneUnitReplacingValues.TargetLap.LapCaption));
+                            temp = laneUnit.ButtonLapList.Find(x => x.LapCaption.Equals(laneUnitReplacingValues.SourceLap.LapCaption));
                         }
 
 
@@ -175,7 +175,7 @@ namespace SyneLin.Controls
                         {
                             timeRP = laneUnitReplacingValues.TargetLap.MilliSecondsReceived;
                             timeTP = csRaceControlManager.findOtherSensorValues(laneUnit.TouchPadLapList, laneUnitReplacingValues.SourceLap.LapCaption);                            
-                            temp = laneUnit.TouchPadLapList.Find(x => x.LapCaption.Equals(laneUnitReplacingValues.TargetLap.LapCaption));
+                            temp = laneUnit.TouchPadLapList.Find(x => x.LapCaption.Equals(laneUnitReplacingValues.SourceLap.LapCaption));
                             columIndex = laneUnitReplacingValues.SourceIndex + 1;
                         }
 
@@ -184,7 +184,7 @@ namespace SyneLin.Controls
                             timeTP = laneUnitReplacingValues.TargetLap.MilliSecondsReceived;
                             timeRP = csRaceControlManager.findOtherSensorValues(laneUnit.RelayPadLapList, laneUnitReplacingValues.SourceLap.LapCaption);                            
                             columIndex = laneUnitReplacingValues.SourceIndex + 2;
-                            temp = laneUnit.RelayPadLapList.Find(x => x.LapCaption.Equals(laneUnitReplacingValues.TargetLap.LapCaption));
+                            temp = laneUnit.RelayPadLapList.Find(x => x.LapCaption.Equals(laneUnitReplacingValues.SourceLap.LapCaption));
                         }
 
                         if (laneUnitReplacingValues.IsReplaced && timeRP != double.MinValue && timeTP != double.MinValue)
@@ -202,7 +202,7 @@ namespace SyneLin.Controls
 
                         timeRP = double.MinValue;
                         timeTP = double.MinValue;
-                        if (laneUnitReplacingValues.Sensor.Equals(TranslateResources.Strings.RUN_MEET_ButtonBT))
+                        if (laneUnitReplacingValues.Sensor.Equals(TranslateResources.Strings.RUN_MEET_RelayPadRP))
                         {
                             timeRP = laneUnitReplacingValues.SourceLap.MilliSecondsReceived;
                             timeTP = csRaceControlManager.findOtherSensorValues(laneUnit.TouchPadLapList, laneUnitReplacingValues.TargetLap.LapCaption);                            
@@ -213,8 +213,8 @@ namespace SyneLin.Controls
                         if (laneUnitReplacingValues.Sensor.Equals(TranslateResources.Strings.RUN_MEET_TouchPADTP))
                         {
                             timeTP = laneUnitReplacingValues.SourceLap.MilliSecondsReceived;
-                            timeRP = csRaceControlManager.findOtherSensorValues(laneUnit.ButtonLapList, laneUnitReplacingValues.TargetLap.LapCaption);                            
-                            temp = laneUnit.ButtonLapList.Find(x => x.LapCaption.Equals(laneUnitReplacingValues.TargetLap.LapCaption));
+                            timeRP = csRaceControlManager.findOtherSensorValues(laneUnit.RelayPadLapList, laneUnitReplacingValues.TargetLap.LapCaption);                            
+                            temp = laneUnit.RelayPadLapList.Find(x => x.LapCaption.Equals(laneUnitReplacingValues.TargetLap.LapCaption));
                             columIndex = laneUnitReplacingValues.TargetIndex + 2;
                         }
 
@@ -226,7 +226,7 @@ namespace SyneLin.Controls
                             if (temp != null)
                                 temp.DiffTP_BT = differenceSec;
 
-                            laneUnitReplacingValues.FocusedNode.SetValue(laneUnitReplacingValues.TargetIndex, csResultsManager.convertTimeFromMilliseconds(differenceSec));
+                            laneUnitReplacingValues.FocusedNode.SetValue(columIndex, csResultsManager.convertTimeFromMilliseconds(differenceSec));
                         }
                     }
                 }
