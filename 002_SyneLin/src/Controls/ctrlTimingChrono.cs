@@ -281,7 +281,7 @@ namespace SyneLin.Controls
 
                 csScreenLoadManager.Hide();
             }
-            catch (Exception) { }
+            catch (Exception) { csScreenLoadManager.Hide(); }
         }
 
         internal void showSimulator()
@@ -335,8 +335,8 @@ namespace SyneLin.Controls
 
         /// <summary>
         /// Sets the panel up for a wired or third-party timing system; initControlBlueTooth handles
-        /// the Bluetooth mode instead. Any exception is swallowed, so a failure part way through
-        /// can leave the splash screen visible and the panel half set up.
+        /// the Bluetooth mode instead. Any exception is swallowed after the splash screen is
+        /// hidden, so a failure part way through can leave the panel half set up.
         /// </summary>
         public void initControl(bool lastPort = true)
         {
@@ -370,10 +370,11 @@ namespace SyneLin.Controls
                 }
                 else
                 {
-                    // If the connected device fails the protocol check, the method returns here
-                    // and the splash screen shown at the start is not hidden on this path.
+                    // If the connected device fails the protocol check, the splash screen shown at
+                    // the start is hidden and the method returns here.
                     if (!csLaneUnitsManager.checkProtocol(csRaceControlManager.getdeviceConnected()))
                     {
+                        csScreenLoadManager.Hide();
                         return;
                     }
                     // initDevice receives this control as its csDeviceInterface, so the device
@@ -412,7 +413,7 @@ namespace SyneLin.Controls
                 }
                 csScreenLoadManager.Hide();
             }
-            catch (Exception) { }
+            catch (Exception) { csScreenLoadManager.Hide(); }
         }
         /// <summary>
         /// Omega mode hides the race clock and race buttons because timing comes from that system;
