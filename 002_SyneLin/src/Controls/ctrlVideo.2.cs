@@ -36,7 +36,7 @@ namespace SyneLin.Controls
                         if (csSwimManager.isRelay(csResultsManager.runningEvent.eventKey, false) != -1)
                         {
                             string swimmerName = findRelayMemberName(lane, lapCaption, ref isLastLapForRelay, ref nextSwimmerName);
-                            if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames)
+                            if (!string.IsNullOrEmpty(swimmerName) && videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames)
                             { swimmerName = swimmerName.Substring(0, videoWallSettings.SwimmersChars); }
 
                             if (!string.IsNullOrEmpty(swimmerName))
@@ -79,7 +79,7 @@ namespace SyneLin.Controls
                         if (csSwimManager.isRelay(csResultsManager.runningEvent.eventKey, false) != -1)
                         {
                             string swimmerName = findRelayMemberName(lane, lapCaption, ref isLastLapForRelay, ref nextSwimmerName);
-                            if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames)
+                            if (!string.IsNullOrEmpty(swimmerName) && videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames)
                             { swimmerName = swimmerName.Substring(0, videoWallSettings.SwimmersChars); }
 
                             if (!string.IsNullOrEmpty(swimmerName))
@@ -114,7 +114,7 @@ namespace SyneLin.Controls
                         if (csSwimManager.isRelay(csResultsManager.runningEvent.eventKey, false) != -1)
                         {
                             string swimmerName = findRelayMemberName(lane, lapCaption, ref isLastLapForRelay, ref nextSwimmerName);
-                            if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames)
+                            if (!string.IsNullOrEmpty(swimmerName) && videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames)
                             { swimmerName = swimmerName.Substring(0, videoWallSettings.SwimmersChars); }
                             if (!string.IsNullOrEmpty(swimmerName))
                             {
@@ -148,7 +148,7 @@ namespace SyneLin.Controls
                         if (csSwimManager.isRelay(csResultsManager.runningEvent.eventKey, false) != -1)
                         {
                             string swimmerName = findRelayMemberName(lane, lapCaption, ref isLastLapForRelay, ref nextSwimmerName);
-                            if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames)
+                            if (!string.IsNullOrEmpty(swimmerName) && videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames)
                             { swimmerName = swimmerName.Substring(0, videoWallSettings.SwimmersChars); }
                             if (!string.IsNullOrEmpty(swimmerName))
                             {
@@ -182,7 +182,7 @@ namespace SyneLin.Controls
                         {
                             string swimmerName = findRelayMemberName(lane, lapCaption, ref isLastLapForRelay, ref nextSwimmerName);
 
-                            if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames)
+                            if (!string.IsNullOrEmpty(swimmerName) && videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames)
                             { swimmerName = swimmerName.Substring(0, videoWallSettings.SwimmersChars); }
 
                             if (!string.IsNullOrEmpty(swimmerName))
@@ -217,7 +217,7 @@ namespace SyneLin.Controls
                         if (csSwimManager.isRelay(csResultsManager.runningEvent.eventKey, false) != -1)
                         {
                             string swimmerName = findRelayMemberName(lane, lapCaption, ref isLastLapForRelay, ref nextSwimmerName);
-                            if ( videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames)
+                            if (!string.IsNullOrEmpty(swimmerName) && videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames)
                             { swimmerName = swimmerName.Substring(0, videoWallSettings.SwimmersChars); }
                             if (!string.IsNullOrEmpty(swimmerName))
                             {
@@ -250,7 +250,7 @@ namespace SyneLin.Controls
                         if (csSwimManager.isRelay(csResultsManager.runningEvent.eventKey, false) != -1)
                         {
                             string swimmerName = findRelayMemberName(lane, lapCaption, ref isLastLapForRelay, ref nextSwimmerName);
-                            if ( videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames)
+                            if (!string.IsNullOrEmpty(swimmerName) && videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames)
                             { swimmerName = swimmerName.Substring(0, videoWallSettings.SwimmersChars); }
                             if (!string.IsNullOrEmpty(swimmerName))
                             {
@@ -283,7 +283,7 @@ namespace SyneLin.Controls
                         if (csSwimManager.isRelay(csResultsManager.runningEvent.eventKey, false) != -1)
                         {
                             string swimmerName = findRelayMemberName(lane, lapCaption, ref isLastLapForRelay, ref nextSwimmerName);
-                            if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames)
+                            if (!string.IsNullOrEmpty(swimmerName) && videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames)
                             { swimmerName = swimmerName.Substring(0, videoWallSettings.SwimmersChars); }
                             if (!string.IsNullOrEmpty(swimmerName))
                             {
@@ -316,7 +316,7 @@ namespace SyneLin.Controls
                         if (csSwimManager.isRelay(csResultsManager.runningEvent.eventKey, false) != -1)
                         {
                             string swimmerName = findRelayMemberName(lane, lapCaption, ref isLastLapForRelay, ref nextSwimmerName);
-                            if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames)
+                            if (!string.IsNullOrEmpty(swimmerName) && videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames)
                             { swimmerName = swimmerName.Substring(0, videoWallSettings.SwimmersChars); }
                             if (!string.IsNullOrEmpty(swimmerName))
                             {
@@ -348,7 +348,7 @@ namespace SyneLin.Controls
                         if (csSwimManager.isRelay(csResultsManager.runningEvent.eventKey, false) != -1)
                         {
                             string swimmerName = findRelayMemberName(lane, lapCaption, ref isLastLapForRelay, ref nextSwimmerName);
-                            if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames)
+                            if (!string.IsNullOrEmpty(swimmerName) && videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames)
                             { swimmerName = swimmerName.Substring(0, videoWallSettings.SwimmersChars); }
                             if (!string.IsNullOrEmpty(swimmerName))
                             {
@@ -420,7 +420,7 @@ namespace SyneLin.Controls
                             string swimmerName = findRelayMemberName(lane, lapCaption, ref isLastLapForRelay, ref nextSwimmerName);
                             // Trimming applies only when a character limit is set and names are
                             // shown. A limit of 0 keeps the full padded name.
-                            if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames)
+                            if (!string.IsNullOrEmpty(swimmerName) && videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames)
                             { swimmerName = swimmerName.Substring(0, videoWallSettings.SwimmersChars); }
                             // An empty lookup result leaves the previous swimmer name in place.
                             if (!string.IsNullOrEmpty(swimmerName))
