@@ -93,10 +93,9 @@ namespace SyneLin.Controls
             try
             {
                 string text = findFirstMember(int.Parse(lane1.Text));
-                // Substring throws when the name is shorter than SwimmersChars. The catch then
-                // leaves this lane and every later lane unchanged, and the timer stays enabled, so
-                // the next tick tries again.
-                if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames)
+                // Names longer than SwimmersChars are cut to that length. Shorter names are shown
+                // whole.
+                if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames && text.Length > videoWallSettings.SwimmersChars)
                 {
                     text = text.Substring(0, videoWallSettings.SwimmersChars);
                 }
@@ -108,7 +107,7 @@ namespace SyneLin.Controls
                 }
 
                 text = findFirstMember(int.Parse(lane2.Text));
-                if (videoWallSettings.SwimmersChars !=0 && videoWallSettings.ShowSwimmersNames)
+                if (videoWallSettings.SwimmersChars !=0 && videoWallSettings.ShowSwimmersNames && text.Length > videoWallSettings.SwimmersChars)
                 {
                     text = text.Substring(0, videoWallSettings.SwimmersChars);
                 }
@@ -118,7 +117,7 @@ namespace SyneLin.Controls
                 }
 
                 text = findFirstMember(int.Parse(lane3.Text));
-                if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames)
+                if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames && text.Length > videoWallSettings.SwimmersChars)
                 {
                     text = text.Substring(0, videoWallSettings.SwimmersChars);
                 }
@@ -128,7 +127,7 @@ namespace SyneLin.Controls
                 }
 
                 text = findFirstMember(int.Parse(lane4.Text));
-                if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames)
+                if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames && text.Length > videoWallSettings.SwimmersChars)
                 {
                     text = text.Substring(0, videoWallSettings.SwimmersChars);
                 }
@@ -138,7 +137,7 @@ namespace SyneLin.Controls
                 }
 
                 text = findFirstMember(int.Parse(lane5.Text));
-                if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames)
+                if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames && text.Length > videoWallSettings.SwimmersChars)
                 {
                     text = text.Substring(0, videoWallSettings.SwimmersChars);
                 }
@@ -148,7 +147,7 @@ namespace SyneLin.Controls
                 }
 
                 text = findFirstMember(int.Parse(lane6.Text));
-                if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames)
+                if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames && text.Length > videoWallSettings.SwimmersChars)
                 {
                     text = text.Substring(0, videoWallSettings.SwimmersChars);
                 }
@@ -158,7 +157,7 @@ namespace SyneLin.Controls
                 }
 
                 text = findFirstMember(int.Parse(lane7.Text));
-                if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames)
+                if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames && text.Length > videoWallSettings.SwimmersChars)
                 {
                     text = text.Substring(0, videoWallSettings.SwimmersChars);
                 }
@@ -168,7 +167,7 @@ namespace SyneLin.Controls
                 }
 
                 text = findFirstMember(int.Parse(lane8.Text));
-                if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames)
+                if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames && text.Length > videoWallSettings.SwimmersChars)
                 {
                     text = text.Substring(0, videoWallSettings.SwimmersChars);
                 }
@@ -178,7 +177,7 @@ namespace SyneLin.Controls
                 }
 
                 text = findFirstMember(int.Parse(lane9.Text));
-                if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames)
+                if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames && text.Length > videoWallSettings.SwimmersChars)
                 {
                     text = text.Substring(0, videoWallSettings.SwimmersChars);
                 }
@@ -188,7 +187,7 @@ namespace SyneLin.Controls
                 }
 
                 text = findFirstMember(int.Parse(lane10.Text));
-                if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames)
+                if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames && text.Length > videoWallSettings.SwimmersChars)
                 {
                     text = text.Substring(0, videoWallSettings.SwimmersChars);
                 }
@@ -230,7 +229,7 @@ namespace SyneLin.Controls
                     string laneText = item.SubItems[1].Text.Trim();
 
                     string text = findFirstMember(int.Parse(laneText));
-                    if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames)
+                    if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames && text.Length > videoWallSettings.SwimmersChars)
                     {
                         text = text.Substring(0, videoWallSettings.SwimmersChars);
                     }
@@ -347,8 +346,10 @@ namespace SyneLin.Controls
                         this.memoTime2.Visible = false;
                         this.groupTime.Visible = false;
                         this.groupHeat.Visible = value;
+                        memoSession.Visible = false;
                         break;
                     case 0: //show time now
+                        this.groupTIMESIZEMode.Visible = false;
                         this.labelEvent.Visible = false;
                         this.labelHeat.Visible = false;
                         this.gridResults.Visible = false;
@@ -362,6 +363,7 @@ namespace SyneLin.Controls
                         this.groupHeat.Visible = false;
                         break;
                     case 1: //show time counter
+                        this.groupTIMESIZEMode.Visible = false;
                         this.labelEvent.Visible = false;
                         this.labelHeat.Visible = false;
                         this.gridResults.Visible = false;
@@ -375,6 +377,7 @@ namespace SyneLin.Controls
                         this.groupHeat.Visible = false;
                         break;
                     case 2: // show messsge
+                        this.groupTIMESIZEMode.Visible = false;
                         this.labelEvent.Visible = false;
                         this.labelHeat.Visible = false;
                         this.gridResults.Visible = false;
@@ -388,6 +391,7 @@ namespace SyneLin.Controls
                         this.groupHeat.Visible = false;
                         break;
                     case 3: // show session
+                        this.groupTIMESIZEMode.Visible = false;
                         this.labelEvent.Visible = false;
                         this.labelHeat.Visible = false;
                         this.gridResults.Visible = false;
@@ -724,7 +728,7 @@ namespace SyneLin.Controls
                     this.labelRelayClub.Text = treeHeat.Nodes[lanesDisplayed].GetValue(2).ToString();
 
                     // Member labels are filled only when a relay node has exactly four child
-                    // nodes. Otherwise the labels keep their previous text and visibility.
+                    // nodes. Otherwise they are hidden.
                     if (treeHeat.Nodes[lanesDisplayed].Nodes.Count == 4)
                     {
                         this.labelSwimmer1.Visible = true;
@@ -736,6 +740,13 @@ namespace SyneLin.Controls
                         this.labelSwimmer2.Text = treeHeat.Nodes[lanesDisplayed].Nodes[1].GetValue(1).ToString();
                         this.labelSwimmer3.Text = treeHeat.Nodes[lanesDisplayed].Nodes[2].GetValue(1).ToString();
                         this.labelSwimmer4.Text = treeHeat.Nodes[lanesDisplayed].Nodes[3].GetValue(1).ToString();
+                    }
+                    else
+                    {
+                        this.labelSwimmer1.Visible = false;
+                        this.labelSwimmer2.Visible = false;
+                        this.labelSwimmer3.Visible = false;
+                        this.labelSwimmer4.Visible = false;
                     }
 
                 }
