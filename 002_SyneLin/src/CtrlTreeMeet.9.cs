@@ -20,6 +20,18 @@ namespace SyneLin
         #region PRIVATE METHODS
         
 
+        private static csRankNode copyRankNode(csRankNode source)
+        {
+            csRankNode copy = new csRankNode();
+            copy.nodeSelected = source.nodeSelected;
+            copy.toPhase = source.toPhase;
+            copy.eventSelected = source.eventSelected;
+            copy.Final = source.Final;
+            copy.image = source.image;
+            copy.value = source.value;
+            return copy;
+        }
+
         private void createDropDownMenu(TreeListNode nodeRankSelected)
         {
             try
@@ -99,7 +111,7 @@ namespace SyneLin
                                     currentObject.Final = "FINAL A";
 
                                     menu = new DXMenuItem(caption, new EventHandler(setToQEvent));
-                                    menu.Tag = currentObject;
+                                    menu.Tag = copyRankNode(currentObject);
                                     menu.BeginGroup = true;
                                     menu.Image = imageTree.Images[image];
                                     menuDrop.Items.Add(menu);
@@ -112,7 +124,7 @@ namespace SyneLin
                                 currentObject.value = string.Empty;
 
                                 menu = new DXMenuItem(caption, new EventHandler(setToNOTQEvent));
-                                menu.Tag = currentObject;
+                                menu.Tag = copyRankNode(currentObject);
                                 menu.BeginGroup = true;
                                 menu.Image = imageTree.Images[image];
                                 menuDrop.Items.Add(menu);
@@ -127,7 +139,7 @@ namespace SyneLin
                                 currentObject.value = "?";
 
                                 menu = new DXMenuItem(caption, new EventHandler(setToPending));
-                                menu.Tag = currentObject;
+                                menu.Tag = copyRankNode(currentObject);
                                 menu.BeginGroup = true;
                                 menu.Image = imageTree.Images[image];
                                 menuDrop.Items.Add(menu);
@@ -145,7 +157,7 @@ namespace SyneLin
                                     currentObject.Final = "FINAL A";
 
                                     menu = new DXMenuItem(caption, new EventHandler(setToQEvent));
-                                    menu.Tag = currentObject;
+                                    menu.Tag = copyRankNode(currentObject);
                                     menu.BeginGroup = true;
                                     menu.Image = imageTree.Images[image];
                                     menuDrop.Items.Add(menu);
@@ -169,7 +181,7 @@ namespace SyneLin
                                     currentObject.Final = "FINAL A";
 
                                     menu = new DXMenuItem(caption, new EventHandler(setToQEvent));
-                                    menu.Tag = currentObject;
+                                    menu.Tag = copyRankNode(currentObject);
                                     menu.BeginGroup = true;
                                     menu.Image = imageTree.Images[image];
                                     menuDrop.Items.Add(menu);
@@ -182,7 +194,7 @@ namespace SyneLin
                                 currentObject.value = string.Empty;
 
                                 menu = new DXMenuItem(caption, new EventHandler(setToNOTQEvent));
-                                menu.Tag = currentObject;
+                                menu.Tag = copyRankNode(currentObject);
                                 menu.BeginGroup = true;
                                 menu.Image = imageTree.Images[image];
                                 menuDrop.Items.Add(menu);
@@ -196,7 +208,7 @@ namespace SyneLin
                                 currentObject.value = "?";
 
                                 menu = new DXMenuItem(caption, new EventHandler(setToPending));
-                                menu.Tag = currentObject;
+                                menu.Tag = copyRankNode(currentObject);
                                 menu.BeginGroup = true;
                                 menu.Image = imageTree.Images[image];
                                 menuDrop.Items.Add(menu);
@@ -207,7 +219,7 @@ namespace SyneLin
                                 currentObject.value = string.Empty;
 
                                 menu = new DXMenuItem(caption, new EventHandler(setToNOTQEvent));
-                                menu.Tag = currentObject;
+                                menu.Tag = copyRankNode(currentObject);
                                 menu.BeginGroup = true;
                                 menu.Image = imageTree.Images[image];
                                 menuDrop.Items.Add(menu);
@@ -223,7 +235,7 @@ namespace SyneLin
                             currentObject.value = "R";
 
                             menu = new DXMenuItem(caption, new EventHandler(setToReserve));
-                            menu.Tag = currentObject;
+                            menu.Tag = copyRankNode(currentObject);
                             menu.BeginGroup = true;
                             menu.Image = imageTree.Images[image];
                             menuDrop.Items.Add(menu);
@@ -236,7 +248,7 @@ namespace SyneLin
                             currentObject.value = string.Empty;
 
                             menu = new DXMenuItem(caption, new EventHandler(setToNOTQEvent));
-                            menu.Tag = currentObject;
+                            menu.Tag = copyRankNode(currentObject);
                             menu.BeginGroup = true;
                             menu.Image = imageTree.Images[image];
                             menuDrop.Items.Add(menu);
@@ -334,7 +346,7 @@ namespace SyneLin
                                     currentObject.Final = "FINAL A";
 
                                     menu = new DXMenuItem(caption, new EventHandler(setToQEvent));
-                                    menu.Tag = currentObject;
+                                    menu.Tag = copyRankNode(currentObject);
                                     menu.BeginGroup = true;
                                     menu.Image = imageTree.Images[image];
                                     e.Menu.Items.Add(menu);
@@ -345,7 +357,7 @@ namespace SyneLin
                                 currentObject.value = string.Empty;
 
                                 menu = new DXMenuItem(caption, new EventHandler(setToNOTQEvent));
-                                menu.Tag = currentObject;
+                                menu.Tag = copyRankNode(currentObject);
                                 menu.BeginGroup = true;
                                 menu.Image = imageTree.Images[image];
                                 e.Menu.Items.Add(menu);
@@ -359,7 +371,7 @@ namespace SyneLin
                                 currentObject.value = "?";
 
                                 menu = new DXMenuItem(caption, new EventHandler(setToPending));
-                                menu.Tag = currentObject;
+                                menu.Tag = copyRankNode(currentObject);
                                 menu.BeginGroup = true;
                                 menu.Image = imageTree.Images[image];
                                 e.Menu.Items.Add(menu);
@@ -377,7 +389,7 @@ namespace SyneLin
                                     currentObject.Final = "FINAL A";
 
                                     menu = new DXMenuItem(caption, new EventHandler(setToQEvent));
-                                    menu.Tag = currentObject;
+                                    menu.Tag = copyRankNode(currentObject);
                                     menu.BeginGroup = true;
                                     menu.Image = imageTree.Images[image];
                                     e.Menu.Items.Add(menu);
@@ -401,7 +413,7 @@ namespace SyneLin
                                     currentObject.Final = "FINAL A";
 
                                     menu = new DXMenuItem(caption, new EventHandler(setToQEvent));
-                                    menu.Tag = currentObject;
+                                    menu.Tag = copyRankNode(currentObject);
                                     menu.BeginGroup = true;
                                     menu.Image = imageTree.Images[image];
                                     e.Menu.Items.Add(menu);
@@ -414,7 +426,7 @@ namespace SyneLin
                                 currentObject.value = string.Empty;
 
                                 menu = new DXMenuItem(caption, new EventHandler(setToNOTQEvent));
-                                menu.Tag = currentObject;
+                                menu.Tag = copyRankNode(currentObject);
                                 menu.BeginGroup = true;
                                 menu.Image = imageTree.Images[image];
                                 e.Menu.Items.Add(menu);
@@ -428,7 +440,7 @@ namespace SyneLin
                                 currentObject.value = "?";
 
                                 menu = new DXMenuItem(caption, new EventHandler(setToPending));
-                                menu.Tag = currentObject;
+                                menu.Tag = copyRankNode(currentObject);
                                 menu.BeginGroup = true;
                                 menu.Image = imageTree.Images[image];
                                 e.Menu.Items.Add(menu);
@@ -439,7 +451,7 @@ namespace SyneLin
                                 currentObject.value = string.Empty;
 
                                 menu = new DXMenuItem(caption, new EventHandler(setToNOTQEvent));
-                                menu.Tag = currentObject;
+                                menu.Tag = copyRankNode(currentObject);
                                 menu.BeginGroup = true;
                                 menu.Image = imageTree.Images[image];
                                 e.Menu.Items.Add(menu);
@@ -455,7 +467,7 @@ namespace SyneLin
                             currentObject.value = "R";
 
                             menu = new DXMenuItem(caption, new EventHandler(setToReserve));
-                            menu.Tag = currentObject;
+                            menu.Tag = copyRankNode(currentObject);
                             menu.BeginGroup = true;
                             menu.Image = imageTree.Images[image];
                             e.Menu.Items.Add(menu);
@@ -468,7 +480,7 @@ namespace SyneLin
                             currentObject.value = string.Empty;
 
                             menu = new DXMenuItem(caption, new EventHandler(setToNOTQEvent));
-                            menu.Tag = currentObject;
+                            menu.Tag = copyRankNode(currentObject);
                             menu.BeginGroup = true;
                             menu.Image = imageTree.Images[image];
                             e.Menu.Items.Add(menu);
