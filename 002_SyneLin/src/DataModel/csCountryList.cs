@@ -87,6 +87,7 @@ namespace SyneLin.DataModel
             new csCountry( "Africa","AF","Comoros, Union of the","KM","COM",174 ),
             new csCountry( "Africa","AF","Mayotte","YT","MYT",175 ),
             new csCountry( "Africa","AF","Congo the","CG","COG",178 ),
+            new csCountry( "Africa","AF","Congo the Democratic Republic of the","CD","COD",180 ),
             new csCountry( "Oceania","OC","Cook Islands","CK","COK",184 ),
             new csCountry( "North America","NA","Costa Rica","CR","CRI",188 ),
             new csCountry( "Europe","EU","Croatia","HR","CRO",191 ),
