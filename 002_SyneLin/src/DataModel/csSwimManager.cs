@@ -1563,9 +1563,12 @@ namespace SyneLin.DataModel
                     }
                 }
 
-                Program.MeetManager.swimEventsList.Clear();
-                // The displayed list is replaced with a new instance. Any previous instance is
-                // emptied first by Clear.
+                if (!object.ReferenceEquals(Program.MeetManager.swimEventsList, Program.MeetManager.swimEventsList_private))
+                {
+                    Program.MeetManager.swimEventsList.Clear();
+                }
+                // The displayed list is replaced with a new instance. A previous instance is
+                // emptied first by Clear, unless it is the shared unfiltered catalogue.
                 Program.MeetManager.swimEventsList = finalList;
             }
             catch { }
