@@ -256,6 +256,30 @@ namespace SyneLin.Tests
         }
 
         [Fact]
+        public void DsqDialogThatCannotLoadLeavesTheSwimmersNotes()
+        {
+            newMeet(1, 4);
+            using (frmRunMeet runMeet = showRunMeet())
+            {
+                TreeListNode row = csResultsManager.treeHeatRunning.Nodes[2];
+                csMeetSwimmerEvent swimmer = (csMeetSwimmerEvent)row.GetValue(0);
+                swimmer.DSQInfo.DsqList = null;
+                swimmer.DSQInfo.Notes = "Early take-off";
+                using (frmDSQ dsq = new frmDSQ())
+                {
+                    dsq.nodeSelected = row;
+                    using (new DialogAnswerer())
+                    {
+                        dsq.Show();
+                        Application.DoEvents();
+                    }
+                    press(dsq, "btnOk");
+                }
+                Assert.Equal("Early take-off", swimmer.DSQInfo.Notes);
+            }
+        }
+
+        [Fact]
         public void OfficialPrelimQualifiesTheFastestAndSeedsTheFinal()
         {
             csMeetBasicEvent prelim = newMeet(2, 4);

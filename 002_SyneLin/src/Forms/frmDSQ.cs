@@ -159,6 +159,8 @@ namespace SyneLin.Forms
             }
             catch (Exception ex)
             {
+                btnOk.Enabled = false;
+                XtraMessageBox.Show(ex.Message);
             }
         }
 

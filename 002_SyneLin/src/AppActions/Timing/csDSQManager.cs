@@ -309,6 +309,7 @@ namespace SyneLin.AppActions.Timing
             }//try
             catch (Exception ex)
             {
+                throw;
             }//catch
         }
 
