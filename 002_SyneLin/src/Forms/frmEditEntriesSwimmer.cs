@@ -632,8 +632,8 @@ namespace SyneLin.Forms
             {
                 // Personal data is checked, saved and pushed to the heats first. If that fails,
                 // the form stays open and no entries are processed. Event mode has no personal
-                // panel, so this step is skipped there.
-                if (!eventMode && !saveSwimmer())
+                // panel, and relay mode has no swimmer, so this step is skipped in both.
+                if (!eventMode && !relayMode && !saveSwimmer())
                 {
                     return;
                 }
