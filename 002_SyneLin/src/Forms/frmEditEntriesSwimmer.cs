@@ -420,6 +420,7 @@ namespace SyneLin.Forms
             }
             catch (Exception)
             {
+                treeMeetPreview.EndUnboundLoad();
                 csAppManager.Show(Strings.MEET_PROGRAM_ErrorNode, Strings.APPLICATION_CriticalError, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return null;
             }

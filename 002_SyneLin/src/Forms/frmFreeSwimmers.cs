@@ -333,6 +333,7 @@ namespace SyneLin.Forms
             {
                 // Reports the failure and returns null. The load loops ignore the return value, so
                 // the remaining rows are still added.
+                treeMeetPreview.EndUnboundLoad();
                 csAppManager.Show(Strings.MEET_PROGRAM_ErrorNode, Strings.APPLICATION_CriticalError, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return null;
             }
@@ -375,6 +376,7 @@ namespace SyneLin.Forms
             }
             catch (Exception ex)
             {
+                treeMeetPreview.EndUnboundLoad();
                 csAppManager.Show(Strings.MEET_PROGRAM_ErrorNode, Strings.APPLICATION_CriticalError, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return null;
             }

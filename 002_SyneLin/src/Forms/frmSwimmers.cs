@@ -504,6 +504,7 @@ namespace SyneLin.Forms
                 return node;
             }
             catch (Exception) {
+                treeMeetPreview.EndUnboundLoad();
                 csAppManager.Show(Strings.MEET_PROGRAM_ErrorNode, Strings.APPLICATION_CriticalError,
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return null; }
