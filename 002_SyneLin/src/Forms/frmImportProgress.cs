@@ -23,8 +23,9 @@ namespace SyneLin.Forms
     public partial class frmImportProgress : DevExpress.XtraEditors.XtraForm
     {
         /// <summary>
-        /// splash is 0 and is also the field default. A form whose load call never reached its last
-        /// line imports as splash. The values are cast to int for createColumnsTreeImport.
+        /// splash is 0 and is also the field default. A form with no load call, or whose splash or
+        /// Lenex load call never reached its last line, imports as splash. The values are cast to
+        /// int for createColumnsTreeImport.
         /// </summary>
         private enum MODE_FORM { splash = 0, omega, lenex, hytek }
 
@@ -214,6 +215,7 @@ namespace SyneLin.Forms
             }
             catch (Exception ex)
             {
+                this.modeForm = (MODE_FORM)(-1);
             }
         }
 
@@ -272,6 +274,7 @@ namespace SyneLin.Forms
             }
             catch (Exception ex)
             {
+                this.modeForm = (MODE_FORM)(-1);
             }
         }
 
@@ -327,6 +330,7 @@ namespace SyneLin.Forms
             }
             catch (Exception ex)
             {
+                this.modeForm = (MODE_FORM)(-1);
             }
         }
 
