@@ -20,8 +20,10 @@ namespace SyneLin.Forms
                 AppActions.Common.csScreenLoadManager.Hide();
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                AppActions.Common.csScreenLoadManager.Hide();
+                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -46,8 +48,9 @@ namespace SyneLin.Forms
                 ctrlTreeMeet.loadControl(true, false, false);
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -155,8 +158,9 @@ namespace SyneLin.Forms
                         break;
                    };
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
        
