@@ -394,6 +394,36 @@ namespace SyneLin.Tests
     
 
         [Fact]
+        public void CategoryEditedWithoutChangesIsSaved()
+        {
+            meet();
+            using (Forms.frmCategory form = new Forms.frmCategory())
+            {
+                form.loadForm();
+                form.Show();
+                TreeList tree = field<TreeList>(form, "treeMeetPreview");
+                using (new DialogAnswerer())
+                {
+                    call(form, "btnMaster_Click", null, EventArgs.Empty);
+                }
+                bool saved = false;
+                DialogAnswerer answers = null;
+                using (whenShown<Forms.frmNewCategory>(dialog =>
+                {
+                    answers = new DialogAnswerer();
+                    call(dialog, "btnOk_Click_1", null, EventArgs.Empty);
+                    saved = dialog.saved;
+                }))
+                {
+                    call(form, "editCategoryMenu", new DXMenuItem { Tag = tree.Nodes.FirstNode }, EventArgs.Empty);
+                }
+                answers?.Dispose();
+                Assert.True(saved);
+            }
+        }
+    
+
+        [Fact]
         public void DefaultWorldRecordsAreExportedDeletedAndImportedBack()
         {
             csMeetMain taltania = meet();

@@ -278,7 +278,7 @@ namespace SyneLin.Forms
                 }
 
                 // category yet defined
-                if (categories.Find(x => x.Gender.Equals(categoryHandled.Gender) &&
+                if (categories.Find(x => (!editMode || !x.Name.ToUpper().Equals(categoryHandled.Name.ToUpper())) && x.Gender.Equals(categoryHandled.Gender) &&
                                     x.IndividualEvent.Equals(categoryHandled.IndividualEvent) &&
                                         (x.FromAge == categoryHandled.FromAge || x.ToAge == categoryHandled.ToAge)) != null)
                 {
