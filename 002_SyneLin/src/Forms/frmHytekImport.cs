@@ -54,8 +54,8 @@ namespace SyneLin.Forms
                 }
                 if (meetSaveDialog.ShowDialog() == DialogResult.OK)
                 {
-                    // The import receives fileTaltania, not the text box. It changes only when this
-                    // save dialog is confirmed.
+                    // The import receives fileTaltania, which it takes from txtTaltaniaPath, so
+                    // typed text is used as well.
                     fileTaltania = meetSaveDialog.FileName;
                     txtTaltaniaPath.Text = fileTaltania;
                 }
@@ -154,6 +154,7 @@ namespace SyneLin.Forms
                 {
                     frmImportProgress importGroupform = new frmImportProgress();
                     importGroupform.Text = Strings.SPLASH_ImportGroup;
+                    fileTaltania = txtTaltaniaPath.Text;
                     // Date and time go in as displayed text. The dialog and pool controls are
                     // handed over as objects, not values.
                     importGroupform.loadFormHytek(txtHytekFile.Text, txtMeetCity.Text, 

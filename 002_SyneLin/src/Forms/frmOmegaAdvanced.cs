@@ -83,8 +83,8 @@ namespace SyneLin.Forms
 
                 if (this.meetSaveDialog.ShowDialog() == DialogResult.OK)
                 {
-                    // fileTaltania is assigned only here. The value passed to the import comes from
-                    // this field, not from the text box.
+                    // The value passed to the import comes from fileTaltania, which the import
+                    // takes from txtTaltaniaPath, so typed text is used as well.
                     this.fileTaltania = this.meetSaveDialog.FileName;
                     this.txtTaltaniaPath.Text = this.fileTaltania;
                 }
@@ -203,6 +203,7 @@ namespace SyneLin.Forms
 
                             frmImportProgress importProgress = new frmImportProgress();
                             importProgress.Text = Strings.SPLASH_ImportGroup;
+                            this.fileTaltania = this.txtTaltaniaPath.Text;
                             // Pool, chrono, pads and lane controls are passed as controls, not
                             // values, and the date and time go as display text.
                             importProgress.loadFormOmegaAdvanced(this.txtFolder.Text,

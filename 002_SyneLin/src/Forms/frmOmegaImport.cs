@@ -140,10 +140,10 @@ namespace SyneLin.Forms
                 {
                     frmImportProgress frmForm = new frmImportProgress();
                     frmForm.Text = Strings.SPLASH_ImportGroup;
-                    // The save path comes from fileTaltania, which only openTaltaniaFile sets.
-                    // Typing into txtTaltaniaPath passes validateData but leaves this field
-                    // unchanged. The same openMeetDialog instance used by the Browse buttons is
-                    // passed along too.
+                    // The save path is taken from txtTaltaniaPath, so a typed or edited path is
+                    // used as well as one chosen with Browse. The same openMeetDialog instance
+                    // used by the Browse buttons is passed along too.
+                    fileTaltania = txtTaltaniaPath.Text;
                     frmForm.loadFormOmega(txtTrace.Text,txtMeetCity.Text,textCountry.Text, txtMeetName.Text, openMeetDialog, getFeaturesToImport(), fileTaltania,txtStart.Text,txtConc.Text, dateMeet.Text, timeMeet.Text,radioGroupChrono,radioGroupPads,radioGroupPool, txtMeet1stLane,txtMeetLastLane);
                     frmForm.ShowDialog();
 
