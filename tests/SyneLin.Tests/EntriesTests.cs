@@ -287,6 +287,32 @@ namespace SyneLin.Tests
         }
 
         [Fact]
+        public void RelayWhosePictureIsGoneOpensWithItsMembers()
+        {
+            csMeetMain taltania = meet();
+            Program.MeetManager.addEventsSession(1, 1, Program.MeetManager.swimEventsList.First(e => e.eventKey == "4X100RFRM"));
+            Program.MeetManager.reOrderEventsNumbers();
+            csMeetRelay team = new csMeetRelay { EventKey = "4X100RFRM", DisplayRelayName = "Bergen A", ClubName = "Bergen SK", RelayTiming = "E", RelayPool = "25m",
+                PictureFileName = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png") };
+            team.swimmersList.AddRange(taltania.meetClubs[0].swimmersList);
+            taltania.meetClubs[0].relaysEntryList.Add(team);
+            using (frmEntryManager form = openEntries(out TreeList tree))
+            {
+                int members = -1;
+                using (whenShown<frmRelays>(relay =>
+                {
+                    members = field<ImageListBoxControl>(relay, "listSwimmersRelay").Items.Count;
+                    relay.Close();
+                }))
+                {
+                    tree.FocusedNode = tree.FindNodeByFieldValue("SIGLAS", "*RELAYS*BSK").FirstNode;
+                    form.executeToolBarAction((int)frmEntryManager.ToolBarActions.EditRelay);
+                }
+                Assert.Equal(1, members);
+            }
+        }
+
+        [Fact]
         public void RelayWindowShowsItsTimingChoicesInTheProgramLanguage()
         {
             meet();

@@ -260,9 +260,10 @@ namespace SyneLin.Forms
                     txtClub.Text = freeSwimmers[0].SwimmerEntered.swimmerLicense;
                 }
 
-                if (!string.IsNullOrEmpty(swimmerData.PictureFileName))
+                if (System.IO.File.Exists(swimmerData.PictureFileName))
                 {
-                    // Image.FromFile keeps the file open until the image is disposed.
+                    // Image.FromFile keeps the file open until the image is disposed. A missing
+                    // file leaves the picture empty, and the rows below still load.
                     pictureSwimmer.Image = Image.FromFile(swimmerData.PictureFileName);
                     pictureSwimmer.SizeMode = PictureBoxSizeMode.StretchImage;
                     txtHiddenPicName.Text = swimmerData.PictureFileName;

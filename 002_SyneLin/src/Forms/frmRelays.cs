@@ -325,12 +325,19 @@ namespace SyneLin.Forms
                 validateEntryTime();
                 //load picture name
                 txtHiddenPicName.Text = relayEvent.PictureFileName;
-                // Image.FromFile throws when the file is missing or cannot be read, and the catch
-                // then skips the swimmer list loading below.
+                // Image.FromFile throws when the file is missing or cannot be read; the picture is
+                // then left empty and the swimmer lists below still load.
                 if (!string.IsNullOrEmpty(relayEvent.PictureFileName))
                 {
-                    pictureSwimmer.Image = Image.FromFile(relayEvent.PictureFileName);
-                    pictureSwimmer.SizeMode = PictureBoxSizeMode.StretchImage;
+                    try
+                    {
+                        pictureSwimmer.Image = Image.FromFile(relayEvent.PictureFileName);
+                        pictureSwimmer.SizeMode = PictureBoxSizeMode.StretchImage;
+                    }
+                    catch (Exception)
+                    {
+                        pictureSwimmer.Image = null;
+                    }
                 }
                 else
                 {

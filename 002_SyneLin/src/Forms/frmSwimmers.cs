@@ -203,10 +203,10 @@ namespace SyneLin.Forms
                 // when creating a new one.
                 txtSwimmerLicense.Enabled = false;
 
-                if (!string.IsNullOrEmpty(itemSwimmer.PictureFileName))
+                if (System.IO.File.Exists(itemSwimmer.PictureFileName))
                 {
                     // Image.FromFile keeps the file open while the image is in use. A missing file
-                    // throws here, and the catch then skips the gender setup below.
+                    // leaves the picture empty, and the gender setup below still runs.
                     pictureSwimmer.Image = System.Drawing.Image.FromFile(itemSwimmer.PictureFileName);
                     pictureSwimmer.SizeMode = PictureBoxSizeMode.StretchImage;
                 }
