@@ -305,6 +305,20 @@ namespace SyneLin.Tests
         }
 
         [Fact]
+        public void FinalChoiceSavedWithNoFinalPickedStaysOpen()
+        {
+            using (frmSelectFinal choice = new frmSelectFinal())
+            {
+                choice.loadForm(true, true, false, false);
+                choice.Show();
+                press(choice, "btnOk");
+
+                Assert.False(choice.isOK);
+                Assert.True(choice.Visible);
+            }
+        }
+
+        [Fact]
         public void TieAtTheCutIsPendingUntilASwimOffIsAdded()
         {
             newMeet(2, 4);

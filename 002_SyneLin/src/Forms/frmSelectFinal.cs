@@ -74,9 +74,8 @@ namespace SyneLin.Forms
         {
             try
             {
-                isOK = true;
-                // If SelectedIndex is outside 0–3 (nothing selected), isOK is still true and
-                // selectedFinal keeps its previous value, empty on first use.
+                // If SelectedIndex is outside 0–3 (nothing selected), the form stays open and
+                // isOK and selectedFinal keep their previous values.
                 switch (radioEvent.SelectedIndex)
                 {
                     case 0:
@@ -92,7 +91,10 @@ namespace SyneLin.Forms
                     case 3:
                         selectedFinal = "FINAL D";
                         break;
+                    default:
+                        return;
                 }
+                isOK = true;
                
                 // Hiding rather than closing keeps the instance alive, so the caller can read isOK
                 // and selectedFinal after ShowDialog returns.
