@@ -41,8 +41,8 @@ namespace SyneLin.Forms
                     {
                         // The suggested target is the source file with the meet file extension.
                         this.txtTaltaniaPath.Text = System.IO.Path.ChangeExtension(this.fileLenex, Properties.Settings.Default.swimFilesType);
-                        // The import reads fileLenex and fileTaltania, not the text boxes, so both
-                        // fields are set here alongside the box text.
+                        // The import takes fileLenex and fileTaltania from the text boxes, so typed
+                        // paths are used as well.
                         this.fileTaltania = this.txtTaltaniaPath.Text;
                     }
                 }
@@ -88,6 +88,8 @@ namespace SyneLin.Forms
                 {
                     frmImportProgress frm = new frmImportProgress();
                     frm.Text = TranslateResources.Strings.SPLASH_ImportGroup;
+                    this.fileLenex = this.txtMeetPath.Text;
+                    this.fileTaltania = this.txtTaltaniaPath.Text;
                     // The open dialog is passed along with the two paths.
                     frm.loadFormLenex(this.fileLenex, this.openMeetDialog, this.fileTaltania);
                     frm.ShowDialog();

@@ -58,7 +58,7 @@ namespace SyneLin.Forms
                 if (result == DialogResult.OK)
                 {
                     // The source path is kept both in the field and in the text box. The import
-                    // uses the field, not the text box.
+                    // refreshes the field from the text box before use.
                     fileSplash = openMeetDialog.FileName;
                     txtMeetPath.Text = fileSplash;
                     // apply save dialog filename
@@ -96,8 +96,8 @@ namespace SyneLin.Forms
                 DialogResult result = meetSaveDialog.ShowDialog();
                 if (result == DialogResult.OK)
                 {
-                    // The import passes fileTaltania, which only the two file dialogs set. Text typed
-                    // straight into txtTaltaniaPath is only checked for being non-empty.
+                    // The import passes fileTaltania, which it takes from txtTaltaniaPath, so typed
+                    // text is used as well.
                     fileTaltania = meetSaveDialog.FileName;
                     txtTaltaniaPath.Text = fileTaltania;
                 }
@@ -142,6 +142,8 @@ namespace SyneLin.Forms
                 // The progress dialog opens only when all required fields are present.
                 if (addBasicData())
                 {
+                    fileSplash = txtMeetPath.Text;
+                    fileTaltania = txtTaltaniaPath.Text;
                     var frm = new frmImportProgress();
                     frm.Text = Strings.SPLASH_ImportGroup;
                     frm.loadFormSplash(fileSplash, txtMeetCity.Text, textCountry.Text, txtMeetName.Text, this.openMeetDialog, getFeaturesToImport(), fileTaltania);
