@@ -163,6 +163,32 @@ namespace SyneLin.Tests
         }
 
         [Fact]
+        public void SwimmerWithoutCountryIsNotAddedWhenADoubtfulYearIsAccepted()
+        {
+            csMeetMain taltania = meet();
+            using (frmEntryManager form = openEntries(out TreeList tree))
+            {
+                tree.FocusedNode = tree.FindNodeByFieldValue("SIGLAS", "*SWIMMERS*BSK");
+                using (whenShown<frmSwimmers>(swimmer =>
+                {
+                    field<TextEdit>(swimmer, "txtSwimmerName").Text = "Kari";
+                    field<TextEdit>(swimmer, "txtSwimmerFamilyName").Text = "Hansen";
+                    field<TextEdit>(swimmer, "txtSwimmerLicense").Text = "222";
+                    field<TextEdit>(swimmer, "txtSwimmerYear").Text = (DateTime.Now.Year - 2).ToString();
+                    using (new DialogAnswerer(DialogResult.Yes))
+                    {
+                        call(swimmer, "btnOk_Click_1", null, EventArgs.Empty);
+                    }
+                    swimmer.Close();
+                }))
+                {
+                    form.executeToolBarAction((int)frmEntryManager.ToolBarActions.AddSwimmer);
+                }
+                Assert.DoesNotContain(taltania.meetClubs[0].swimmersList, s => s.swimmerLicense == "222");
+            }
+        }
+
+        [Fact]
         public void SwimmerIsEnteredInAnEventAndRemovedFromIt()
         {
             csMeetMain taltania = meet();

@@ -578,7 +578,7 @@ namespace SyneLin.Forms
                 {
                     if (!logic)
                     {
-                        saveData = csAppManager.Show(Strings.ENTRIES_YearLogic, Strings.ENTRIES_Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes ? true : false;
+                        saveData &= csAppManager.Show(Strings.ENTRIES_YearLogic, Strings.ENTRIES_Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes ? true : false;
                     }
                 }
                 // Index 0 means F and any other index means M, mirroring the load in

@@ -1144,7 +1144,7 @@ namespace SyneLin.Forms
                         DialogResult response = csAppManager.Show(Strings.ENTRIES_YearLogic, Strings.ENTRIES_Title,
                             MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
-                    newSwimmer = (response == DialogResult.Yes);
+                    newSwimmer = newSwimmer && (response == DialogResult.Yes);
                 }
 
                 if (newSwimmer)
