@@ -290,6 +290,10 @@ namespace SyneLin.Forms
                     // and the closing "_>".
                     readCommand("OK_PRINTLINENUMBER<");
                 }
+                else if (dataReceived.StartsWith("PRINTDATA_"))
+                {
+                    readCommand("OK_PRINTDATA<");
+                }
                 else if (dataReceived.Equals("SHOW"))
                 {
                     // Only the exact string SHOW opens the form. Settings are loaded before it is
