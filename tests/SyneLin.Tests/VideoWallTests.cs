@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraTreeList;
 using SyneLin.DataModel;
 using SyneLin.Forms;
 using SyneLin.ViewModel;
@@ -79,6 +80,29 @@ namespace SyneLin.Tests
         {
             return wall.getGridResults().Items.Cast<ListViewItem>()
                 .Select(x => string.Join(",", x.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(y => y.Text.Trim()).Where(y => y.Length != 0))).ToArray();
+        }
+
+        /// <summary>
+        /// The presentation list of a heat one of whose swimmers is no longer in the club's list.
+        /// </summary>
+        [Fact]
+        public void PresentationListsASwimmerMissingFromTheClub()
+        {
+            newMeet();
+            Program.MeetManager.TaltaniaMeet.meetClubs[0].swimmersList.RemoveAt(1);
+            using (frmRunMeet runMeet = new frmRunMeet())
+            {
+                runMeet.Show();
+                using (frmVideoWall wall = showWall())
+                using (DialogAnswerer answer = new DialogAnswerer())
+                using (frmVideoPresentation presentation = new frmVideoPresentation())
+                {
+                    press(runMeet, "btnShowHeat");
+                    presentation.loadForm();
+                    Assert.Empty(answer.Texts);
+                    Assert.Equal(4, ((TreeList)presentation.Controls.Find("treeMeetPreview", true).Single()).Nodes.Count);
+                }
+            }
         }
 
         [Fact]

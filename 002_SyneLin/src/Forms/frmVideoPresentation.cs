@@ -490,7 +490,7 @@ namespace SyneLin.Forms
                     }
                     newNode.StateImageIndex = csTreeMeetManager.TREE_IMAGE_RELAY;
                 }
-                else
+                else if (swimmer != null)
                 {
                     newNode.StateImageIndex = !swimmer.swimmerGender.Equals("F") ? csTreeMeetManager.TREE_IMAGE_MAN : csTreeMeetManager.TREE_IMAGE_WOMAN;
                 }
