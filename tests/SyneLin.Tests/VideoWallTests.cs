@@ -138,6 +138,26 @@ namespace SyneLin.Tests
             }
         }
 
+        /// <summary>
+        /// A session text, then the running heat: the heat's screen hides the session text.
+        /// </summary>
+        [Fact]
+        public void HeatShownAfterASessionTextHidesTheText()
+        {
+            newMeet();
+            using (frmRunMeet runMeet = new frmRunMeet())
+            {
+                runMeet.Show();
+                using (frmVideoWall wall = showWall())
+                {
+                    wall.setSession("Finals at 17:00");
+                    press(runMeet, "btnShowHeat");
+                    Assert.False(wall.Controls.Find("memoSession", true).Single().Visible);
+                    Assert.Equal(4, rows(wall).Length);
+                }
+            }
+        }
+
         [Fact]
         public void SettingsExportedFromTheSetupImportIntoAnotherMeet()
         {

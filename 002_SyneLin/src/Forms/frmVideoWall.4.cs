@@ -106,64 +106,63 @@ namespace SyneLin.Forms
 
                 nSwimmer = findFirstMember(int.Parse(lane1.Text));
                 // When names are shown and a character limit is set, the name is cut to that
-                // length. A name shorter than the limit throws, which ends the whole refresh. So
-                // the limit must not exceed the name length.
-                if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames == true)
+                // length. A name shorter than the limit is kept whole.
+                if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames == true && nSwimmer != null && nSwimmer.Length > videoWallSettings.SwimmersChars)
                     nSwimmer = nSwimmer.Substring(0, videoWallSettings.SwimmersChars);
                 // An empty result keeps the label's current text instead of blanking it.
                 if (!string.IsNullOrEmpty(nSwimmer))
                     swimmer1.Text = nSwimmer;
 
                 nSwimmer = findFirstMember(int.Parse(lane2.Text));
-                if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames == true)
+                if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames == true && nSwimmer != null && nSwimmer.Length > videoWallSettings.SwimmersChars)
                     nSwimmer = nSwimmer.Substring(0, videoWallSettings.SwimmersChars);
                 if (!string.IsNullOrEmpty(nSwimmer))
                     swimmer2.Text = nSwimmer;
 
                 nSwimmer = findFirstMember(int.Parse(lane3.Text));
-                if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames == true)
+                if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames == true && nSwimmer != null && nSwimmer.Length > videoWallSettings.SwimmersChars)
                     nSwimmer = nSwimmer.Substring(0, videoWallSettings.SwimmersChars);
                 if (!string.IsNullOrEmpty(nSwimmer))
                     swimmer3.Text = nSwimmer;
 
                 nSwimmer = findFirstMember(int.Parse(lane4.Text));
-                if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames == true)
+                if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames == true && nSwimmer != null && nSwimmer.Length > videoWallSettings.SwimmersChars)
                     nSwimmer = nSwimmer.Substring(0, videoWallSettings.SwimmersChars);
                 if (!string.IsNullOrEmpty(nSwimmer))
                     swimmer4.Text = nSwimmer;
 
                 nSwimmer = findFirstMember(int.Parse(lane5.Text));
-                if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames == true)
+                if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames == true && nSwimmer != null && nSwimmer.Length > videoWallSettings.SwimmersChars)
                     nSwimmer = nSwimmer.Substring(0, videoWallSettings.SwimmersChars);
                 if (!string.IsNullOrEmpty(nSwimmer))
                     swimmer5.Text = nSwimmer;
 
                 nSwimmer = findFirstMember(int.Parse(lane6.Text));
-                if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames == true)
+                if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames == true && nSwimmer != null && nSwimmer.Length > videoWallSettings.SwimmersChars)
                     nSwimmer = nSwimmer.Substring(0, videoWallSettings.SwimmersChars);
                 if (!string.IsNullOrEmpty(nSwimmer))
                     swimmer6.Text = nSwimmer;
 
                 nSwimmer = findFirstMember(int.Parse(lane7.Text));
-                if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames == true)
+                if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames == true && nSwimmer != null && nSwimmer.Length > videoWallSettings.SwimmersChars)
                     nSwimmer = nSwimmer.Substring(0, videoWallSettings.SwimmersChars);
                 if (!string.IsNullOrEmpty(nSwimmer))
                     swimmer7.Text = nSwimmer;
 
                 nSwimmer = findFirstMember(int.Parse(lane8.Text));
-                if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames == true)
+                if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames == true && nSwimmer != null && nSwimmer.Length > videoWallSettings.SwimmersChars)
                     nSwimmer = nSwimmer.Substring(0, videoWallSettings.SwimmersChars);
                 if (!string.IsNullOrEmpty(nSwimmer))
                     swimmer8.Text = nSwimmer;
 
                 nSwimmer = findFirstMember(int.Parse(lane9.Text));
-                if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames == true)
+                if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames == true && nSwimmer != null && nSwimmer.Length > videoWallSettings.SwimmersChars)
                     nSwimmer = nSwimmer.Substring(0, videoWallSettings.SwimmersChars);
                 if (!string.IsNullOrEmpty(nSwimmer))
                     swimmer9.Text = nSwimmer;
 
                 nSwimmer = findFirstMember(int.Parse(lane10.Text));
-                if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames == true)
+                if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames == true && nSwimmer != null && nSwimmer.Length > videoWallSettings.SwimmersChars)
                     nSwimmer = nSwimmer.Substring(0, videoWallSettings.SwimmersChars);
                 if (!string.IsNullOrEmpty(nSwimmer))
                     swimmer10.Text = nSwimmer;
@@ -200,7 +199,7 @@ namespace SyneLin.Forms
                     // at run time.
                     string lane = i.SubItems[1].Text.Trim();
                     string nSwimmer = findFirstMember(int.Parse(lane));
-                    if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames == true)
+                    if (videoWallSettings.SwimmersChars != 0 && videoWallSettings.ShowSwimmersNames == true && nSwimmer != null && nSwimmer.Length > videoWallSettings.SwimmersChars)
                         nSwimmer = nSwimmer.Substring(0, videoWallSettings.SwimmersChars);
                     if (!string.IsNullOrEmpty(nSwimmer))
                         i.SubItems[2].Text = nSwimmer;
@@ -315,6 +314,7 @@ namespace SyneLin.Forms
                         memoTime2.Visible = false;
                         groupTime.Visible = false;
                         groupHeat.Visible = value;
+                        memoSession.Visible = false;
                         break;
 
                     /// Mode Time
@@ -689,7 +689,7 @@ namespace SyneLin.Forms
                     labelRelayClub.Text = treeHeat.Nodes[lanesDisplayed].GetValue(2).ToString();
 
                     // The member labels are filled only for exactly four child nodes. Otherwise
-                    // they keep their earlier visibility and text.
+                    // they are hidden.
                     if (treeHeat.Nodes[lanesDisplayed].Nodes.Count == 4)
                     {
                         labelSwimmer1.Visible = true;
@@ -701,6 +701,13 @@ namespace SyneLin.Forms
                         labelSwimmer2.Text = treeHeat.Nodes[lanesDisplayed].Nodes[1].GetValue(1).ToString();
                         labelSwimmer3.Text = treeHeat.Nodes[lanesDisplayed].Nodes[2].GetValue(1).ToString();
                         labelSwimmer4.Text = treeHeat.Nodes[lanesDisplayed].Nodes[3].GetValue(1).ToString();
+                    }
+                    else
+                    {
+                        labelSwimmer1.Visible = false;
+                        labelSwimmer2.Visible = false;
+                        labelSwimmer3.Visible = false;
+                        labelSwimmer4.Visible = false;
                     }
                 }
             }
