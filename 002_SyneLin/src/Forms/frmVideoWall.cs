@@ -183,6 +183,8 @@ namespace SyneLin.Forms
                     this.videoWallSettings = Program.MeetManager.TaltaniaMeet.VideoWallSettings;
                 }
 
+                this.videoWallSettings = Program.MeetManager.TaltaniaMeet.VideoWallSettings;
+
                 // applica impostazioni dalla maschera di setup
                 applyCountDownSettings(this.videoWallSettings, true);
                 // These run after the default settings may have been loaded, so each section sees
