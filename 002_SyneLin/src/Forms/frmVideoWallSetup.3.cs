@@ -213,13 +213,13 @@ namespace SyneLin.Forms
         /// </summary>
         private void btnApplyAll_Click(object sender, EventArgs e)
         {
-            applyCountDownSettings(false, false);
-            applyCurrentTimeSettings(false, false);
-            applyGeneralSettings(false, false);
-            applyHeatSettings(false);
-            applyMessageSettings(false, false);
-            applyPresentationSettings(false, false);
-            applyRecordSettings(false, false);
+            applyCountDownSettings(true, false);
+            applyCurrentTimeSettings(true, false);
+            applyGeneralSettings(true, false);
+            applyHeatSettings(true);
+            applyMessageSettings(true, false);
+            applyPresentationSettings(true, false);
+            applyRecordSettings(true, false);
             Program.MeetManager.TaltaniaMeet.VideoWallSettings.DefaultSettingsModified = true;
             Dispose();
         }
