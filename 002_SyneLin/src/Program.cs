@@ -39,7 +39,7 @@ namespace SyneLin
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show(ex.ToString(), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
