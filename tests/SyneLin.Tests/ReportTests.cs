@@ -145,6 +145,18 @@ namespace SyneLin.Tests
         }
 
         [Fact]
+        public void EntriesByClubOfOneSwimmerLeaveTheNextListWhole()
+        {
+            smallMeet();
+            csMeetClub oslo = Program.MeetManager.TaltaniaMeet.meetClubs[1];
+            csReportsManager.getTeamEntries(true, oslo, oslo.swimmersList[0]);
+            List<string> lines = print(new rpTeamEntries(), csReportsManager.getTeamEntries(false, null, null), (r, logos) => r.loadLogo(logos));
+
+            Assert.Equal(new[] { "DAHL, PER | 2000 | M | L1", "1. 100 Freestyle Male [TIMED EVENT]", "MOE, JON | 2001 | M | L3", "1. 100 Freestyle Male [TIMED EVENT]" },
+                after(lines, "OSLO SK").Skip(1));
+        }
+
+        [Fact]
         public void EntriesSummaryCountsEachClubsSwimmersEntriesAndRelays()
         {
             smallMeet();
@@ -211,6 +223,18 @@ namespace SyneLin.Tests
                 (r, logos) => r.loadLogo(logos, true, true));
 
             Assert.Equal(new[] { "1 | 3 | Per Dahl | 2000 | Oslo SK | 59.10 | 436", "2 | 4 | Jon Moe | 2001 | Oslo SK | 1:01.10 | 395" }, after(lines, "Senior").Skip(1));
+        }
+
+        [Fact]
+        public void ResultsByCategoryRankEachOfTwoOverlappingCategoriesOnItsOwn()
+        {
+            smallMeet();
+            Program.MeetManager.TaltaniaMeet.CategoryList.Add(new csCategory { Name = "Open", FromYear = 1990, ToYear = 2010, Gender = "M", IndividualEvent = true });
+            List<string> lines = print(new rpResultsHeat(), csReportsManager.getResultsCategory(new csMeetMain { meetDaysList = csReportsManager.getAllResults(false, null, null, null).meetDaysList }).meetDaysList,
+                (r, logos) => r.loadLogo(logos, true, true));
+
+            Assert.Equal(new[] { "1 | 3 | Per Dahl | 2000 | Oslo SK | 59.10 | 436", "2 | 4 | Jon Moe | 2001 | Oslo SK | 1:01.10 | 395" }, after(lines, "Senior").Skip(1).Take(2));
+            Assert.Equal("2 | 3 | Per Dahl | 2000 | Oslo SK | 59.10 | 436", after(lines, "Open")[2]);
         }
 
         [Fact]

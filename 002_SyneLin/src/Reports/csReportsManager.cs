@@ -991,6 +991,7 @@ namespace SyneLin.Reports
                     // FromYear/ToYear.
                     swimmers = pSwimmerList.FindAll(x => x.SwimmerEntered.swimmerBirthYear >= category.FromYear && x.SwimmerEntered.swimmerBirthYear <= category.ToYear);
                 }
+                swimmers = swimmers.Select(x => (csMeetSwimmerEvent)x.Clone()).ToList();
                 // Sorts by time before ranking, so rank order within a category follows result
                 // time. RankHeat is then overwritten with the category rank.
                 swimmers.Sort((x, y) => x.SwimmerResultTimeMilliSeconds.CompareTo(y.SwimmerResultTimeMilliSeconds));
@@ -1968,7 +1969,7 @@ namespace SyneLin.Reports
                                                 // index - 1.
                                                 reportSwimmer.RelayMembersList[0].ReactionTime = "RT " + swimmer.ReactionTime;
                                             }
-                                            else
+                                            else if (indexRT - 1 < swimmer.LaneUnitTimingSys.RelayPadLapList.Count)
                                             {
                                                 reportSwimmer.RelayMembersList[indexRT].ReactionTime = "RT " + csResultsManager.convertTimeFromMilliseconds(swimmer.LaneUnitTimingSys.RelayPadLapList[indexRT - 1].DiffTP_BT);
                                             }
@@ -2092,6 +2093,7 @@ namespace SyneLin.Reports
                     item.clubCountry = item.clubCountry.ToUpper();
                     foreach (csMeetSwimmer swimmer in item.swimmersList)
                     {
+                        swimmer.TobePrinted = true;
                         if (filter)
                         {
                             if (clubSwimmer != null)
@@ -2099,8 +2101,8 @@ namespace SyneLin.Reports
                                 if (!clubSwimmer.swimmerLicense.Equals(swimmer.swimmerLicense))
                                 {
                                     // A selected swimmer hides the club's other swimmers through
-                                    // TobePrinted rather than removing them. It only sets false,
-                                    // so a flag cleared earlier stays cleared.
+                                    // TobePrinted rather than removing them. The flag is set back
+                                    // to true first, so each call starts with every swimmer shown.
                                     swimmer.TobePrinted = false;
                                 }
                             }
@@ -2125,6 +2127,7 @@ namespace SyneLin.Reports
                         itemRelay.EventName = Program.MeetManager.getDescriptionForEntries(itemRelay.EventKey, itemRelay.EventIdInternal);
                         // With a swimmer selected, relays are hidden unless that swimmer is one of
                         // their members.
+                        itemRelay.TobePrinted = true;
                         if (filter && clubSwimmer != null)
                         {
                             itemRelay.TobePrinted = false;
@@ -2284,7 +2287,7 @@ namespace SyneLin.Reports
             {
                 foreach (csMeetClub item in allResults.meetClubs)
                 {
-                    csMeetRelay medalRelay = item.relaysEntryList.Find(x => x.ClubName.Equals(swimmer.SwimmerEntered.ClubShortName));
+                    csMeetRelay medalRelay = item.relaysEntryList.Find(x => x.ClubName.Equals(swimmer.SwimmerEntered.ClubShortName) && x.EventKey.Equals(itemEvent.eventKey));
                     if (medalRelay != null)
                     {
                         return medalRelay;
@@ -2727,8 +2730,8 @@ namespace SyneLin.Reports
                                     foreach (csMeetSwimmerEvent swimmer in gold)
                                     {   //Gold
                                         
-                                        // Relay medals go on the first club relay whose ClubName
-                                        // equals the result's ClubShortName.
+                                        // Relay medals go on the first club relay of this event whose
+                                        // ClubName equals the result's ClubShortName.
                                         csMeetRelay relay = getRelayMedalClub(allResults, swimmer, itemEvent);
                                         if (relay != null)
                                         {
