@@ -164,11 +164,12 @@ namespace SyneLin.SolriVan
 
         public string[] GetDeviceList()
         {
-            // Always returns 10 slots, and the slots after the last port name are null.
-            string[] arr = new string[10];
+            // Returns at least 10 slots, and the slots after the last port name are null.
+            string[] names = SerialPort.GetPortNames();
+            string[] arr = new string[Math.Max(10, names.Length)];
             int i = 0;
 
-            foreach (string s in SerialPort.GetPortNames())
+            foreach (string s in names)
             {
                 arr[i] = s;
                 i++;
