@@ -36,6 +36,8 @@ namespace SyneLin.SolriVan
             // The remote host name is resolved to a BluetoothDevice so that its DeviceId can be
             // compared with the Id stored on each lane unit.
             BluetoothDevice device = await BluetoothDevice.FromHostNameAsync(socket8.Information.RemoteHostName);
+            if (device == null)
+                return;
             bool deviceKnown = false;
             csBTLaneUnit unit = new csBTLaneUnit();
             TreeListNode tnRow = null;
@@ -78,6 +80,8 @@ namespace SyneLin.SolriVan
             }
 
             BluetoothDevice device = await BluetoothDevice.FromHostNameAsync(socket9.Information.RemoteHostName);
+            if (device == null)
+                return;
             bool deviceKnown = false;
             csBTLaneUnit unit = new csBTLaneUnit();
             TreeListNode tnRow = null;
@@ -114,6 +118,8 @@ namespace SyneLin.SolriVan
             }
 
             BluetoothDevice device = await BluetoothDevice.FromHostNameAsync(socket10.Information.RemoteHostName);
+            if (device == null)
+                return;
             bool deviceKnown = false;
             csBTLaneUnit unit = new csBTLaneUnit();
             TreeListNode tnRow = null;
