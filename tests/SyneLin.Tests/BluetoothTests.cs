@@ -81,6 +81,41 @@ namespace SyneLin.Tests
         }
 
         [Fact]
+        public void CommandSplitOverTwoReadsReachesTheUnitWhole()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            Windows.Networking.Sockets.StreamSocket socket = new Windows.Networking.Sockets.StreamSocket();
+            socket.ConnectAsync(new Windows.Networking.HostName("127.0.0.1"), ((IPEndPoint)listener.LocalEndpoint).Port.ToString()).GetAwaiter().GetResult();
+            ctrlBluetoothTiming control = new ctrlBluetoothTiming();
+            try
+            {
+                using (TcpClient unit = listener.AcceptTcpClient())
+                {
+                    csBTLaneUnit laneUnit = new csBTLaneUnit { deviceName = "LANE UNIT 3" };
+                    Windows.Storage.Streams.DataReader reader = new Windows.Storage.Streams.DataReader(socket.InputStream) { InputStreamOptions = Windows.Storage.Streams.InputStreamOptions.Partial };
+                    System.Threading.Tasks.Task loop = (System.Threading.Tasks.Task)call(control, "ReceiveStringLoop", reader, laneUnit, null, CancellationToken.None);
+                    unitStream = unit.GetStream();
+                    unitSends("OK_LANE<T003");
+                    wait(300);
+                    unitSends("1253<");
+                    wait(300);
+                    unit.Close();
+                    for (int i = 0; i < 100 && !loop.IsCompleted; i++)
+                        wait(20);
+
+                    Assert.Equal(new[] { "RECEIVED:OK_LANE", "RECEIVED:T0031253" }, laneUnit.ConversationLogList.Select(l => l.logMessage));
+                }
+            }
+            finally
+            {
+                control.Dispose();
+                socket.Dispose();
+                listener.Stop();
+            }
+        }
+
+        [Fact]
         public void LaneUnitIsFoundConnectedAndItsTouchReachesTheRaceGrid()
         {
             TcpListener listener = new TcpListener(IPAddress.Parse("127.0.0.2"), 0);

@@ -9,11 +9,9 @@ namespace SyneLin.SolriVan
     public partial class ctrlBluetoothTiming : DevExpress.XtraEditors.XtraUserControl
     {
         /// <summary>
-        /// isSendingAudio holds radio commands back while audio goes out; testListener collects what the
-        /// units send until a '&lt;' ends a command.
+        /// isSendingAudio holds radio commands back while audio goes out.
         /// </summary>
         private bool isSendingAudio = false;
-        private string testListener = string.Empty;
         private bool isChannelOpenedCommand = false;
         private bool isDevicesListening = false;
 

@@ -328,7 +328,7 @@ namespace SyneLin.SolriVan
                             await Task.Delay(100);
                         }
 
-                        csBTLaneUnit deviceToResume = getAudioDevicesList().FirstOrDefault(item => item.ServerConnected == 0);
+                        csBTLaneUnit deviceToResume = getAudioDevicesList().FirstOrDefault();
 
                         if (deviceToResume != null)
                         {
@@ -687,9 +687,9 @@ namespace SyneLin.SolriVan
                         await writer.StoreAsync();
                     }
 
-                    // Thread.Sleep blocks the calling thread 500 ms per node. Units skipped by the
-                    // continue above get no pause.
-                    Thread.Sleep(500);
+                    // Waits 500 ms per node without blocking the calling thread. Units skipped by
+                    // the continue above get no pause.
+                    await Task.Delay(500);
                 }
 
                 return;
@@ -704,9 +704,9 @@ namespace SyneLin.SolriVan
 
                 sendCommandToDevice(node, command);
 
-                // Blocks 500 ms per child node, so 8 lanes block the thread for 4 s. The sends
-                // themselves are not awaited.
-                Thread.Sleep(500);
+                // Waits 500 ms per child node, so 8 lanes take 4 s without blocking the thread.
+                // The sends themselves are not awaited.
+                await Task.Delay(500);
             }
         }
 
@@ -816,9 +816,9 @@ namespace SyneLin.SolriVan
         }
         
         /// <summary>
-        /// Marks the audio side connected and starts the audio read loop. The socket is the first
-        /// non-null audiosocket field whose AudioSockets flag is still true, not the one named by
-        /// the unit's socketAudioNumber.
+        /// Marks the audio side connected and starts the audio read loop. The socket is the
+        /// audiosocket field named by the unit's socketAudioNumber, used only while it is non-null
+        /// and its AudioSockets flag is still true.
         /// </summary>
         private async void createListenersAudio(csBTLaneUnit laneUnit)
         {
@@ -828,7 +828,7 @@ namespace SyneLin.SolriVan
 
                 if (deviceNode == null) return;
 
-                if (audiosocket1 != null && csSolriVanConstants.AudioSockets[0])
+                if (laneUnit.AudioSettings.socketAudioNumber == 1 && audiosocket1 != null && csSolriVanConstants.AudioSockets[0])
                 {
                     await Task.Delay(300);
 
@@ -837,7 +837,7 @@ namespace SyneLin.SolriVan
 
                     processListenerAudio(laneUnit, deviceNode, audiosocket1, laneUnit.AudioSettings.chatWriter);
                 }
-                else if (audiosocket2 != null && csSolriVanConstants.AudioSockets[1])
+                else if (laneUnit.AudioSettings.socketAudioNumber == 2 && audiosocket2 != null && csSolriVanConstants.AudioSockets[1])
                 {
                     await Task.Delay(300);
 
@@ -846,7 +846,7 @@ namespace SyneLin.SolriVan
 
                     processListenerAudio(laneUnit, deviceNode, audiosocket2, laneUnit.AudioSettings.chatWriter);
                 }
-                else if (audiosocket3 != null && csSolriVanConstants.AudioSockets[2])
+                else if (laneUnit.AudioSettings.socketAudioNumber == 3 && audiosocket3 != null && csSolriVanConstants.AudioSockets[2])
                 {
                     await Task.Delay(300);
 
@@ -855,7 +855,7 @@ namespace SyneLin.SolriVan
 
                     processListenerAudio(laneUnit, deviceNode, audiosocket3, laneUnit.AudioSettings.chatWriter);
                 }
-                else if (audiosocket4 != null && csSolriVanConstants.AudioSockets[3])
+                else if (laneUnit.AudioSettings.socketAudioNumber == 4 && audiosocket4 != null && csSolriVanConstants.AudioSockets[3])
                 {
                     await Task.Delay(300);
 
@@ -864,7 +864,7 @@ namespace SyneLin.SolriVan
 
                     processListenerAudio(laneUnit, deviceNode, audiosocket4, laneUnit.AudioSettings.chatWriter);
                 }
-                else if (audiosocket5 != null && csSolriVanConstants.AudioSockets[4])
+                else if (laneUnit.AudioSettings.socketAudioNumber == 5 && audiosocket5 != null && csSolriVanConstants.AudioSockets[4])
                 {
                     await Task.Delay(300);
 
@@ -873,7 +873,7 @@ namespace SyneLin.SolriVan
 
                     processListenerAudio(laneUnit, deviceNode, audiosocket5, laneUnit.AudioSettings.chatWriter);
                 }
-                else if (audiosocket6 != null && csSolriVanConstants.AudioSockets[5])
+                else if (laneUnit.AudioSettings.socketAudioNumber == 6 && audiosocket6 != null && csSolriVanConstants.AudioSockets[5])
                 {
                     await Task.Delay(300);
 
@@ -882,7 +882,7 @@ namespace SyneLin.SolriVan
 
                     processListenerAudio(laneUnit, deviceNode, audiosocket6, laneUnit.AudioSettings.chatWriter);
                 }
-                else if (audiosocket7 != null && csSolriVanConstants.AudioSockets[6])
+                else if (laneUnit.AudioSettings.socketAudioNumber == 7 && audiosocket7 != null && csSolriVanConstants.AudioSockets[6])
                 {
                     await Task.Delay(300);
 
@@ -891,7 +891,7 @@ namespace SyneLin.SolriVan
 
                     processListenerAudio(laneUnit, deviceNode, audiosocket7, laneUnit.AudioSettings.chatWriter);
                 }
-                else if (audiosocket8 != null && csSolriVanConstants.AudioSockets[7])
+                else if (laneUnit.AudioSettings.socketAudioNumber == 8 && audiosocket8 != null && csSolriVanConstants.AudioSockets[7])
                 {
                     await Task.Delay(300);
 
@@ -900,7 +900,7 @@ namespace SyneLin.SolriVan
 
                     processListenerAudio(laneUnit, deviceNode, audiosocket8, laneUnit.AudioSettings.chatWriter);
                 }
-                else if (audiosocket9 != null && csSolriVanConstants.AudioSockets[8])
+                else if (laneUnit.AudioSettings.socketAudioNumber == 9 && audiosocket9 != null && csSolriVanConstants.AudioSockets[8])
                 {
                     await Task.Delay(300);
 
@@ -909,7 +909,7 @@ namespace SyneLin.SolriVan
 
                     processListenerAudio(laneUnit, deviceNode, audiosocket9, laneUnit.AudioSettings.chatWriter);
                 }
-                else if (audiosocket10 != null && csSolriVanConstants.AudioSockets[9])
+                else if (laneUnit.AudioSettings.socketAudioNumber == 10 && audiosocket10 != null && csSolriVanConstants.AudioSockets[9])
                 {
                     await Task.Delay(300);
 
@@ -1543,8 +1543,8 @@ namespace SyneLin.SolriVan
         }
 
         /// <summary>
-        /// Builds a new DataReader over the same input stream on every pass and keeps none on the
-        /// lane unit, so disconnectLaneUnit has no reader to clear for it.
+        /// Builds one DataReader over the input stream and reads until the remote side closes. It
+        /// keeps none on the lane unit, so disconnectLaneUnit has no reader to clear for it.
         /// </summary>
         private async void processListenerAudioDevices(csBTLaneUnit laneUnit, TreeListNode deviceNode, Windows.Networking.Sockets.StreamSocket audiosocket,
   Windows.Storage.Streams.DataWriter writer)
@@ -1561,6 +1561,8 @@ namespace SyneLin.SolriVan
                     reader.InputStreamOptions = InputStreamOptions.Partial;
 
                     await ReceiveStringLoop(reader, laneUnit, deviceNode, CancellationToken.None);
+
+                    return;
                 }
 
             }
@@ -1909,6 +1911,7 @@ namespace SyneLin.SolriVan
         private async Task<int> ReceiveStringLoop(DataReader chatReader, csBTLaneUnit laneUnit, TreeListNode node, CancellationToken cancellationToken)
         {
             string returnStr = string.Empty;
+            string pending = string.Empty;
 
             while (true)
             {
@@ -1935,26 +1938,25 @@ namespace SyneLin.SolriVan
                 // load may hold part of a command, several commands, or both.
                 var msg = chatReader.ReadString(count);
 
-                // testListener is a field, not a local, so every running reader loop appends to
-                // the same buffer. It is emptied only after a read that contains '<'.
-                testListener += msg;
+                // pending is local to this call, so every running reader loop keeps its own
+                // buffer. The text after the last '<' stays in it for the next read.
+                pending += msg;
 
-                if (testListener.Contains("<"))
+                if (pending.Contains("<"))
                 {
-                    // Split keeps the text between terminators, and the piece after the last '<'
-                    // is also dispatched with a '<' added instead of being kept for the next read.
-                    // Example: "A<B<C" gives "A<", "B<" and "C<", while "A<B<" gives "A<", "B<"
-                    // and a bare "<".
-                    string[] commandlines = testListener.Split('<');
+                    // Split keeps the text between terminators, and every piece but the last is
+                    // dispatched with a '<' added. Example: "A<B<C" gives "A<" and "B<" and keeps
+                    // "C", while "A<B<" gives "A<" and "B<" and keeps nothing.
+                    string[] commandlines = pending.Split('<');
 
-                    foreach (string item in commandlines)
+                    for (int i = 0; i < commandlines.Length - 1; i++)
                     {
-                        string internalCommand = String.Concat(item, "<");
+                        string internalCommand = String.Concat(commandlines[i], "<");
 
                         processClientCommand(internalCommand, laneUnit, node, null);
                     }
 
-                    testListener = string.Empty;
+                    pending = commandlines[commandlines.Length - 1];
                 }
             }
         }
