@@ -116,6 +116,26 @@ namespace SyneLin.Tests
         }
 
         [Fact]
+        public void TurnSideTouchFillsTheTurnSideLap()
+        {
+            Program.MeetManager = new csMeetManager();
+            Program.MeetManager.createMeet();
+            SyneLin.Timing.csTimingLap turn = new SyneLin.Timing.csTimingLap { LapCaption = "50", IsTurnSide = true, IDLaneUnit = "B", DisplayTime = string.Empty };
+            SyneLin.Timing.csTimingLap finish = new SyneLin.Timing.csTimingLap { LapCaption = "100", IDLaneUnit = "A", DisplayTime = string.Empty };
+            SyneLin.Timing.csLaneUnit lane = new SyneLin.Timing.csLaneUnit { LaneNumber = "3", IdStartSide = "A", IdTurnSide = "B" };
+            lane.TouchPadLapList.Add(turn);
+            lane.TouchPadLapList.Add(finish);
+            Program.MeetManager.TaltaniaMeet.TimingSettings.LaneUnitsList = new System.Collections.Generic.List<SyneLin.Timing.csLaneUnit> { lane };
+            using (ctrlBluetoothTiming control = new ctrlBluetoothTiming())
+            {
+                control.raceLapControllerSolriVan(new SyneLin.Timing.csTimingLap { IDLaneUnit = "B", Sensor = 1, DisplayTime = "31.25" }, null);
+            }
+
+            Assert.Equal("31.25", turn.DisplayTime);
+            Assert.Equal(string.Empty, finish.DisplayTime);
+        }
+
+        [Fact]
         public void LaneUnitIsFoundConnectedAndItsTouchReachesTheRaceGrid()
         {
             TcpListener listener = new TcpListener(IPAddress.Parse("127.0.0.2"), 0);

@@ -467,7 +467,7 @@ namespace SyneLin.SolriVan
             {
                 foreach (csLaneUnit lane in Program.MeetManager.TaltaniaMeet.TimingSettings.LaneUnitsList)
                 {
-                    bool isOneArm = false;
+                    bool isOneArm = !lane.IdStartSide.Equals(lapTimed.IDLaneUnit);
                     // A lane matches when the unit id is its start-side or its turn-side device;
                     // if several lanes share an id, each gets its own clone and its own grid
                     // update.
