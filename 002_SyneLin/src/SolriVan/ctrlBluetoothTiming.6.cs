@@ -181,7 +181,9 @@ namespace SyneLin.SolriVan
                 }
                 catch (Exception ex)
                 {
-
+                    XtraMessageBox.Show(ex.Message + " " + laneUnit.deviceName, Strings.SOLRIVAN_Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    ResetMainUI();
+                    return;
                 }
 
             }
@@ -255,7 +257,16 @@ namespace SyneLin.SolriVan
             // fails.
             selectedUnit.ConversationLogList.Add(new csConversationLog { logDate = DateTime.Now, logMessage = logMessage });
 
-            await (audioChannel ? selectedUnit.AudioSettings.chatWriter.StoreAsync() : selectedUnit.CommSettings.chatWriter.StoreAsync());
+            try
+            {
+                await (audioChannel ? selectedUnit.AudioSettings.chatWriter.StoreAsync() : selectedUnit.CommSettings.chatWriter.StoreAsync());
+            }
+            catch (Exception ex)
+            {
+                NotifyUser("Remote side disconnect: " + ex.HResult.ToString() +
+                        " - " + ex.Message, NotifyType.StatusMessage);
+                return;
+            }
 
             // AssignLaneSent is set only after the flush completes.
             if (command.Equals(LanesEnum.LANE.ToString()))
@@ -274,8 +285,8 @@ namespace SyneLin.SolriVan
 
                 foreach (TreeListNode node in this.treeLaneUnits.Nodes)
                 {
-                    string laneName = node.GetValue(1).ToString();
-                    string laneNumber = node.GetValue(5).ToString();
+                    string laneName = Convert.ToString(node.GetValue(1));
+                    string laneNumber = Convert.ToString(node.GetValue(5));
                     csBTLaneUnit unit = node.GetValue(0) as csBTLaneUnit;
 
                     string selectedLaneNumber = node.GetValue(5) as string;
@@ -305,12 +316,13 @@ namespace SyneLin.SolriVan
                            continue;
 
                         // JUDGE units receive "RACE_STARTED" in place of the given command.
+                        string commandToSend = command;
                         if(unit.Lane .Equals(LanesEnum.JUDGE.ToString()))
-                            command = "RACE_STARTED";
+                            commandToSend = "RACE_STARTED";
 
-                        unit.CommSettings.chatWriter.WriteString(command);
+                        unit.CommSettings.chatWriter.WriteString(commandToSend);
 
-                        string logMessage = "SENT:" + command;
+                        string logMessage = "SENT:" + commandToSend;
                         unit.ConversationLogList.Add(new csConversationLog { logDate = DateTime.Now, logMessage = logMessage });
 
                         await unit.CommSettings.chatWriter.StoreAsync();
