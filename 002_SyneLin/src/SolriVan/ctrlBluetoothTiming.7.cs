@@ -111,10 +111,14 @@ namespace SyneLin.SolriVan
                             }
                             catch (Exception ex) when (ex.HResult == -2147014843)
                             {
-                                // Only this HResult is reported, and the loop then goes on with
-                                // the next unit. Any other exception reaches the outer catch and
-                                // silently ends the send for all remaining units.
+                                // This HResult is reported as a disconnect, and the loop then goes
+                                // on with the next unit. Other exceptions are reported below and
+                                // the loop also goes on with the next unit.
                                 NotifyUser("Remote side disconnect: " + ex.HResult.ToString() + " - " + ex.Message, NotifyType.StatusMessage);
+                            }
+                            catch (Exception ex)
+                            {
+                                NotifyUser("Send failed for " + laneUnit.deviceName + ": " + ex.HResult.ToString() + " - " + ex.Message, NotifyType.StatusMessage);
                             }
                         }
                     }
