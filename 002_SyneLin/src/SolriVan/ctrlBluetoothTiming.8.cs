@@ -48,18 +48,18 @@ namespace SyneLin.SolriVan
                     }
 
                     // STARTER and JUDGE units receive RACE_STARTED instead of the given command.
-                    // The new value is stored in the command parameter, so units later in the list
-                    // also get RACE_STARTED.
+                    // The new value applies to this unit only; other units still get the given command.
+                    var unitCommand = command;
                     if (item.Lane.Equals("STARTER") || item.Lane.Equals("JUDGE"))
-                        command = "RACE_STARTED";
+                        unitCommand = "RACE_STARTED";
 
                     try
                     {
                         // WriteString only fills the writer's buffer; nothing goes out until
                         // StoreAsync. The log entry is added between the two, so a send that fails
                         // in StoreAsync is still logged as SENT.
-                        item.CommSettings.chatWriter.WriteString(command);
-                        var log = "SENT:" + command;
+                        item.CommSettings.chatWriter.WriteString(unitCommand);
+                        var log = "SENT:" + unitCommand;
                         item.ConversationLogList.Add(new csConversationLog()
                         {
                             logDate = DateTime.Now,
@@ -105,7 +105,17 @@ namespace SyneLin.SolriVan
 
             // Looks up the device behind the remote host name so that its DeviceId can be matched
             // against the units in the tree.
-            Windows.Devices.Bluetooth.BluetoothDevice remoteDevice = await Windows.Devices.Bluetooth.BluetoothDevice.FromHostNameAsync(socket1.Information.RemoteHostName);
+            Windows.Devices.Bluetooth.BluetoothDevice remoteDevice;
+            try
+            {
+                remoteDevice = await Windows.Devices.Bluetooth.BluetoothDevice.FromHostNameAsync(socket1.Information.RemoteHostName);
+            }
+            catch (Exception e)
+            {
+                NotifyUser(e.Message, NotifyType.ErrorMessage);
+                return;
+            }
+            if (remoteDevice == null) return;
 
             bool isFound = false;
             csBTLaneUnit node = new csBTLaneUnit();
@@ -148,6 +158,7 @@ namespace SyneLin.SolriVan
             }
 
             Windows.Devices.Bluetooth.BluetoothDevice remoteDevice = await Windows.Devices.Bluetooth.BluetoothDevice.FromHostNameAsync(socket2.Information.RemoteHostName);
+            if (remoteDevice == null) return;
 
             bool isFound = false;
             csBTLaneUnit node = new csBTLaneUnit();
@@ -185,6 +196,7 @@ namespace SyneLin.SolriVan
             }
 
             Windows.Devices.Bluetooth.BluetoothDevice remoteDevice = await Windows.Devices.Bluetooth.BluetoothDevice.FromHostNameAsync(socket3.Information.RemoteHostName);
+            if (remoteDevice == null) return;
 
             bool isFound = false;
             csBTLaneUnit node = new csBTLaneUnit();
@@ -222,6 +234,7 @@ namespace SyneLin.SolriVan
             }
 
             Windows.Devices.Bluetooth.BluetoothDevice remoteDevice = await Windows.Devices.Bluetooth.BluetoothDevice.FromHostNameAsync(socket4.Information.RemoteHostName);
+            if (remoteDevice == null) return;
 
             bool isFound = false;
             csBTLaneUnit node = new csBTLaneUnit();
@@ -259,6 +272,7 @@ namespace SyneLin.SolriVan
             }
 
             Windows.Devices.Bluetooth.BluetoothDevice remoteDevice = await Windows.Devices.Bluetooth.BluetoothDevice.FromHostNameAsync(socket5.Information.RemoteHostName);
+            if (remoteDevice == null) return;
 
             bool isFound = false;
             csBTLaneUnit node = new csBTLaneUnit();
@@ -296,6 +310,7 @@ namespace SyneLin.SolriVan
             }
 
             Windows.Devices.Bluetooth.BluetoothDevice remoteDevice = await Windows.Devices.Bluetooth.BluetoothDevice.FromHostNameAsync(socket6.Information.RemoteHostName);
+            if (remoteDevice == null) return;
 
             bool isFound = false;
             csBTLaneUnit node = new csBTLaneUnit();
@@ -333,6 +348,7 @@ namespace SyneLin.SolriVan
             }
 
             Windows.Devices.Bluetooth.BluetoothDevice remoteDevice = await Windows.Devices.Bluetooth.BluetoothDevice.FromHostNameAsync(socket7.Information.RemoteHostName);
+            if (remoteDevice == null) return;
 
             bool isFound = false;
             csBTLaneUnit node = new csBTLaneUnit();
