@@ -136,6 +136,35 @@ namespace SyneLin.Tests
         }
 
         [Fact]
+        public void JudgeFinishOrderSavedOnTheUiThreadShowsInTheRunningHeat()
+        {
+            TreeList heatTree = csResultsManager.treeHeatRunning, raceTree = csRaceControlManager.runningTree;
+            csMeetHeats heat = csResultsManager.runningHeat;
+            try
+            {
+                TreeList running = new TreeList();
+                TreeListNode row = running.AppendNode(new object[] { new csMeetSwimmerEvent { SwimmerLaneNumber = 3 } }, null);
+                csResultsManager.treeHeatRunning = running;
+                csRaceControlManager.runningTree = new TreeList();
+                csResultsManager.runningHeat = new csMeetHeats();
+                csSolriVanManager.currentFinishOrder = new csMeetHeats();
+                csSolriVanManager.currentFinishOrder.SwimmersHeatList.Add(new csMeetSwimmerEvent { SwimmerLaneNumber = 3, Rank = "2", ResultStatus = "OK" });
+
+                Assert.True(frmBTFinishOrder.saveFinishOrder("JUDGE UNIT"));
+
+                Assert.Equal("2", row.GetValue(2));
+                Assert.Equal("OK", row.GetValue(10));
+            }
+            finally
+            {
+                csResultsManager.treeHeatRunning = heatTree;
+                csRaceControlManager.runningTree = raceTree;
+                csResultsManager.runningHeat = heat;
+                csSolriVanManager.currentFinishOrder = new csMeetHeats();
+            }
+        }
+
+        [Fact]
         public void LaneUnitIsFoundConnectedAndItsTouchReachesTheRaceGrid()
         {
             TcpListener listener = new TcpListener(IPAddress.Parse("127.0.0.2"), 0);

@@ -112,9 +112,10 @@ namespace SyneLin.SolriVan
                         swimmer.ResultStatus = finishedSwimmer.ResultStatus;
                         swimmer.DSQ_Addition = finishedSwimmer.DSQ_Addition;
 
-                        // The swimmer fields are set above in every case, but the tree cells are
-                        // pushed only when the call comes from a thread other than the one that
-                        // owns runningTree. Invoke blocks until the UI thread has applied them.
+                        // The swimmer fields are set above in every case, and the tree cells are
+                        // pushed through Invoke when the call comes from a thread other than the
+                        // one that owns runningTree, and directly otherwise. Invoke blocks until
+                        // the UI thread has applied them.
                         if (csRaceControlManager.runningTree.InvokeRequired)
                         {
                             //If we have edited the rank so will see on the race control tree
@@ -127,6 +128,12 @@ namespace SyneLin.SolriVan
                                 swimmerNode.SetValue(10, swimmer.ResultStatus);
                                 swimmerNode.SetValue(0, swimmer);
                             }));
+                        }
+                        else
+                        {
+                            swimmerNode.SetValue(2, swimmer.Rank);
+                            swimmerNode.SetValue(10, swimmer.ResultStatus);
+                            swimmerNode.SetValue(0, swimmer);
                         }
 
                     }
