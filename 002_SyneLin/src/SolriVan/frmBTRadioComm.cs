@@ -95,6 +95,9 @@ namespace SyneLin.SolriVan
                 this.blackSpeaker.Visible = true;
                 this.whiteSpeaker.Visible = false;
                 this.labelReceive.Text = String.Empty;
+                this.timerCount = 10;
+                this.timerReceive.Interval = 1000;
+                this.timerReceive.Enabled = true;
             }
             catch (Exception ex) { }
         }
@@ -199,6 +202,11 @@ namespace SyneLin.SolriVan
                 {
                     // 16 kHz, 16-bit, mono gives 32,000 bytes per second of audio. Device 0 is the
                     // first capture device.
+                    if (sourceStream != null)
+                    {
+                        sourceStream.StopRecording();
+                        sourceStream.Dispose();
+                    }
                     sourceStream = new WaveIn()
                     {
                         DeviceNumber = 0,
@@ -297,6 +305,10 @@ namespace SyneLin.SolriVan
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && sourceStream != null)
+            {
+                stopRadioMessage();
+            }
             // components owns both timers, so disposing it stops them.
             if (disposing && (components != null))
             {
@@ -481,7 +493,7 @@ namespace SyneLin.SolriVan
             this.groupReceive.Controls.Add(this.blackSpeaker);
             this.groupReceive.Controls.Add(this.labelSpeaker);
             this.groupReceive.GroupStyle = DevExpress.Utils.GroupStyle.Light;
-            this.groupReceive.Location = new System.Drawing.Point(409, 12);
+            this.groupReceive.Location = new System.Drawing.Point(201, 12);
             this.groupReceive.Name = "groupReceive";
             this.groupReceive.Size = new System.Drawing.Size(193, 125);
             this.groupReceive.TabIndex = 84;
