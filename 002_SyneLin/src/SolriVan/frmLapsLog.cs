@@ -99,6 +99,7 @@ namespace SyneLin.SolriVan
                 }
                 else
                 {
+                    tabLog.TabPages[0].PageVisible = true;
                     loadLogList(treeTP, laneUnit.TouchPadLogList, laneUnit.TouchPadLapList);
                 }          
                
@@ -108,6 +109,7 @@ namespace SyneLin.SolriVan
                 }
                 else
                 {
+                    tabLog.TabPages[1].PageVisible = true;
                     loadLogList(treeBT, laneUnit.ButtonLogList, laneUnit.ButtonLapList);
                 }
 
@@ -117,6 +119,7 @@ namespace SyneLin.SolriVan
                 }
                 else
                 {
+                    tabLog.TabPages[2].PageVisible = true;
                     loadLogList(treeRP, laneUnit.RelayPadLogList, laneUnit.RelayPadLapList);
                 }
 
@@ -649,6 +652,7 @@ namespace SyneLin.SolriVan
             // Only edits to the caption column re-run the status check.
             if (e.Column.AbsoluteIndex == 1)
             {
+                getLapCaptionList(laneUnit.TouchPadLapList);
                 checkLapsStatus(treeTP);                
             }
         }
@@ -657,6 +661,7 @@ namespace SyneLin.SolriVan
         {
             if (e.Column.AbsoluteIndex == 1)
             {
+                getLapCaptionList(laneUnit.ButtonLapList);
                 checkLapsStatus(treeBT);
             }
         }
@@ -665,6 +670,7 @@ namespace SyneLin.SolriVan
         {
             if (e.Column.AbsoluteIndex == 1)
             {
+                getLapCaptionList(laneUnit.RelayPadLapList);
                 checkLapsStatus(treeRP);
             }
         }
