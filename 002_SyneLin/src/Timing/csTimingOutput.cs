@@ -33,12 +33,16 @@ namespace SyneLin.Timing
 
         /// <summary>
         /// Returns false on any failure, such as a missing or busy port. The previous _serialPort
-        /// reference is replaced without being closed.
+        /// is closed before the reference is replaced.
         /// </summary>
         public static bool openPort(string PortName)
         {
             try
             {
+                if (_serialPort != null)
+                {
+                    _serialPort.Close();
+                }
                 _serialPort = new SerialPort();
                 _serialPort.PortName = PortName;
                 _serialPort.BaudRate = 57600;
