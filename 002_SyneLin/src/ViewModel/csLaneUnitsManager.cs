@@ -1003,9 +1003,9 @@ namespace SyneLin.ViewModel
         }
 
         /// <summary>
-        /// Rebuilds LaneUnitsList from the grid for one side. The list is cleared first, so the
-        /// count check below always fails when there is at least one lane, and every unit is
-        /// recreated. This drops any IDs, configs and lap lists the list held before.
+        /// Writes the IDs of one side from the grid into LaneUnitsList. The list is recreated
+        /// only when its size differs from the pool lane count; otherwise the existing units, and
+        /// the other side's IDs, are kept.
         /// </summary>
         private static void saveIDLanesList(TreeList treeLaneUnits, TreeList treeTurnSide, bool isStart)
         {
@@ -1013,8 +1013,6 @@ namespace SyneLin.ViewModel
             {
                 int lastIndex = Program.MeetManager.TaltaniaMeet.meetLastLane;
                 int firstIndex = Program.MeetManager.TaltaniaMeet.meet1stLane;
-
-                Program.MeetManager.TaltaniaMeet.TimingSettings.LaneUnitsList.Clear();
 
                 if (Program.MeetManager.TaltaniaMeet.TimingSettings.LaneUnitsList.Count != (lastIndex - firstIndex + 1))
                 {
@@ -1036,11 +1034,11 @@ namespace SyneLin.ViewModel
                         foreach (TreeListNode lane in treeLaneUnits.Nodes)
                         {
                             string laneID = lane.GetValue(1).ToString();
-                            string number = lane.GetValue(2).ToString();
+                            string number = Convert.ToString(lane.GetValue(2));
 
                             // When several nodes carry the same lane number, the last matching
-                            // node wins. This method assumes every node has non-null values in
-                            // columns 1 and 2.
+                            // node wins. This method assumes every node has a non-null value in
+                            // column 1.
                             if (laneUnit.LaneNumber.Equals(number))
                             {
                                 laneUnit.IdStartSide = laneID;
@@ -1054,7 +1052,7 @@ namespace SyneLin.ViewModel
                         foreach (TreeListNode lane in treeTurnSide.Nodes)
                         {
                             string laneID = lane.GetValue(1).ToString();
-                            string number = lane.GetValue(2).ToString();
+                            string number = Convert.ToString(lane.GetValue(2));
 
         
                             if (laneUnit.LaneNumber.Equals(number))
@@ -1437,7 +1435,7 @@ namespace SyneLin.ViewModel
         }
 
         /// <summary>
-        /// Removes the first list unit that shares either side ID with the selected node's unit. If
+        /// Removes the first list unit that shares either non-empty side ID with the selected node's unit. If
         /// nothing matches, Remove is handed null and the list is left unchanged.
         /// </summary>
         internal static void deleteLaneUnit(TreeListNode nodeSelected)
@@ -1445,7 +1443,7 @@ namespace SyneLin.ViewModel
             try
             {
                 csLaneUnit laneUnit = nodeSelected.GetValue(0) as csLaneUnit;
-                csLaneUnit foundUnit = Program.MeetManager.TaltaniaMeet.TimingSettings.LaneUnitsList.Find(x => x.IdStartSide.Equals(laneUnit.IdStartSide) || x.IdTurnSide.Equals(laneUnit.IdTurnSide));
+                csLaneUnit foundUnit = Program.MeetManager.TaltaniaMeet.TimingSettings.LaneUnitsList.Find(x => (!String.IsNullOrEmpty(laneUnit.IdStartSide) && x.IdStartSide.Equals(laneUnit.IdStartSide)) || (!String.IsNullOrEmpty(laneUnit.IdTurnSide) && x.IdTurnSide.Equals(laneUnit.IdTurnSide)));
                 Program.MeetManager.TaltaniaMeet.TimingSettings.LaneUnitsList.Remove(foundUnit);
             }
             catch (Exception)
@@ -1461,11 +1459,11 @@ namespace SyneLin.ViewModel
         {
             try
             {
-                childList = new List<csTimingLap>();
+                childList.Clear();
                 foreach (csTimingLap item in parentList)
                 {
                     csTimingLap copiedObject = (csTimingLap)item.Clone();
-                    childList.Add(item);
+                    childList.Add(copiedObject);
                 }
             }
             catch (Exception)
@@ -1603,10 +1601,9 @@ namespace SyneLin.ViewModel
                                 laneUnit.ButtonConfigTurnSide = objLane.ButtonConfig;
                                 laneUnit.ButtonConnectedTurnSide = objLane.ButtonConnected;
                                 laneUnit.ButtonPressedTurnSide = objLane.ButtonPressed;
-                                // This one field is read from RPValueTurnSide, which the split
-                                // sets to empty. It is the only turn-side field not taken from the
-                                // start-side fields.
-                                laneUnit.RPValueTurnSide = objLane.RPValueTurnSide;
+                                // Like the other fields, the relay-pad value is taken from the
+                                // start-side field of the split unit.
+                                laneUnit.RPValueTurnSide = objLane.RPValueStartSide;
                                 laneUnit.StartConfigTurnSide = objLane.StartConfig;
                                 laneUnit.StartConnectedTurnSide = objLane.StartConnected;
                                 laneUnit.StartPressedTurnSide = objLane.StartPressed;
