@@ -688,9 +688,13 @@ namespace SyneLin
                                     {
                                         foreach (TreeListNode lane in nodeHeatType.Nodes)
                                         {
-                                            // Lanes without swimmer data give null here, and the
-                                            // catch below then returns null.
+                                            // Lanes without swimmer data give null here and are
+                                            // skipped.
                                             csMeetSwimmerEvent swimmer = lane.GetValue(csTreeMeetManager.TREE_SWIMMERDATA) as csMeetSwimmerEvent;
+                                            if (swimmer == null)
+                                            {
+                                                continue;
+                                            }
                                             // When isRelay does not return -1, a match needs only
                                             // the same event and license; otherwise the swimmer
                                             // name must match too.
