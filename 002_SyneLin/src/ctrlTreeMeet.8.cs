@@ -187,9 +187,9 @@ namespace SyneLin
                                                 treeMeetPreview.FocusedNode = nEventOut;
                                                 nEventOut.Selected = true;
                                                 // This return skips the handler re-attach below, so
-                                                // after a successful insert both tree handlers stay
-                                                // detached. The re-attach runs only when no matching
-                                                // event is found.
+                                                // both tree handlers are re-attached here first.
+                                                treeMeetPreview.FocusedNodeChanged += new DevExpress.XtraTreeList.FocusedNodeChangedEventHandler(treeMeetPreview_FocusedNodeChanged);
+                                                treeMeetPreview.CellValueChanged += new DevExpress.XtraTreeList.CellValueChangedEventHandler(treeMeetPreview_CellValueChanged);
                                                 return;
                                             }
                                         }
