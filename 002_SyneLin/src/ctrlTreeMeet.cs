@@ -166,11 +166,9 @@ namespace SyneLin
                             DateTime sessionDate = this.dateSessionStart.DateTime;
                             DateTime sessionTime = this.timeStartData.Time;
 
-                            // Date and time come from two editors and are joined by formatting to
-                            // "dd/MM/yyyy HH:mm" and parsing back. DateTime.Parse uses the current
-                            // culture, so on a culture that reads month first the day and month
-                            // can swap or the parse can throw, which the outer catch swallows.
-                            sessionDate = DateTime.Parse(sessionDate.ToString("dd/MM/yyyy") + " " + sessionTime.ToString("HH:mm"));
+                            // Date and time come from two editors and are joined by taking the date
+                            // part of the first and the hour and minute of the second.
+                            sessionDate = sessionDate.Date.AddHours(sessionTime.Hour).AddMinutes(sessionTime.Minute);
 
                             if (Program.MeetManager.checkStatusDuplicateEvent(eventSelected))
                             {
@@ -196,7 +194,7 @@ namespace SyneLin
                             DateTime sessionDate = this.dateSessionStart.DateTime;
                             DateTime sessionTime = this.timeStartData.Time;
 
-                            sessionDate = DateTime.Parse(sessionDate.ToString("dd/MM/yyyy") + " " + sessionTime.ToString("HH:mm"));
+                            sessionDate = sessionDate.Date.AddHours(sessionTime.Hour).AddMinutes(sessionTime.Minute);
 
                             if (Program.MeetManager.checkStatusDuplicateEvent(eventSelected))
                             {
@@ -277,13 +275,14 @@ namespace SyneLin
                     for (int idx = 0; idx < cbEventsList.Items.Count; idx++)
                     {
                         DevExpress.XtraEditors.Controls.CheckedListBoxItem itemListBox = (DevExpress.XtraEditors.Controls.CheckedListBoxItem)this.cbEventsList.GetItem(idx);
-                        string keyNode = "DAY" + this.comboDays.SelectedItem?.ToString() + "treeSESSIONKey" + this.comboSessions.SelectedItem?.ToString() + itemListBox.Value?.ToString();
+                        string eventKey = Program.MeetManager.getEventKeyByDescription(itemListBox.Value?.ToString());
+                        string keyNode = "DAY" + this.comboDays.SelectedItem?.ToString() + "treeSESSIONKey" + this.comboSessions.SelectedItem?.ToString() + eventKey;
                         // Events whose box is unchecked are removed from the tree and from the
                         // meet for the selected day and session; checked events are left as they
                         // are.
                         if (itemListBox.CheckState.ToString().Equals("Checked") == false)
                         {
-                            this.removeEventNode(keyNode, itemListBox.Value.ToString());
+                            this.removeEventNode(keyNode, eventKey);
                         }
                     }
                 }
@@ -426,7 +425,7 @@ namespace SyneLin
                 for (int idx = 0; idx < cbEventsList.Items.Count; idx++)
                 {
                     DevExpress.XtraEditors.Controls.CheckedListBoxItem itemListBox = (DevExpress.XtraEditors.Controls.CheckedListBoxItem)this.cbEventsList.GetItem(idx);
-                    string keyNode = sessionevent + itemListBox.Value?.ToString();
+                    string keyNode = sessionevent + Program.MeetManager.getEventKeyByDescription(itemListBox.Value?.ToString());
                     if (treeMeetPreview.FindNodeByFieldValue("SIGLAS", keyNode) != null)
                     {
                         // InvertCheckState toggles the box, so each box is flipped only when its
@@ -513,7 +512,7 @@ namespace SyneLin
                 for (int idx = 0; idx < cbEventsList.Items.Count; idx++)
                 {
                     DevExpress.XtraEditors.Controls.CheckedListBoxItem itemListBox = (DevExpress.XtraEditors.Controls.CheckedListBoxItem)this.cbEventsList.GetItem(idx);
-                    string keyNode = sessionevent + itemListBox.Value?.ToString();
+                    string keyNode = sessionevent + Program.MeetManager.getEventKeyByDescription(itemListBox.Value?.ToString());
                     if (treeMeetPreview.FindNodeByFieldValue("SIGLAS", keyNode) != null)
                     {
                         if (itemListBox.CheckState.ToString().Equals("Checked") == false)
