@@ -115,7 +115,8 @@ namespace SyneLin
                                 getSelectedNode(ref dayKeyName, ref sessionKeyName, ref isDayNode, ref isSessionNode, ref selectedNodeResults, ref nodeIsEvent, ref eventName, ref isNodeInsideTreeView);
                                 // Clearing the race type cell raises this handler again with an
                                 // empty value, which falls back into this branch.
-                                selectedNodeResults[csTreeMeetManager.TREE_COL_RACE_TYPE] = string.Empty;
+                                if (!string.IsNullOrEmpty(valueCellReading))
+                                    selectedNodeResults[csTreeMeetManager.TREE_COL_RACE_TYPE] = string.Empty;
                             }
                         }
                     }
