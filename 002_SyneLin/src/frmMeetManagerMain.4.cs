@@ -583,10 +583,12 @@ namespace SyneLin
                     csWebCacheManager.ClearCache();
 
                     // The news page is fetched on a separate thread so a slow or absent network
-                    // does not hold up the form.
+                    // does not hold up the form. The browser is driven through the form's
+                    // thread, whose context works before the form has a window handle.
+                    SynchronizationContext uiContext = SynchronizationContext.Current;
                     new Thread(() =>
                     {
-                        downloadNewsWeb();
+                        downloadNewsWeb(uiContext);
                     }).Start();
 
 
@@ -610,7 +612,7 @@ namespace SyneLin
         }
 
 
-        private void downloadNewsWeb()
+        private void downloadNewsWeb(SynchronizationContext uiContext)
         {
             try
             {
@@ -619,12 +621,12 @@ namespace SyneLin
 
                 try
                 {
-                    webBrowser.DocumentCompleted += browser_DocumentCompleted;
+                    uiContext.Post(state => webBrowser.DocumentCompleted += browser_DocumentCompleted, null);
                     // Check for web link availability
                     Stream stream = wsControl.OpenRead(Settings.Default.WELCOME_PAGE);
                     internetAvailable = true;
 
-                    webBrowser.Navigate(Settings.Default.WELCOME_PAGE + Settings.Default.NEWS_PAGE);
+                    uiContext.Post(state => webBrowser.Navigate(Settings.Default.WELCOME_PAGE + Settings.Default.NEWS_PAGE), null);
 
                     this.DownloadWeb(wsControl, Settings.Default.WELCOME_PAGE, Settings.Default.NEWS_PAGE);
                 }
@@ -635,11 +637,11 @@ namespace SyneLin
                     // the page in the cache folder under the install directory.
                     if (System.IO.File.Exists(this.applicationDataFolder + Settings.Default.NEWS_LOCAL_PAGE))
                     {
-                        webBrowser.Navigate(this.applicationDataFolder + Settings.Default.NEWS_LOCAL_PAGE);
+                        uiContext.Post(state => webBrowser.Navigate(this.applicationDataFolder + Settings.Default.NEWS_LOCAL_PAGE), null);
                     }
                     else
                     {
-                        webBrowser.Navigate(AppDomain.CurrentDomain.BaseDirectory + Settings.Default.APP_CACHE + Settings.Default.NEWS_PAGE);
+                        uiContext.Post(state => webBrowser.Navigate(AppDomain.CurrentDomain.BaseDirectory + Settings.Default.APP_CACHE + Settings.Default.NEWS_PAGE), null);
                     }
                 }
                 // This runs on both the online and the fallback path, since the inner catch does
