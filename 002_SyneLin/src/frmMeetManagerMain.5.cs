@@ -36,7 +36,8 @@ namespace SyneLin
 
                     // Check if element has href set and it is not an image link.
                     if (el != null && strUrl != null && strUrl != "" &&
-                        !strUrl.Contains(SyneLin.Properties.Settings.Default.IMAGES_STR))
+                        !strUrl.Contains(SyneLin.Properties.Settings.Default.IMAGES_STR) &&
+                        IsWebLink(strUrl))
                     {
                         Process.Start(strUrl);
                     }
@@ -105,6 +106,13 @@ namespace SyneLin
             catch (Exception)
             {
             }
+        }
+
+        private static bool IsWebLink(string url)
+        {
+            Uri uri;
+            return Uri.TryCreate(url, UriKind.Absolute, out uri) &&
+                (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps || uri.Scheme == Uri.UriSchemeMailto);
         }
 
         private static bool IsInsideFolder(string baseFolder, string candidate)
