@@ -57,10 +57,10 @@ namespace SyneLin
                     {
                         this.Hide();
                         Form frm = new frmMeetSettings(false) { MdiParent = this.MdiParent };
-                        // Status is set before ShowDialog because the settings form is modal and
-                        // reads it while open.
+                        // Status is set before the settings form opens because it reads it while
+                        // open.
                         csAppManager.wizard_status = 1;
-                        frm.ShowDialog();
+                        if (frm.MdiParent != null) frm.Show(); else frm.ShowDialog();
                     }
 
                 }

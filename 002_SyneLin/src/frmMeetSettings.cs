@@ -40,13 +40,13 @@ namespace SyneLin
         private void btnMeetPrev_Click(object sender, EventArgs e)
         {
             try {
-                // Hidden before the previous step opens modally, so only one wizard step is
+                // Hidden before the previous step opens, so only one wizard step is
                 // visible.
                 Hide();
                 frmMeetBasicData oFrm = new frmMeetBasicData() { MdiParent = MdiParent };
                 csAppManager.wizard_status = 0;
                 oFrm.setMode(true);
-                oFrm.ShowDialog();
+                if (oFrm.MdiParent != null) oFrm.Show(); else oFrm.ShowDialog();
             } catch (Exception ex) {
             }
         }
