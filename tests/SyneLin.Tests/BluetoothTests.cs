@@ -81,6 +81,90 @@ namespace SyneLin.Tests
         }
 
         [Fact]
+        public void CommandSplitOverTwoReadsReachesTheUnitWhole()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            Windows.Networking.Sockets.StreamSocket socket = new Windows.Networking.Sockets.StreamSocket();
+            socket.ConnectAsync(new Windows.Networking.HostName("127.0.0.1"), ((IPEndPoint)listener.LocalEndpoint).Port.ToString()).GetAwaiter().GetResult();
+            ctrlBluetoothTiming control = new ctrlBluetoothTiming();
+            try
+            {
+                using (TcpClient unit = listener.AcceptTcpClient())
+                {
+                    csBTLaneUnit laneUnit = new csBTLaneUnit { deviceName = "LANE UNIT 3" };
+                    Windows.Storage.Streams.DataReader reader = new Windows.Storage.Streams.DataReader(socket.InputStream) { InputStreamOptions = Windows.Storage.Streams.InputStreamOptions.Partial };
+                    System.Threading.Tasks.Task loop = (System.Threading.Tasks.Task)call(control, "ReceiveStringLoop", reader, laneUnit, null, CancellationToken.None);
+                    unitStream = unit.GetStream();
+                    unitSends("OK_LANE<T003");
+                    wait(300);
+                    unitSends("1253<");
+                    wait(300);
+                    unit.Close();
+                    for (int i = 0; i < 100 && !loop.IsCompleted; i++)
+                        wait(20);
+
+                    Assert.Equal(new[] { "RECEIVED:OK_LANE", "RECEIVED:T0031253" }, laneUnit.ConversationLogList.Select(l => l.logMessage));
+                }
+            }
+            finally
+            {
+                control.Dispose();
+                socket.Dispose();
+                listener.Stop();
+            }
+        }
+
+        [Fact]
+        public void TurnSideTouchFillsTheTurnSideLap()
+        {
+            Program.MeetManager = new csMeetManager();
+            Program.MeetManager.createMeet();
+            SyneLin.Timing.csTimingLap turn = new SyneLin.Timing.csTimingLap { LapCaption = "50", IsTurnSide = true, IDLaneUnit = "B", DisplayTime = string.Empty };
+            SyneLin.Timing.csTimingLap finish = new SyneLin.Timing.csTimingLap { LapCaption = "100", IDLaneUnit = "A", DisplayTime = string.Empty };
+            SyneLin.Timing.csLaneUnit lane = new SyneLin.Timing.csLaneUnit { LaneNumber = "3", IdStartSide = "A", IdTurnSide = "B" };
+            lane.TouchPadLapList.Add(turn);
+            lane.TouchPadLapList.Add(finish);
+            Program.MeetManager.TaltaniaMeet.TimingSettings.LaneUnitsList = new System.Collections.Generic.List<SyneLin.Timing.csLaneUnit> { lane };
+            using (ctrlBluetoothTiming control = new ctrlBluetoothTiming())
+            {
+                control.raceLapControllerSolriVan(new SyneLin.Timing.csTimingLap { IDLaneUnit = "B", Sensor = 1, DisplayTime = "31.25" }, null);
+            }
+
+            Assert.Equal("31.25", turn.DisplayTime);
+            Assert.Equal(string.Empty, finish.DisplayTime);
+        }
+
+        [Fact]
+        public void JudgeFinishOrderSavedOnTheUiThreadShowsInTheRunningHeat()
+        {
+            TreeList heatTree = csResultsManager.treeHeatRunning, raceTree = csRaceControlManager.runningTree;
+            csMeetHeats heat = csResultsManager.runningHeat;
+            try
+            {
+                TreeList running = new TreeList();
+                TreeListNode row = running.AppendNode(new object[] { new csMeetSwimmerEvent { SwimmerLaneNumber = 3 } }, null);
+                csResultsManager.treeHeatRunning = running;
+                csRaceControlManager.runningTree = new TreeList();
+                csResultsManager.runningHeat = new csMeetHeats();
+                csSolriVanManager.currentFinishOrder = new csMeetHeats();
+                csSolriVanManager.currentFinishOrder.SwimmersHeatList.Add(new csMeetSwimmerEvent { SwimmerLaneNumber = 3, Rank = "2", ResultStatus = "OK" });
+
+                Assert.True(frmBTFinishOrder.saveFinishOrder("JUDGE UNIT"));
+
+                Assert.Equal("2", row.GetValue(2));
+                Assert.Equal("OK", row.GetValue(10));
+            }
+            finally
+            {
+                csResultsManager.treeHeatRunning = heatTree;
+                csRaceControlManager.runningTree = raceTree;
+                csResultsManager.runningHeat = heat;
+                csSolriVanManager.currentFinishOrder = new csMeetHeats();
+            }
+        }
+
+        [Fact]
         public void LaneUnitIsFoundConnectedAndItsTouchReachesTheRaceGrid()
         {
             TcpListener listener = new TcpListener(IPAddress.Parse("127.0.0.2"), 0);

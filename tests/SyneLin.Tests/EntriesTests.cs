@@ -163,6 +163,32 @@ namespace SyneLin.Tests
         }
 
         [Fact]
+        public void SwimmerWithoutCountryIsNotAddedWhenADoubtfulYearIsAccepted()
+        {
+            csMeetMain taltania = meet();
+            using (frmEntryManager form = openEntries(out TreeList tree))
+            {
+                tree.FocusedNode = tree.FindNodeByFieldValue("SIGLAS", "*SWIMMERS*BSK");
+                using (whenShown<frmSwimmers>(swimmer =>
+                {
+                    field<TextEdit>(swimmer, "txtSwimmerName").Text = "Kari";
+                    field<TextEdit>(swimmer, "txtSwimmerFamilyName").Text = "Hansen";
+                    field<TextEdit>(swimmer, "txtSwimmerLicense").Text = "222";
+                    field<TextEdit>(swimmer, "txtSwimmerYear").Text = (DateTime.Now.Year - 2).ToString();
+                    using (new DialogAnswerer(DialogResult.Yes))
+                    {
+                        call(swimmer, "btnOk_Click_1", null, EventArgs.Empty);
+                    }
+                    swimmer.Close();
+                }))
+                {
+                    form.executeToolBarAction((int)frmEntryManager.ToolBarActions.AddSwimmer);
+                }
+                Assert.DoesNotContain(taltania.meetClubs[0].swimmersList, s => s.swimmerLicense == "222");
+            }
+        }
+
+        [Fact]
         public void SwimmerIsEnteredInAnEventAndRemovedFromIt()
         {
             csMeetMain taltania = meet();
@@ -283,6 +309,32 @@ namespace SyneLin.Tests
                     form.executeToolBarAction((int)frmEntryManager.ToolBarActions.DeleteRelay);
                 }
                 Assert.Empty(club.relaysEntryList);
+            }
+        }
+
+        [Fact]
+        public void RelayWhosePictureIsGoneOpensWithItsMembers()
+        {
+            csMeetMain taltania = meet();
+            Program.MeetManager.addEventsSession(1, 1, Program.MeetManager.swimEventsList.First(e => e.eventKey == "4X100RFRM"));
+            Program.MeetManager.reOrderEventsNumbers();
+            csMeetRelay team = new csMeetRelay { EventKey = "4X100RFRM", DisplayRelayName = "Bergen A", ClubName = "Bergen SK", RelayTiming = "E", RelayPool = "25m",
+                PictureFileName = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png") };
+            team.swimmersList.AddRange(taltania.meetClubs[0].swimmersList);
+            taltania.meetClubs[0].relaysEntryList.Add(team);
+            using (frmEntryManager form = openEntries(out TreeList tree))
+            {
+                int members = -1;
+                using (whenShown<frmRelays>(relay =>
+                {
+                    members = field<ImageListBoxControl>(relay, "listSwimmersRelay").Items.Count;
+                    relay.Close();
+                }))
+                {
+                    tree.FocusedNode = tree.FindNodeByFieldValue("SIGLAS", "*RELAYS*BSK").FirstNode;
+                    form.executeToolBarAction((int)frmEntryManager.ToolBarActions.EditRelay);
+                }
+                Assert.Equal(1, members);
             }
         }
 

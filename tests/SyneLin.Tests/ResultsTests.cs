@@ -256,6 +256,30 @@ namespace SyneLin.Tests
         }
 
         [Fact]
+        public void DsqDialogThatCannotLoadLeavesTheSwimmersNotes()
+        {
+            newMeet(1, 4);
+            using (frmRunMeet runMeet = showRunMeet())
+            {
+                TreeListNode row = csResultsManager.treeHeatRunning.Nodes[2];
+                csMeetSwimmerEvent swimmer = (csMeetSwimmerEvent)row.GetValue(0);
+                swimmer.DSQInfo.DsqList = null;
+                swimmer.DSQInfo.Notes = "Early take-off";
+                using (frmDSQ dsq = new frmDSQ())
+                {
+                    dsq.nodeSelected = row;
+                    using (new DialogAnswerer())
+                    {
+                        dsq.Show();
+                        Application.DoEvents();
+                    }
+                    press(dsq, "btnOk");
+                }
+                Assert.Equal("Early take-off", swimmer.DSQInfo.Notes);
+            }
+        }
+
+        [Fact]
         public void OfficialPrelimQualifiesTheFastestAndSeedsTheFinal()
         {
             csMeetBasicEvent prelim = newMeet(2, 4);
@@ -277,6 +301,20 @@ namespace SyneLin.Tests
                 Assert.Equal(new[] { "L12", "L23", "L13", "L21" }.OrderBy(x => x), seeded.Select(s => s.SwimmerEntered.swimmerLicense).OrderBy(x => x));
                 Assert.Equal("53.10", seeded.Single(s => s.SwimmerEntered.swimmerLicense == "L12").SwimmerEntryTime);
                 Assert.Equal("PRELIM", prelim.raceType);
+            }
+        }
+
+        [Fact]
+        public void FinalChoiceSavedWithNoFinalPickedStaysOpen()
+        {
+            using (frmSelectFinal choice = new frmSelectFinal())
+            {
+                choice.loadForm(true, true, false, false);
+                choice.Show();
+                press(choice, "btnOk");
+
+                Assert.False(choice.isOK);
+                Assert.True(choice.Visible);
             }
         }
 

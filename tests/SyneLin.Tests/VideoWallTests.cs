@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraTreeList;
 using SyneLin.DataModel;
 using SyneLin.Forms;
 using SyneLin.ViewModel;
@@ -81,6 +82,29 @@ namespace SyneLin.Tests
                 .Select(x => string.Join(",", x.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(y => y.Text.Trim()).Where(y => y.Length != 0))).ToArray();
         }
 
+        /// <summary>
+        /// The presentation list of a heat one of whose swimmers is no longer in the club's list.
+        /// </summary>
+        [Fact]
+        public void PresentationListsASwimmerMissingFromTheClub()
+        {
+            newMeet();
+            Program.MeetManager.TaltaniaMeet.meetClubs[0].swimmersList.RemoveAt(1);
+            using (frmRunMeet runMeet = new frmRunMeet())
+            {
+                runMeet.Show();
+                using (frmVideoWall wall = showWall())
+                using (DialogAnswerer answer = new DialogAnswerer())
+                using (frmVideoPresentation presentation = new frmVideoPresentation())
+                {
+                    press(runMeet, "btnShowHeat");
+                    presentation.loadForm();
+                    Assert.Empty(answer.Texts);
+                    Assert.Equal(4, ((TreeList)presentation.Controls.Find("treeMeetPreview", true).Single()).Nodes.Count);
+                }
+            }
+        }
+
         [Fact]
         public void WallShowsTheRunningHeatAndItsResultsFromTheRunMeetScreen()
         {
@@ -110,6 +134,26 @@ namespace SyneLin.Tests
 
                     wall.Close();
                     Assert.Null(csResultsManager.videoWallform);
+                }
+            }
+        }
+
+        /// <summary>
+        /// A session text, then the running heat: the heat's screen hides the session text.
+        /// </summary>
+        [Fact]
+        public void HeatShownAfterASessionTextHidesTheText()
+        {
+            newMeet();
+            using (frmRunMeet runMeet = new frmRunMeet())
+            {
+                runMeet.Show();
+                using (frmVideoWall wall = showWall())
+                {
+                    wall.setSession("Finals at 17:00");
+                    press(runMeet, "btnShowHeat");
+                    Assert.False(wall.Controls.Find("memoSession", true).Single().Visible);
+                    Assert.Equal(4, rows(wall).Length);
                 }
             }
         }

@@ -260,9 +260,10 @@ namespace SyneLin.Forms
                     txtClub.Text = freeSwimmers[0].SwimmerEntered.swimmerLicense;
                 }
 
-                if (!string.IsNullOrEmpty(swimmerData.PictureFileName))
+                if (System.IO.File.Exists(swimmerData.PictureFileName))
                 {
-                    // Image.FromFile keeps the file open until the image is disposed.
+                    // Image.FromFile keeps the file open until the image is disposed. A missing
+                    // file leaves the picture empty, and the rows below still load.
                     pictureSwimmer.Image = Image.FromFile(swimmerData.PictureFileName);
                     pictureSwimmer.SizeMode = PictureBoxSizeMode.StretchImage;
                     txtHiddenPicName.Text = swimmerData.PictureFileName;
@@ -420,6 +421,7 @@ namespace SyneLin.Forms
             }
             catch (Exception)
             {
+                treeMeetPreview.EndUnboundLoad();
                 csAppManager.Show(Strings.MEET_PROGRAM_ErrorNode, Strings.APPLICATION_CriticalError, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return null;
             }
@@ -576,7 +578,7 @@ namespace SyneLin.Forms
                 {
                     if (!logic)
                     {
-                        saveData = csAppManager.Show(Strings.ENTRIES_YearLogic, Strings.ENTRIES_Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes ? true : false;
+                        saveData &= csAppManager.Show(Strings.ENTRIES_YearLogic, Strings.ENTRIES_Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes ? true : false;
                     }
                 }
                 // Index 0 means F and any other index means M, mirroring the load in
@@ -632,8 +634,8 @@ namespace SyneLin.Forms
             {
                 // Personal data is checked, saved and pushed to the heats first. If that fails,
                 // the form stays open and no entries are processed. Event mode has no personal
-                // panel, so this step is skipped there.
-                if (!eventMode && !saveSwimmer())
+                // panel, and relay mode has no swimmer, so this step is skipped in both.
+                if (!eventMode && !relayMode && !saveSwimmer())
                 {
                     return;
                 }
