@@ -93,8 +93,8 @@ namespace SyneLin
                     {
                         for (int i = 0; i < numLanes; i++)
                         {
-                            int plnusnum = Program.MeetManager.TaltaniaMeet.meet1stLane + i;
-                            string oldlane = plnusnum.ToString();
+                            int laneNumber = Program.MeetManager.TaltaniaMeet.meet1stLane + i;
+                            string oldlane = laneNumber.ToString();
                             // The entry's own lane is skipped, so the menu never offers a move
                             // onto itself.
                             if (!oldlane.Equals(plane))
@@ -107,7 +107,7 @@ namespace SyneLin
                                 // replace; when it returns false, it is worded as a move to an
                                 // empty lane. ptoheat is whatever the lookup returned and becomes
                                 // the move target.
-                                bool found = csSwimManager.findEmptyLane(pparent, plnusnum.ToString(), ref ptoheat);
+                                bool found = csSwimManager.findEmptyLane(pparent, laneNumber.ToString(), ref ptoheat);
 
                                 if (!found)
                                 {
@@ -123,10 +123,10 @@ namespace SyneLin
                                 // The Tag carries the source node, the target node, the from lane
                                 // and the to lane. The null last argument marks a move inside the
                                 // same heat. The click handler reads this Tag back.
-                                csTreeNodes ptreenodes = new csTreeNodes(node, ptoheat, plane, plnusnum.ToString(), null);
+                                csTreeNodes ptreenodes = new csTreeNodes(node, ptoheat, plane, laneNumber.ToString(), null);
 
                                 BarButtonItem b1 = new BarButtonItem();
-                                b1.Caption = ptooltip + plnusnum.ToString();
+                                b1.Caption = ptooltip + laneNumber.ToString();
                                 b1.Tag = ptreenodes;
                                 b1.ItemClick += new ItemClickEventHandler(this.moveSwimmerToLane);
                                 b1.ImageOptions.Image = csToolbarManager.getImageTree().Images[imageindex];
@@ -142,7 +142,7 @@ namespace SyneLin
                         for (int i = 0; i < numLanes; i++)
                         {
 
-                            int plnusnum = Program.MeetManager.TaltaniaMeet.meet1stLane + i;
+                            int laneNumber = Program.MeetManager.TaltaniaMeet.meet1stLane + i;
                             // In two-side mode each lane is listed twice, LEFT and RIGHT, so 8
                             // lanes give up to 16 items. The fixed "LEFT"/"RIGHT" value goes into
                             // toSide, and the translated text is used only in the caption.
@@ -154,7 +154,7 @@ namespace SyneLin
                                 int imageindex = 0;
                                 TreeListNode ptoheat = null;
                                 bool movetolane = true;
-                                bool found = csSwimManager.findEmptyLane2Seeded(pparent, plnusnum.ToString(), lanenumside, ref ptoheat);
+                                bool found = csSwimManager.findEmptyLane2Seeded(pparent, laneNumber.ToString(), lanenumside, ref ptoheat);
 
                                 if (!found)
                                 {
@@ -167,7 +167,7 @@ namespace SyneLin
                                     ptooltip = (prelay) ? Strings.APPLICATION_ReplaceRelayInHeat : Strings.APPLICATION_ReplaceSwimmer;
                                     // The entry's own lane and side are left out only when the
                                     // lookup returned true for that slot.
-                                    if (plnusnum.ToString().Equals(plane) && psourceswimer.SwimmerSideLaneNumber.Equals(lanenumside))
+                                    if (laneNumber.ToString().Equals(plane) && psourceswimer.SwimmerSideLaneNumber.Equals(lanenumside))
                                     {
                                         movetolane = false;
                                     }
@@ -176,11 +176,11 @@ namespace SyneLin
 
                                 if (movetolane)
                                 {
-                                    csTreeNodes ptreenodes = new csTreeNodes(node, ptoheat, plane, plnusnum.ToString(), null);
+                                    csTreeNodes ptreenodes = new csTreeNodes(node, ptoheat, plane, laneNumber.ToString(), null);
                                     ptreenodes.fromSide = psourceswimer.SwimmerSideLaneNumber;
                                     ptreenodes.toSide = lanenumside;
                                     BarButtonItem b1 = new BarButtonItem();
-                                    b1.Caption = ptooltip + plnusnum.ToString()+ "-" + lanenumsidestring;
+                                    b1.Caption = ptooltip + laneNumber.ToString()+ "-" + lanenumsidestring;
                                     b1.Tag = ptreenodes;
                                     b1.ItemClick += new ItemClickEventHandler(this.moveSwimmerToLane);
                                     b1.ImageOptions.Image = csToolbarManager.getImageTree().Images[imageindex];
@@ -229,13 +229,13 @@ namespace SyneLin
                                         for (int i = 0; i < numLanes; i++)
                                         {
 
-                                            int plnusnum = Program.MeetManager.TaltaniaMeet.meet1stLane + i;
+                                            int laneNumber = Program.MeetManager.TaltaniaMeet.meet1stLane + i;
 
                                             pdata = string.Empty;
                                             int imageindex = 0;
                                             TreeListNode ptoheat = null;
 
-                                            bool found = csSwimManager.findEmptyLane(ptargethnode, plnusnum.ToString(), ref ptoheat);
+                                            bool found = csSwimManager.findEmptyLane(ptargethnode, laneNumber.ToString(), ref ptoheat);
 
                                             if (!found)
                                             {
@@ -251,12 +251,12 @@ namespace SyneLin
                                                 imageindex = csTreeMeetManager.TREE_IMAGE_MOVE_FINAL_LANE;
 
                                             }
-                                            csTreeNodes ptreenodes = new csTreeNodes(node, ptoheat, plane, plnusnum.ToString(), ptargethnode);
+                                            csTreeNodes ptreenodes = new csTreeNodes(node, ptoheat, plane, laneNumber.ToString(), ptargethnode);
 
                                             ptreenodes.fromSide = psourceswimer.SwimmerSideLaneNumber;
 
                                             BarButtonItem b1 = new BarButtonItem();
-                                            b1.Caption = ptooltip + plnusnum.ToString();
+                                            b1.Caption = ptooltip + laneNumber.ToString();
                                             // Items built at run time share the bar manager of the
                                             // toolbar button so they can be shown inside its
                                             // drop-down.
@@ -277,13 +277,13 @@ namespace SyneLin
                                             {
                                                 string lanenumside = (j==1)?"LEFT":"RIGHT";
                                                 string lanenumsidestring = (j == 1) ? Strings.HEATS_Left: Strings.HEATS_Right;
-                                                int plnusnum = Program.MeetManager.TaltaniaMeet.meet1stLane + i;
+                                                int laneNumber = Program.MeetManager.TaltaniaMeet.meet1stLane + i;
 
                                                 pdata = string.Empty;
                                                 int imageindex = 0;
                                                 TreeListNode ptoheat = null;
 
-                                                bool found = csSwimManager.findEmptyLane2Seeded(ptargethnode, plnusnum.ToString(), lanenumside, ref ptoheat);
+                                                bool found = csSwimManager.findEmptyLane2Seeded(ptargethnode, laneNumber.ToString(), lanenumside, ref ptoheat);
 
                                                 if (!found)
                                                 {
@@ -296,7 +296,7 @@ namespace SyneLin
                                                     imageindex = csTreeMeetManager.TREE_IMAGE_MOVE_FINAL_LANE;
 
                                                 }
-                                                csTreeNodes ptreenodes = new csTreeNodes(node, ptoheat, plane, plnusnum.ToString(), ptargethnode);
+                                                csTreeNodes ptreenodes = new csTreeNodes(node, ptoheat, plane, laneNumber.ToString(), ptargethnode);
 
                                                 // fromSide is copied from the entry in both layouts.
                                                 // toSide is set only when the target heat uses two
@@ -305,7 +305,7 @@ namespace SyneLin
                                                 ptreenodes.toSide = lanenumside;
 
                                                 BarButtonItem b1 = new BarButtonItem();
-                                                b1.Caption = ptooltip + plnusnum.ToString() + "-" + lanenumsidestring;
+                                                b1.Caption = ptooltip + laneNumber.ToString() + "-" + lanenumsidestring;
                                                 b1.Manager = btnStartListMoveSwimmerHeat.Manager;
                                                 b1.Tag = ptreenodes;
                                                 b1.ItemClick += new ItemClickEventHandler(this.moveSwimmerToHeat);
@@ -355,12 +355,12 @@ namespace SyneLin
                         btn = new PopupMenu();
                         for (int i = 0; i < numLanes; i++)
                         {
-                            int plnusnum = Program.MeetManager.TaltaniaMeet.meet1stLane + i;
+                            int laneNumber = Program.MeetManager.TaltaniaMeet.meet1stLane + i;
                             pdata = string.Empty;
                             int imageindex = 0;
                             TreeListNode ptoheat = null;
 
-                            bool found = csSwimManager.findEmptyLane(node, plnusnum.ToString(), ref ptoheat);
+                            bool found = csSwimManager.findEmptyLane(node, laneNumber.ToString(), ref ptoheat);
 
                             // Only lanes where the lookup returns false get an add item. Here the
                             // lane number goes in the from-lane slot and the to-lane is empty.
@@ -368,10 +368,10 @@ namespace SyneLin
                             {
                                 ptooltip = Strings.APPLICATION_AddSwimmerToLane;
                                 imageindex = csTreeMeetManager.TREE_IMAGE_MOVE_EMPTY_LANE;
-                                csTreeNodes ptreenodes = new csTreeNodes(node, null, plnusnum.ToString(), string.Empty, null);
+                                csTreeNodes ptreenodes = new csTreeNodes(node, null, laneNumber.ToString(), string.Empty, null);
 
                                 BarButtonItem b1 = new BarButtonItem();
-                                b1.Caption = ptooltip + plnusnum.ToString();
+                                b1.Caption = ptooltip + laneNumber.ToString();
                                 b1.Tag = ptreenodes;
                                 b1.ItemClick += new ItemClickEventHandler(this.addEmptyLane);
                                 b1.ImageOptions.Image = csToolbarManager.getImageTree().Images[imageindex];
