@@ -601,26 +601,26 @@ namespace SyneLin.SolriVan
                 eventName = replacedString.Substring(pos, len - "**HEAT**".Length - 1);
                 pos = replacedString.IndexOf("**HEAT**") + "**HEAT**".Length;
                 string partialEventString = replacedString.Substring(pos);
-                int pat = partialEventString.IndexOf("**LAPS**");
-                heatNumber = partialEventString.Substring(0,pat);
-                pat = partialEventString.IndexOf("**LAPS**") + "**LAPS**".Length;
-                string partialEventString1 = partialEventString.Substring(pat);
-                int swp = partialEventString1.IndexOf("**DISTANCE**");
-                swimmerType = partialEventString1.Substring(0, swp);
-                swp = partialEventString1.IndexOf("**DISTANCE**") + "**DISTANCE**".Length;
-                string partialEventString2 = partialEventString1.Substring(swp);
-                int hoot = partialEventString2.IndexOf("**SWIMMER**");
-                distance = partialEventString2.Substring(0, hoot);
-                hoot = partialEventString2.IndexOf("**SWIMMER**") + "**SWIMMER**".Length;
-                string partialEventString3 = partialEventString2.Substring(hoot);
-                int reem = partialEventString3.IndexOf("**LICENSE**");
-                swimmerName = partialEventString3.Substring(0, reem);
-                reem = partialEventString3.IndexOf("**LICENSE**") + "**LICENSE**".Length;
-                string partialEventString4 = partialEventString3.Substring(reem);
-                int wezom = partialEventString4.IndexOf("**EVENTKEY**");
-                license = partialEventString4.Substring(0, wezom);
-                wezom = partialEventString4.IndexOf("**EVENTKEY**") + "**EVENTKEY**".Length;
-                key = partialEventString4.Substring(wezom);
+                int lapsPos = partialEventString.IndexOf("**LAPS**");
+                heatNumber = partialEventString.Substring(0,lapsPos);
+                lapsPos = partialEventString.IndexOf("**LAPS**") + "**LAPS**".Length;
+                string partialEventString1 = partialEventString.Substring(lapsPos);
+                int distancePos = partialEventString1.IndexOf("**DISTANCE**");
+                swimmerType = partialEventString1.Substring(0, distancePos);
+                distancePos = partialEventString1.IndexOf("**DISTANCE**") + "**DISTANCE**".Length;
+                string partialEventString2 = partialEventString1.Substring(distancePos);
+                int swimmerPos = partialEventString2.IndexOf("**SWIMMER**");
+                distance = partialEventString2.Substring(0, swimmerPos);
+                swimmerPos = partialEventString2.IndexOf("**SWIMMER**") + "**SWIMMER**".Length;
+                string partialEventString3 = partialEventString2.Substring(swimmerPos);
+                int licensePos = partialEventString3.IndexOf("**LICENSE**");
+                swimmerName = partialEventString3.Substring(0, licensePos);
+                licensePos = partialEventString3.IndexOf("**LICENSE**") + "**LICENSE**".Length;
+                string partialEventString4 = partialEventString3.Substring(licensePos);
+                int eventKeyPos = partialEventString4.IndexOf("**EVENTKEY**");
+                license = partialEventString4.Substring(0, eventKeyPos);
+                eventKeyPos = partialEventString4.IndexOf("**EVENTKEY**") + "**EVENTKEY**".Length;
+                key = partialEventString4.Substring(eventKeyPos);
 
                 // The full command string, prefix included, is what gets sent.
                 sendCommandToAllDevices(commandToSend, false);
@@ -652,18 +652,18 @@ namespace SyneLin.SolriVan
                 meetName = replacedString.Substring(pos, len - "**DATE**".Length - 1);
                 pos = replacedString.IndexOf("**DATE**") + "**DATE**".Length;
                 string partialEventString = replacedString.Substring(pos);
-                int pat = partialEventString.IndexOf("**TIME**");
-                meetDate = partialEventString.Substring(0, pat);
-                pat = partialEventString.IndexOf("**TIME**") + "**TIME**".Length;
-                string partialEventString1 = partialEventString.Substring(pat);
-                int swp = partialEventString1.IndexOf("**DAY**");
-                time = partialEventString1.Substring(0, swp);
-                swp = partialEventString1.IndexOf("**DAY**") + "**DAY**".Length;
-                string partialEventString2 = partialEventString1.Substring(swp);
-                int hoot = partialEventString2.IndexOf("**SESSION**");
-                day = partialEventString2.Substring(0, hoot);
-                hoot = partialEventString2.IndexOf("**SESSION**") + "**SESSION**".Length;
-                session = partialEventString2.Substring(hoot);
+                int timePos = partialEventString.IndexOf("**TIME**");
+                meetDate = partialEventString.Substring(0, timePos);
+                timePos = partialEventString.IndexOf("**TIME**") + "**TIME**".Length;
+                string partialEventString1 = partialEventString.Substring(timePos);
+                int dayPos = partialEventString1.IndexOf("**DAY**");
+                time = partialEventString1.Substring(0, dayPos);
+                dayPos = partialEventString1.IndexOf("**DAY**") + "**DAY**".Length;
+                string partialEventString2 = partialEventString1.Substring(dayPos);
+                int sessionPos = partialEventString2.IndexOf("**SESSION**");
+                day = partialEventString2.Substring(0, sessionPos);
+                sessionPos = partialEventString2.IndexOf("**SESSION**") + "**SESSION**".Length;
+                session = partialEventString2.Substring(sessionPos);
 
                 return commandToSend;
             }
@@ -809,8 +809,8 @@ namespace SyneLin.SolriVan
         {
             try
             {
-                WaveFormat waveDeos = new WaveFormat(16000, 16, 1);
-                IWaveProvider aud = new RawSourceWaveStream(new NAudio.Wave.WaveFileReader("C:\\ElneLor\\mio.wav"), waveDeos); 
+                WaveFormat waveFormat = new WaveFormat(16000, 16, 1);
+                IWaveProvider aud = new RawSourceWaveStream(new NAudio.Wave.WaveFileReader("C:\\ElneLor\\mio.wav"), waveFormat); 
                 
                 WaveOut c = new WaveOut();
                 c.Init(aud);
