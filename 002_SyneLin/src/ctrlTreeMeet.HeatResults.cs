@@ -75,8 +75,8 @@ namespace SyneLin
                                     // name.
                                     if (description.Equals(String.Empty))
                                     {
-                                        String sOrdiEventLabel = evBasic.eventOrder + ". " + Program.MeetManager.getEventName(evBasic.eventKey);
-                                        nEvent.SetValue(csTreeMeetManager.TREE_ENTRIES_CAPTION, sOrdiEventLabel);
+                                        String sOrderEventLabel = evBasic.eventOrder + ". " + Program.MeetManager.getEventName(evBasic.eventKey);
+                                        nEvent.SetValue(csTreeMeetManager.TREE_ENTRIES_CAPTION, sOrderEventLabel);
                                     }
 
                                     if (addEntries)

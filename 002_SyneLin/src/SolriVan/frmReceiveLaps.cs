@@ -154,8 +154,8 @@ namespace SyneLin.SolriVan
                     var time = lap.LapTCommand.Substring(0, pos);
                     pos = pos + "**LAPS**".Length;
                     var dist = lap.LapTCommand.Substring(pos);
-                    var lapBru = csSolriVanManager.getLapTime(time);
-                    lapList.Items.Add(dist + "m " + lapBru.DisplayTime);
+                    var split = csSolriVanManager.getLapTime(time);
+                    lapList.Items.Add(dist + "m " + split.DisplayTime);
                 }
             }
             catch (Exception e)

@@ -392,14 +392,14 @@ namespace SyneLin.ViewModel
                         treeLaneUnits.Nodes[i].StateImageIndex = 4;
                     else
                     {
-                        string lainid = treeLaneUnits.Nodes[i].GetValue(2).ToString();
+                        string laneNumber = treeLaneUnits.Nodes[i].GetValue(2).ToString();
                         bool found = false;
-                        if (String.IsNullOrEmpty(lainid))
+                        if (String.IsNullOrEmpty(laneNumber))
                         {
                             treeLaneUnits.Nodes[i].StateImageIndex = 4;
                             found = true;
                         }
-                        else if (!isLaneNumberOk(lainid))
+                        else if (!isLaneNumberOk(laneNumber))
                         {
                             treeLaneUnits.Nodes[i].StateImageIndex = 2;
                             found = true;
@@ -413,8 +413,8 @@ namespace SyneLin.ViewModel
                             {
                                 if (j != i && treeLaneUnits.Nodes[j].GetValue(2) != null)
                                 {
-                                    string lainidThere = treeLaneUnits.Nodes[j].GetValue(2).ToString();
-                                    if (lainid.Equals(lainidThere))
+                                    string otherLaneNumber = treeLaneUnits.Nodes[j].GetValue(2).ToString();
+                                    if (laneNumber.Equals(otherLaneNumber))
                                     {
                                         treeLaneUnits.Nodes[i].StateImageIndex = 2;
                                         treeLaneUnits.Nodes[j].StateImageIndex = 2;
