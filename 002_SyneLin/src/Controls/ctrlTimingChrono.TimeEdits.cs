@@ -17,7 +17,7 @@ namespace SyneLin.Controls
     //     This user control implements a timing strip control for displaying a chorcometer in multi data source
     public partial class ctrlTimingChrono : XtraUserControl, csDeviceInterface
     {
-        #region CHRONOMETER METHODS - ECTRONIC MENU ACTIONS
+        #region CHRONOMETER METHODS - ELECTRONIC MENU ACTIONS
 
         /// <summary>
         /// Replaces two race timer values fro right-click menu item

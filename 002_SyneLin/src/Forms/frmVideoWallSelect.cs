@@ -81,7 +81,7 @@ namespace SyneLin.Forms
                 csAppManager.addTreeColumn(treeEntries, cont++, Strings.VIDEO_WALL_Bits, true, true, null, (int)COLS_WIDTH.bits);
                 // This hidden last column of width 0 holds the Screen object itself. viewScreen
                 // reads it through Columns.Count - 1, so it must stay last.
-                csAppManager.addTreeColumn(treeEntries, cont++, string.Empty, false, false, null, (int)0);
+                csAppManager.addTreeColumn(treeEntries, cont++, string.Empty, false, false, null, 0);
 
                 treeEntries.EndUpdate();
             }
