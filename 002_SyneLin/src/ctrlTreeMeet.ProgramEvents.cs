@@ -504,7 +504,7 @@ namespace SyneLin
                 getSelectedNode(ref day, ref session, ref isEvents,ref isEvent,ref selNode,ref isSession, ref key, ref isDay);
                 if(selNode!=null) {
                     var parentNode = selNode.ParentNode;
-                    if (origin==4)
+                    if (origin==DUPLICATE)
                     {
                         var confirm = Program.MeetManager.checkStatusDuplicateEvent(selNode.GetValue(TREE_COL_KEY).ToString());
                         if (confirm)
@@ -521,13 +521,13 @@ namespace SyneLin
                         var Question = string.Empty;
                         switch (origin)
                         {
-                            case 0:
+                            case DAY:
                                 Question = Strings.APPLICATION_DeleteDay;
                                 break;
-                            case 1:
+                            case SESSION:
                                 Question = Strings.APPLICATION_DeleteSession;
                                 break;
-                            case 3:
+                            case EVENTSINGLE:
                                 Question = Strings.APPLICATION_DeleteEvent;
                                 break;
                         }

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using SyneLin.AppActions.Common;
 using SyneLin.TranslateResources;
+using SyneLin.ViewModel;
 
 namespace SyneLin {
     /// <summary>
@@ -54,7 +55,7 @@ namespace SyneLin {
         /// </summary>
         public void executeToolBarAction(int action) {
             try {
-                // Codes 2, 4 and 7 share deleteDuplicateFromButtonClick with arguments 0, 1 and 4.
+                // Codes 2, 4 and 7 share deleteDuplicateFromButtonClick with DAY, SESSION and DUPLICATE.
                 // Code 10 reruns Load to rebuild the tree and settings. Any other code does
                 // nothing.
                 switch (action) {
@@ -65,13 +66,13 @@ namespace SyneLin {
                         ctrlTreeMeet.addDayEventClick(null, null);
                         break;
                     case 2:
-                        ctrlTreeMeet.deleteDuplicateFromButtonClick(0);
+                        ctrlTreeMeet.deleteDuplicateFromButtonClick(csTreeMeetManager.DAY);
                         break;
                     case 3:
                         ctrlTreeMeet.addSessionButton();
                         break;
                     case 4:
-                        ctrlTreeMeet.deleteDuplicateFromButtonClick(1);
+                        ctrlTreeMeet.deleteDuplicateFromButtonClick(csTreeMeetManager.SESSION);
                         break;
                     case 5:
                         ctrlTreeMeet.removeAllEvents();
@@ -80,7 +81,7 @@ namespace SyneLin {
                         ctrlTreeMeet.removeSelectedNodeFromToolBar();
                         break;
                     case 7:
-                        ctrlTreeMeet.deleteDuplicateFromButtonClick(4);
+                        ctrlTreeMeet.deleteDuplicateFromButtonClick(csTreeMeetManager.DUPLICATE);
                         break;
                     case 8:
                         ctrlTreeMeet.editSwimmerEntries();
