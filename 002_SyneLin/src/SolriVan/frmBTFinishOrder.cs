@@ -116,25 +116,20 @@ namespace SyneLin.SolriVan
                         // pushed through Invoke when the call comes from a thread other than the
                         // one that owns runningTree, and directly otherwise. Invoke blocks until
                         // the UI thread has applied them.
-                        if (csRaceControlManager.runningTree.InvokeRequired)
+                        //If we have edited the rank so will see on the race control tree
+                        Action showRank = () =>
                         {
-                            //If we have edited the rank so will see on the race control tree
-                            csSolriVanManager.raceController.Invoke(new Action(() =>
-                            {
-                                // Column 2 holds the rank and column 10 the result status. Column
-                                // 0 is set again with the same swimmer object. DSQ_Addition gets
-                                // no cell of its own.
-                                swimmerNode.SetValue(2, swimmer.Rank);
-                                swimmerNode.SetValue(10, swimmer.ResultStatus);
-                                swimmerNode.SetValue(0, swimmer);
-                            }));
-                        }
-                        else
-                        {
+                            // Column 2 holds the rank and column 10 the result status. Column
+                            // 0 is set again with the same swimmer object. DSQ_Addition gets
+                            // no cell of its own.
                             swimmerNode.SetValue(2, swimmer.Rank);
                             swimmerNode.SetValue(10, swimmer.ResultStatus);
                             swimmerNode.SetValue(0, swimmer);
-                        }
+                        };
+                        if (csRaceControlManager.runningTree.InvokeRequired)
+                            csSolriVanManager.raceController.Invoke(showRank);
+                        else
+                            showRank();
 
                     }
                 }
