@@ -61,6 +61,34 @@ namespace SyneLin.Tests
         }
 
         /// <summary>
+        /// Imports a Lenex file holding the given MEET children into a new meet file, and returns
+        /// what the import reports.
+        /// </summary>
+        private static bool importLenex(string meetBody, string meetFile)
+        {
+            string lenex = temp(".lef");
+            File.WriteAllText(lenex, "<LENEX version=\"3.0\"><MEETS><MEET name=\"Cup\" course=\"LCM\">" + meetBody + "</MEET></MEETS></LENEX>");
+            try
+            {
+                Program.MeetManager = new csMeetManager();
+                using (frmImportProgress progress = new frmImportProgress())
+                {
+                    progress.loadFormLenex(lenex, null, meetFile);
+                    return csLenexManager.importLenexProject(lenex, meetFile, new ProgressBarControl());
+                }
+            }
+            finally { File.Delete(lenex); }
+        }
+
+        [Fact]
+        public void LenexFileWhoseSessionCannotBeReadIsNotReportedImported()
+        {
+            string meetFile = temp(".swim");
+            Assert.False(importLenex("<SESSIONS><SESSION number=\"one\"><EVENTS/></SESSION></SESSIONS>", meetFile));
+            Assert.False(File.Exists(meetFile));
+        }
+
+        /// <summary>
         /// A Hytek record: each field written at its column.
         /// </summary>
         private static string record(string code, params object[] fields)

@@ -90,7 +90,7 @@ namespace SyneLin.AppActions.Import
                 // The static relay counter is reset before each import because it carries over
                 // between calls.
                 totalRelays = 0;
-                startImport(xmlFile);
+                if (!startImport(xmlFile)) { return false; }
 
                 importProgress.Position = 7;
                 importProgress.Update();
