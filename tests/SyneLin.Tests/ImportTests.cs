@@ -88,6 +88,24 @@ namespace SyneLin.Tests
             Assert.False(File.Exists(meetFile));
         }
 
+        [Fact]
+        public void LenexRelayResultKeepsTheFirstLegsReactionTime()
+        {
+            string meetFile = temp(".swim");
+            try
+            {
+                Assert.True(importLenex("<SESSIONS><SESSION number=\"1\"><EVENTS><EVENT eventid=\"1\" number=\"1\" gender=\"M\">" +
+                    "<SWIMSTYLE distance=\"100\" relaycount=\"4\" stroke=\"FREE\"/><HEATS><HEAT heatid=\"10\" number=\"1\"/></HEATS></EVENT></EVENTS></SESSION></SESSIONS>" +
+                    "<CLUBS><CLUB code=\"OSK\" name=\"Oslo SK\"><RELAYS><RELAY number=\"1\" name=\"Oslo\"><RESULTS>" +
+                    "<RESULT eventid=\"1\" heat=\"1\" lane=\"4\" swimtime=\"00:03:40.00\"><RELAYPOSITIONS>" +
+                    "<RELAYPOSITION number=\"1\" reactiontime=\"+61\"/><RELAYPOSITION number=\"2\" reactiontime=\"+25\"/>" +
+                    "</RELAYPOSITIONS></RESULT></RESULTS></RELAY></RELAYS></CLUB></CLUBS>", meetFile));
+                csMeetBasicEvent relayEvent = Program.MeetManager.getEventInternalId("1");
+                Assert.Equal(610, Assert.Single(Assert.Single(relayEvent.HeatsList).SwimmersHeatList).ReactionTimeMilliSeconds);
+            }
+            finally { File.Delete(meetFile); }
+        }
+
         /// <summary>
         /// A Hytek record: each field written at its column.
         /// </summary>

@@ -1023,11 +1023,14 @@ namespace SyneLin.AppActions.Import
 
                                 //Reaction TIME
                                 relayReactionTime = relayReactionTime.Replace("+", string.Empty);
-                                // Each relay position writes the same fields, so the value from
-                                // the last parsed position is the one kept. A missing or
-                                // non-numeric value gives int.MinValue.
-                                swimmerEvent.ReactionTimeMilliSeconds = int.TryParse(relayReactionTime, out int reactionParsed) ? int.Parse(relayReactionTime) : int.MinValue;
-                                swimmerEvent.ReactionTime = csResultsManager.convertTimeFromMilliseconds(swimmerEvent.ReactionTimeMilliSeconds);
+                                // The team's reaction is the first leg's, in hundredths as for
+                                // individual results. Later legs carry their takeover, and a
+                                // missing value keeps the result's own reaction time.
+                                if (relayPosition.Equals("1") && int.TryParse(relayReactionTime, out int reactionParsed))
+                                {
+                                    swimmerEvent.ReactionTimeMilliSeconds = (reactionParsed * 10);
+                                    swimmerEvent.ReactionTime = csResultsManager.convertTimeFromMilliseconds(swimmerEvent.ReactionTimeMilliSeconds);
+                                }
 
                                 //Get Athlete
                                 csMeetSwimmer athlete = csEntryManager.getSwimmerByID(relayAthlete);
