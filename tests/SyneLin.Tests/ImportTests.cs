@@ -106,6 +106,12 @@ namespace SyneLin.Tests
             finally { File.Delete(meetFile); }
         }
 
+        [Fact]
+        public void CountryListFindsMonacoByItsLenexCode()
+        {
+            Assert.Equal("Monaco", new csCountryList().allCountries.Find(c => c.Three_letter_code == "MON")?.Name);
+        }
+
         /// <summary>
         /// A Hytek record: each field written at its column.
         /// </summary>

@@ -175,7 +175,7 @@ namespace SyneLin.DataModel
             new csCountry( "Africa","AF","Mauritania","MR","MRT",478 ),
             new csCountry( "Africa","AF","Mauritius","MU","MUS",480 ),
             new csCountry( "North America","NA","Mexico, United Mexican States","MX","MEX",484 ),
-            new csCountry( "Europe","EU","Monaco","MC","MCO",492 ),
+            new csCountry( "Europe","EU","Monaco","MC","MON",492 ),
             new csCountry( "Asia","AS","Mongolia","MN","MNG",496 ),
             new csCountry( "Europe","EU","Moldova","MD","MDA",498 ),
             new csCountry( "Europe","EU","Montenegro","ME","MNE",499 ),
