@@ -61,6 +61,58 @@ namespace SyneLin.Tests
         }
 
         /// <summary>
+        /// Imports a Lenex file holding the given MEET children into a new meet file, and returns
+        /// what the import reports.
+        /// </summary>
+        private static bool importLenex(string meetBody, string meetFile)
+        {
+            string lenex = temp(".lef");
+            File.WriteAllText(lenex, "<LENEX version=\"3.0\"><MEETS><MEET name=\"Cup\" course=\"LCM\">" + meetBody + "</MEET></MEETS></LENEX>");
+            try
+            {
+                Program.MeetManager = new csMeetManager();
+                using (frmImportProgress progress = new frmImportProgress())
+                {
+                    progress.loadFormLenex(lenex, null, meetFile);
+                    return csLenexManager.importLenexProject(lenex, meetFile, new ProgressBarControl());
+                }
+            }
+            finally { File.Delete(lenex); }
+        }
+
+        [Fact]
+        public void LenexFileWhoseSessionCannotBeReadIsNotReportedImported()
+        {
+            string meetFile = temp(".swim");
+            Assert.False(importLenex("<SESSIONS><SESSION number=\"one\"><EVENTS/></SESSION></SESSIONS>", meetFile));
+            Assert.False(File.Exists(meetFile));
+        }
+
+        [Fact]
+        public void LenexRelayResultKeepsTheFirstLegsReactionTime()
+        {
+            string meetFile = temp(".swim");
+            try
+            {
+                Assert.True(importLenex("<SESSIONS><SESSION number=\"1\"><EVENTS><EVENT eventid=\"1\" number=\"1\" gender=\"M\">" +
+                    "<SWIMSTYLE distance=\"100\" relaycount=\"4\" stroke=\"FREE\"/><HEATS><HEAT heatid=\"10\" number=\"1\"/></HEATS></EVENT></EVENTS></SESSION></SESSIONS>" +
+                    "<CLUBS><CLUB code=\"OSK\" name=\"Oslo SK\"><RELAYS><RELAY number=\"1\" name=\"Oslo\"><RESULTS>" +
+                    "<RESULT eventid=\"1\" heat=\"1\" lane=\"4\" swimtime=\"00:03:40.00\"><RELAYPOSITIONS>" +
+                    "<RELAYPOSITION number=\"1\" reactiontime=\"+61\"/><RELAYPOSITION number=\"2\" reactiontime=\"+25\"/>" +
+                    "</RELAYPOSITIONS></RESULT></RESULTS></RELAY></RELAYS></CLUB></CLUBS>", meetFile));
+                csMeetBasicEvent relayEvent = Program.MeetManager.getEventInternalId("1");
+                Assert.Equal(610, Assert.Single(Assert.Single(relayEvent.HeatsList).SwimmersHeatList).ReactionTimeMilliSeconds);
+            }
+            finally { File.Delete(meetFile); }
+        }
+
+        [Fact]
+        public void CountryListFindsMonacoByItsLenexCode()
+        {
+            Assert.Equal("Monaco", new csCountryList().allCountries.Find(c => c.Three_letter_code == "MON")?.Name);
+        }
+
+        /// <summary>
         /// A Hytek record: each field written at its column.
         /// </summary>
         private static string record(string code, params object[] fields)
