@@ -1185,7 +1185,7 @@ namespace SyneLin.AppActions.Export
         {
             try
             {
-                switch (Program.MeetManager.TaltaniaMeet.meetpoolLength)
+                switch (Program.MeetManager.TaltaniaMeet.meetpoolTouchpads)
                 {
                     case "ONE_SIDE": return 1;
                     case "TWO_SIDES": return 2;
