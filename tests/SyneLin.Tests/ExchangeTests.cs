@@ -263,6 +263,30 @@ namespace SyneLin.Tests
         }
 
         [Fact]
+        public void SplashExportWritesTheMeetsTouchpadsAndHandTiming()
+        {
+            string database = splashDatabase(), meetFile = temp(".swim"), target = temp(".mdb");
+            try
+            {
+                Assert.True(importSplash(database, meetFile));
+                csMeetMain meet = Program.MeetManager.TaltaniaMeet;
+                meet.meetpoolTouchpads = "TWO_SIDES";
+                meet.meetpoolTiming = "M";
+
+                export((int)importTypes.Splash, target);
+
+                Assert.Equal(2, scalar(target, "SELECT MIN(TOUCHPADMODE) FROM SWIMSESSION"));
+                Assert.Equal(2, scalar(target, "SELECT MIN(TIMING) FROM SWIMSESSION"));
+            }
+            finally
+            {
+                File.Delete(database);
+                File.Delete(meetFile);
+                File.Delete(target);
+            }
+        }
+
+        [Fact]
         public void ExportNeedsASavedMeetAndAnOmegaFolderThatExists()
         {
             Program.MeetManager = new csMeetManager();

@@ -1202,7 +1202,7 @@ namespace SyneLin.AppActions.Export
         {
             try
             {
-                switch (Program.MeetManager.TaltaniaMeet.meetpoolLength)
+                switch (Program.MeetManager.TaltaniaMeet.meetpoolTiming)
                 {
                     case "E": return 1;
                     case "M": return 2;
