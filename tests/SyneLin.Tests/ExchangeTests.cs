@@ -272,11 +272,13 @@ namespace SyneLin.Tests
                 csMeetMain meet = Program.MeetManager.TaltaniaMeet;
                 meet.meetpoolTouchpads = "TWO_SIDES";
                 meet.meetpoolTiming = "M";
+                meet.meetClubs[0].swimmersList.Single(s => s.swimmerFamilyName == "Berg").swimmerEntriesList[0].SwimmerTiming = "M";
 
                 export((int)importTypes.Splash, target);
 
                 Assert.Equal(2, scalar(target, "SELECT MIN(TOUCHPADMODE) FROM SWIMSESSION"));
                 Assert.Equal(2, scalar(target, "SELECT MIN(TIMING) FROM SWIMSESSION"));
+                Assert.Equal(258, scalar(target, "SELECT ENTRYCOURSE FROM SWIMRESULT WHERE ENTRYTIME = 62000"));
             }
             finally
             {

@@ -229,7 +229,9 @@ namespace SyneLin.AppActions.Export
                 }
                 else
                 {
-                    sql = sql.Replace("*ENTRYCOURSE", getSplashCourse(swimmerEvent.SwimmerEntryPool).ToString());
+                    // A hand-timed entry adds 256 to the course code (258 is 25m by hand), as the
+                    // Splash import reads it back.
+                    sql = sql.Replace("*ENTRYCOURSE", (getSplashCourse(swimmerEvent.SwimmerEntryPool) + ("M".Equals(swimmerEvent.SwimmerTiming) ? 256 : 0)).ToString());
                 }
                 if (string.IsNullOrEmpty(swimmerEvent.SwimmerEntryDate))
                 {
@@ -410,7 +412,7 @@ namespace SyneLin.AppActions.Export
                 }
                 else
                 {
-                    sql = sql.Replace("*ENTRYCOURSE", getSplashCourse(relay.RelayPool).ToString());
+                    sql = sql.Replace("*ENTRYCOURSE", (getSplashCourse(relay.RelayPool) + ("M".Equals(relay.RelayTiming) ? 256 : 0)).ToString());
                 }
                 if (string.IsNullOrEmpty(relay.RelayEntryDate))
                 {
