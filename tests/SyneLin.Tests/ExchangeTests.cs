@@ -289,6 +289,30 @@ namespace SyneLin.Tests
         }
 
         [Fact]
+        public void SplashExportedAgainKeepsTheResultOfALaneWithoutAnEntry()
+        {
+            string database = splashDatabase(), meetFile = temp(".swim"), target = temp(".mdb"), again = temp(".mdb");
+            try
+            {
+                Assert.True(importSplash(database, meetFile));
+                // Berg's lane now has no entry of its own, as the lanes of a final have none.
+                Program.MeetManager.TaltaniaMeet.meetClubs[0].swimmersList.Single(s => s.swimmerFamilyName == "Berg").swimmerEntriesList.Clear();
+
+                export((int)importTypes.Splash, target);
+                export((int)importTypes.Splash, again);
+
+                Assert.Equal(1, scalar(again, "SELECT COUNT(1) FROM SWIMRESULT WHERE SWIMTIME = 61000 AND LANE = 4"));
+            }
+            finally
+            {
+                File.Delete(database);
+                File.Delete(meetFile);
+                File.Delete(target);
+                File.Delete(again);
+            }
+        }
+
+        [Fact]
         public void ExportNeedsASavedMeetAndAnOmegaFolderThatExists()
         {
             Program.MeetManager = new csMeetManager();

@@ -87,6 +87,13 @@ namespace SyneLin.AppActions.Export
                 relayID = 1000;
                 heatId = 1000;
                 sessionNumber = 0;
+                // The ids an earlier export left on the heat lanes (and that a final copies from
+                // its heats) are cleared too, or insertDataHeat would write no row for a lane
+                // without an entry and update another entry's row with its result.
+                foreach (csMeetSwimmerEvent lane in Program.MeetManager.TaltaniaMeet.meetDaysList.SelectMany(x => x.daySessionList).SelectMany(x => x.sessionEventList).SelectMany(x => x.HeatsList).SelectMany(x => x.SwimmersHeatList))
+                {
+                    lane.ExportSplashID = int.MinValue;
+                }
                 if (insertMeetProgram ())
                 {
                     if (insertClubs ())
