@@ -87,6 +87,13 @@ namespace SyneLin.AppActions.Export
                 relayID = 1000;
                 heatId = 1000;
                 sessionNumber = 0;
+                // The ids an earlier export left on the heat lanes (and that a final copies from
+                // its heats) are cleared too, or insertDataHeat would write no row for a lane
+                // without an entry and update another entry's row with its result.
+                foreach (csMeetSwimmerEvent lane in Program.MeetManager.TaltaniaMeet.meetDaysList.SelectMany(x => x.daySessionList).SelectMany(x => x.sessionEventList).SelectMany(x => x.HeatsList).SelectMany(x => x.SwimmersHeatList))
+                {
+                    lane.ExportSplashID = int.MinValue;
+                }
                 if (insertMeetProgram ())
                 {
                     if (insertClubs ())
@@ -229,7 +236,9 @@ namespace SyneLin.AppActions.Export
                 }
                 else
                 {
-                    sql = sql.Replace("*ENTRYCOURSE", getSplashCourse(swimmerEvent.SwimmerEntryPool).ToString());
+                    // A hand-timed entry adds 256 to the course code (258 is 25m by hand), as the
+                    // Splash import reads it back.
+                    sql = sql.Replace("*ENTRYCOURSE", (getSplashCourse(swimmerEvent.SwimmerEntryPool) + ("M".Equals(swimmerEvent.SwimmerTiming) ? 256 : 0)).ToString());
                 }
                 if (string.IsNullOrEmpty(swimmerEvent.SwimmerEntryDate))
                 {
@@ -410,7 +419,7 @@ namespace SyneLin.AppActions.Export
                 }
                 else
                 {
-                    sql = sql.Replace("*ENTRYCOURSE", getSplashCourse(relay.RelayPool).ToString());
+                    sql = sql.Replace("*ENTRYCOURSE", (getSplashCourse(relay.RelayPool) + ("M".Equals(relay.RelayTiming) ? 256 : 0)).ToString());
                 }
                 if (string.IsNullOrEmpty(relay.RelayEntryDate))
                 {
@@ -1185,7 +1194,7 @@ namespace SyneLin.AppActions.Export
         {
             try
             {
-                switch (Program.MeetManager.TaltaniaMeet.meetpoolLength)
+                switch (Program.MeetManager.TaltaniaMeet.meetpoolTouchpads)
                 {
                     case "ONE_SIDE": return 1;
                     case "TWO_SIDES": return 2;
@@ -1202,7 +1211,7 @@ namespace SyneLin.AppActions.Export
         {
             try
             {
-                switch (Program.MeetManager.TaltaniaMeet.meetpoolLength)
+                switch (Program.MeetManager.TaltaniaMeet.meetpoolTiming)
                 {
                     case "E": return 1;
                     case "M": return 2;
