@@ -116,6 +116,40 @@ namespace SyneLin.Tests
         }
 
         [Fact]
+        public void StarterCommandsWithAudioOnReadTheAudioUnit()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            Windows.Networking.Sockets.StreamSocket socket = new Windows.Networking.Sockets.StreamSocket();
+            socket.ConnectAsync(new Windows.Networking.HostName("127.0.0.1"), ((IPEndPoint)listener.LocalEndpoint).Port.ToString()).GetAwaiter().GetResult();
+            frmBTSettings form = new frmBTSettings { isAudioON = true };
+            try
+            {
+                using (TcpClient unit = listener.AcceptTcpClient())
+                {
+                    ctrlBluetoothTiming control = (ctrlBluetoothTiming)field(form, "ctrlBluetoothTiming1");
+                    csBTLaneUnit laneUnit = new csBTLaneUnit { deviceName = "STARTER UNIT" };
+                    laneUnit.CommSettings.isAudioChannel = true;
+                    laneUnit.AudioSettings.chatReader = new Windows.Storage.Streams.DataReader(socket.InputStream) { InputStreamOptions = Windows.Storage.Streams.InputStreamOptions.Partial };
+                    ((TreeList)field(control, "treeLaneUnits")).AppendNode(new object[] { laneUnit, laneUnit.deviceName, true }, null);
+
+                    control.setStarterCommands(csSolriVanConstants.COMMAND_SET_WHISTLE);
+                    unitStream = unit.GetStream();
+                    unitSends("OK_LANE<");
+                    wait(500);
+
+                    Assert.Contains("RECEIVED:OK_LANE", laneUnit.ConversationLogList.Select(l => l.logMessage));
+                }
+            }
+            finally
+            {
+                form.Dispose();
+                socket.Dispose();
+                listener.Stop();
+            }
+        }
+
+        [Fact]
         public void TurnSideTouchFillsTheTurnSideLap()
         {
             Program.MeetManager = new csMeetManager();

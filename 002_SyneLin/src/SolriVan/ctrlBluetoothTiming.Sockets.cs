@@ -2203,7 +2203,7 @@ namespace SyneLin.SolriVan
 
         /// <summary>
         /// Does nothing while mainForm.isAudioON is false. Otherwise it keeps reading from the
-        /// audio reader of the first active child unit with CommSettings.isAudioChannel, and only
+        /// audio reader of the first active unit with CommSettings.isAudioChannel, and only
         /// an exception stops it.
         /// </summary>
         public async void setStarterCommands(string command)
@@ -2216,7 +2216,7 @@ namespace SyneLin.SolriVan
 
                 // With no matching node, node stays null and the Device access below throws into
                 // the catch. A null Active value fails the bool cast the same way.
-                TreeListNode node = treeLaneUnits.Nodes.ToList<TreeListNode>().Where(node_i => node_i.ParentNode != null && node_i.GetValue((int)eNodeFields.Device) != null
+                TreeListNode node = treeLaneUnits.Nodes.ToList<TreeListNode>().Where(node_i => node_i.GetValue((int)eNodeFields.Device) != null
                 && (bool)node_i.GetValue((int)eNodeFields.Active) && ((csBTLaneUnit)node_i.GetValue((int)eNodeFields.Device)).CommSettings.isAudioChannel)
                     .FirstOrDefault();
 
