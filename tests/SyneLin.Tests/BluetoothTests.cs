@@ -150,6 +150,42 @@ namespace SyneLin.Tests
         }
 
         [Fact]
+        public void StopAndListStartReachTheLaneUnit()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Parse("127.0.0.2"), 0);
+            listener.Start();
+            Windows.Networking.Sockets.StreamSocket socket = new Windows.Networking.Sockets.StreamSocket();
+            socket.ConnectAsync(new Windows.Networking.HostName("127.0.0.2"), ((IPEndPoint)listener.LocalEndpoint).Port.ToString()).GetAwaiter().GetResult();
+            ctrlBluetoothTiming control = new ctrlBluetoothTiming();
+            try
+            {
+                using (TcpClient unit = listener.AcceptTcpClient())
+                {
+                    csBTLaneUnit laneUnit = new csBTLaneUnit { deviceName = "LANE UNIT 3" };
+                    laneUnit.CommSettings.chatSocket = socket;
+                    laneUnit.CommSettings.chatWriter = new Windows.Storage.Streams.DataWriter(socket.OutputStream);
+                    ((TreeList)field(control, "treeLaneUnits")).AppendNode(new object[] { laneUnit, laneUnit.deviceName, true }, null);
+
+                    control.sendCommandToAllDevices("STOP", false);
+                    wait(300);
+                    call(control, "sendStartRacebyList", "START<");
+                    wait(300);
+                    byte[] buffer = new byte[4096];
+                    string text = Encoding.UTF8.GetString(buffer, 0, unit.Available > 0 ? unit.GetStream().Read(buffer, 0, buffer.Length) : 0);
+
+                    Assert.Contains("STOP", text);
+                    Assert.Contains("START", text);
+                }
+            }
+            finally
+            {
+                control.Dispose();
+                socket.Dispose();
+                listener.Stop();
+            }
+        }
+
+        [Fact]
         public void TurnSideTouchFillsTheTurnSideLap()
         {
             Program.MeetManager = new csMeetManager();

@@ -658,7 +658,7 @@ namespace SyneLin.SolriVan
 
         /// <summary>
         /// With directCommand, writes to top-level nodes through their comm writers and awaits each
-        /// store. Otherwise only child nodes get the command, through sendCommandToDevice.
+        /// store. Otherwise every node gets the command, through sendCommandToDevice.
         /// </summary>
         public async void sendCommandToAllDevices(string command, bool directCommand = false)
         {
@@ -700,11 +700,9 @@ namespace SyneLin.SolriVan
 
             foreach (TreeListNode node in nodes)
             {
-                if (node.ParentNode == null) continue;
-
                 sendCommandToDevice(node, command);
 
-                // Waits 500 ms per child node, so 8 lanes take 4 s without blocking the thread.
+                // Waits 500 ms per node, so 8 lanes take 4 s without blocking the thread.
                 // The sends themselves are not awaited.
                 await Task.Delay(500);
             }
@@ -2278,7 +2276,7 @@ namespace SyneLin.SolriVan
         }
 
         /// <summary>
-        /// Sends the command, with '&lt;' removed, to each child node's unit in turn. It skips
+        /// Sends the command, with '&lt;' removed, to each node's unit in turn. It skips
         /// units without a socket and writer, and units whose remote address text is 127.0.0.1.
         /// </summary>
         private async void sendStartRacebyList(string command)
@@ -2298,8 +2296,6 @@ namespace SyneLin.SolriVan
 
                 foreach (TreeListNode node in treeLaneUnits.Nodes)
                 {
-                    if (node.ParentNode == null) continue;
-
                     // A node without a csBTLaneUnit throws here and ends the loop for all later
                     // nodes.
                     Windows.Networking.Sockets.StreamSocket socket = (node.GetValue((int)eNodeFields.Device) as csBTLaneUnit).CommSettings.chatSocket;
