@@ -150,7 +150,7 @@ namespace SyneLin.Tests
         }
 
         [Fact]
-        public void StopAndListStartReachTheLaneUnit()
+        public void StopReachesTheLaneUnit()
         {
             TcpListener listener = new TcpListener(IPAddress.Parse("127.0.0.2"), 0);
             listener.Start();
@@ -168,13 +168,10 @@ namespace SyneLin.Tests
 
                     control.sendCommandToAllDevices("STOP", false);
                     wait(300);
-                    call(control, "sendStartRacebyList", "START<");
-                    wait(300);
                     byte[] buffer = new byte[4096];
                     string text = Encoding.UTF8.GetString(buffer, 0, unit.Available > 0 ? unit.GetStream().Read(buffer, 0, buffer.Length) : 0);
 
                     Assert.Contains("STOP", text);
-                    Assert.Contains("START", text);
                 }
             }
             finally

@@ -2276,7 +2276,7 @@ namespace SyneLin.SolriVan
         }
 
         /// <summary>
-        /// Sends the command, with '&lt;' removed, to each node's unit in turn. It skips
+        /// Sends the command, with '&lt;' removed, to each child node's unit in turn. It skips
         /// units without a socket and writer, and units whose remote address text is 127.0.0.1.
         /// </summary>
         private async void sendStartRacebyList(string command)
@@ -2296,6 +2296,8 @@ namespace SyneLin.SolriVan
 
                 foreach (TreeListNode node in treeLaneUnits.Nodes)
                 {
+                    if (node.ParentNode == null) continue;
+
                     // A node without a csBTLaneUnit throws here and ends the loop for all later
                     // nodes.
                     Windows.Networking.Sockets.StreamSocket socket = (node.GetValue((int)eNodeFields.Device) as csBTLaneUnit).CommSettings.chatSocket;
