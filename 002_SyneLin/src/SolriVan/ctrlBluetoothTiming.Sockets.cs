@@ -658,7 +658,7 @@ namespace SyneLin.SolriVan
 
         /// <summary>
         /// With directCommand, writes to top-level nodes through their comm writers and awaits each
-        /// store. Otherwise only child nodes get the command, through sendCommandToDevice.
+        /// store. Otherwise every node gets the command, through sendCommandToDevice.
         /// </summary>
         public async void sendCommandToAllDevices(string command, bool directCommand = false)
         {
@@ -700,11 +700,9 @@ namespace SyneLin.SolriVan
 
             foreach (TreeListNode node in nodes)
             {
-                if (node.ParentNode == null) continue;
-
                 sendCommandToDevice(node, command);
 
-                // Waits 500 ms per child node, so 8 lanes take 4 s without blocking the thread.
+                // Waits 500 ms per node, so 8 lanes take 4 s without blocking the thread.
                 // The sends themselves are not awaited.
                 await Task.Delay(500);
             }
@@ -2203,7 +2201,7 @@ namespace SyneLin.SolriVan
 
         /// <summary>
         /// Does nothing while mainForm.isAudioON is false. Otherwise it keeps reading from the
-        /// audio reader of the first active child unit with CommSettings.isAudioChannel, and only
+        /// audio reader of the first active unit with CommSettings.isAudioChannel, and only
         /// an exception stops it.
         /// </summary>
         public async void setStarterCommands(string command)
@@ -2216,7 +2214,7 @@ namespace SyneLin.SolriVan
 
                 // With no matching node, node stays null and the Device access below throws into
                 // the catch. A null Active value fails the bool cast the same way.
-                TreeListNode node = treeLaneUnits.Nodes.ToList<TreeListNode>().Where(node_i => node_i.ParentNode != null && node_i.GetValue((int)eNodeFields.Device) != null
+                TreeListNode node = treeLaneUnits.Nodes.ToList<TreeListNode>().Where(node_i => node_i.GetValue((int)eNodeFields.Device) != null
                 && (bool)node_i.GetValue((int)eNodeFields.Active) && ((csBTLaneUnit)node_i.GetValue((int)eNodeFields.Device)).CommSettings.isAudioChannel)
                     .FirstOrDefault();
 
