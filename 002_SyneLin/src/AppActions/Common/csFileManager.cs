@@ -79,15 +79,14 @@ namespace SyneLin.AppActions.Common
             {
                 if (File.Exists(fileName))
                 {
-                    FileStream fs = new FileStream(fileName, FileMode.Open);
-                    GZipStream stream = new GZipStream(fs, CompressionMode.Decompress);
+                    csMeetMain taltaniaMeetLocal;
+                    using (FileStream fs = new FileStream(fileName, FileMode.Open))
+                    using (GZipStream stream = new GZipStream(fs, CompressionMode.Decompress))
+                    {
+                        BinaryFormatter bf = new BinaryFormatter();
 
-                    BinaryFormatter bf = new BinaryFormatter();
-
-                    csMeetMain taltaniaMeetLocal = (csMeetMain)bf.Deserialize(stream);
-
-                    stream.Close();
-                    fs.Close();
+                        taltaniaMeetLocal = (csMeetMain)bf.Deserialize(stream);
+                    }
 
                     csToolbarManager.forceCloseMeet();
                     Program.MeetManager.TaltaniaMeet = taltaniaMeetLocal;
