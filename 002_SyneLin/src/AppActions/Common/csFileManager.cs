@@ -1,8 +1,12 @@
 using SyneLin.DataModel;
 using SyneLin.ViewModel;
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.IO.Compression;
+using System.Linq;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using System.Xml;
@@ -84,6 +88,7 @@ namespace SyneLin.AppActions.Common
                     using (GZipStream stream = new GZipStream(fs, CompressionMode.Decompress))
                     {
                         BinaryFormatter bf = new BinaryFormatter();
+                        bf.Binder = new MeetFileBinder();
 
                         taltaniaMeetLocal = (csMeetMain)bf.Deserialize(stream);
                     }
@@ -177,6 +182,37 @@ namespace SyneLin.AppActions.Common
             {
                 csScreenLoadManager.Hide();
                 return false;
+            }
+        }
+
+        /// <summary>
+        /// A binary meet file may hold only the types a saved meet holds: the program's own, their
+        /// lists and plain values. Any other type refuses the file before it is made.
+        /// </summary>
+        private class MeetFileBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName, true);
+                if (!isMeetType(type))
+                {
+                    throw new SerializationException(typeName);
+                }
+                return type;
+            }
+
+            private static bool isMeetType(Type type)
+            {
+                if (type.IsArray)
+                {
+                    return isMeetType(type.GetElementType());
+                }
+                if (type.IsGenericType)
+                {
+                    Type generic = type.GetGenericTypeDefinition();
+                    return (generic == typeof(List<>) || generic == typeof(BindingList<>)) && type.GetGenericArguments().All(isMeetType);
+                }
+                return type.Assembly == typeof(csMeetMain).Assembly || type.IsPrimitive || type == typeof(string) || type == typeof(DateTime) || type == typeof(TimeSpan);
             }
         }
     }
