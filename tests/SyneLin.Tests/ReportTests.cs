@@ -283,6 +283,16 @@ namespace SyneLin.Tests
         }
 
         [Fact]
+        public void FinaPointsOfASwimmerWithoutTimeAreNone()
+        {
+            smallMeet().HeatsList[0].SwimmersHeatList.Single().SwimmerResultTimeMilliSeconds = 0;
+            csReportsStats points = new csReportsStats();
+
+            // 459 + 415 and nothing for Lars Vik.
+            Assert.Equal(874, csReportsManager.getTeamsFINAPoints(ref points)[0].ReportStats.FinaTotalPoints);
+        }
+
+        [Fact]
         public void FinaPointsOfSwimmersListTheBestFirst()
         {
             smallMeet();

@@ -57,8 +57,8 @@ namespace SyneLin.AppActions.Meet
                 float TimeRecordFina = mainRecord.EventsRecordsList.Find(x => x.eventKey.Equals(eventToSearch)).RecordsList.Find(x => x.Type.Equals("WR")).TimeMilliSeconds / 1000f; 
                 // Points are 1000 times the cube of record time over result time, e.g. a 50.00 s
                 // record and a 55.00 s swim give 1000 x 0.909^3, which is 751 after truncation to
-                // int.
-                swimmer.FinaPoints = (int)(1000 * Math.Pow((TimeRecordFina / TimeEvent), 3));
+                // int. A result without time (0 ms) gives 0 points.
+                swimmer.FinaPoints = TimeEvent > 0 ? (int)(1000 * Math.Pow((TimeRecordFina / TimeEvent), 3)) : 0;
             }
             catch (Exception)
             {
