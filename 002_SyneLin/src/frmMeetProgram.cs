@@ -36,6 +36,8 @@ namespace SyneLin {
                 groupSettings.Text = Strings.MEET_PROGRAM_MeetSettings;
                 csScreenLoadManager.Hide();
             } catch (Exception ex) {
+                csScreenLoadManager.Hide();
+                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
