@@ -69,10 +69,6 @@ namespace SyneLin
                         comboDays.SelectedItem = dayKeyReplaced;
                         comboSessions.SelectedItem = string.Empty;
                         uncheckEventSelectedList();
-                        // Without a rebuild, the walk only has to find the selected node, so it
-                        // stops at the first match; a rebuild must visit every node.
-                        if (!remakeMemoryTree)
-                            break;
                     }
 
                     for (int j = 0; j < treeMeetPreview.Nodes[i].Nodes.Count; j++)
@@ -92,9 +88,6 @@ namespace SyneLin
                             comboDays.SelectedItem = dayKeyReplaced;
                             comboSessions.SelectedItem = sessionKeyFullParsed;
                             checkEventsTreeListBox(dayKeyReplaced, sessionKeyFullParsed);
-
-                            if (!remakeMemoryTree)
-                                break;
                         }
 
                         for (int z = 0; z < treeMeetPreview.Nodes[i].Nodes[j].Nodes.Count; z++)
@@ -213,7 +206,16 @@ namespace SyneLin
                                 }
                             }
                         }
+
+                        if (!remakeMemoryTree && treeMeetPreview.Nodes[i].Nodes[j].Selected)
+                            break;
                     }
+
+                    // Without a rebuild, the walk only has to find the selected node, so it stops
+                    // once a selected day or session has had its events counted; a rebuild must
+                    // visit every node.
+                    if (!remakeMemoryTree && treeMeetPreview.Nodes[i].Selected)
+                        break;
                 }
 
                 // Editor setup happens only in locate mode; a rebuild leaves columns and the event

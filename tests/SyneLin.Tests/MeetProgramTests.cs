@@ -215,6 +215,20 @@ namespace SyneLin.Tests
         }
 
         [Fact]
+        public void SelectingADayOrSessionShowsItsNumberOfEvents()
+        {
+            meet();
+            using (frmMeetProgram form = openProgram(out TreeList tree))
+            {
+                TextEdit count = field<TextEdit>(field<ctrlTreeMeet>(form, "ctrlTreeMeet"), "txtNumberEvents");
+                tree.FocusedNode = tree.FindNodeByFieldValue("SIGLAS", "DAY1treeSESSIONKey1");
+                Assert.Equal("2", count.Text);
+                tree.FocusedNode = tree.FindNodeByFieldValue("SIGLAS", "DAY1");
+                Assert.Equal("2", count.Text);
+            }
+        }
+
+        [Fact]
         public void SessionEventsAreAddedDuplicatedMovedAndRemoved()
         {
             csMeetMain taltania = meet();
