@@ -278,6 +278,10 @@ namespace SyneLin
                 this.treeMeetPreview.CellValueChanged += new DevExpress.XtraTreeList.CellValueChangedEventHandler(this.treeMeetPreview_CellValueChanged);
                 comboDays.SelectedIndexChanged += new System.EventHandler(this.comboDays_SelectedIndexChanged);
                 comboSessions.SelectedIndexChanged += new System.EventHandler(this.comboSessions_SelectedIndexChanged);
+                // A failed rebuild has already cleared the day list, so the failure is passed on:
+                // the callers then neither renumber nor reload the tree from the partial meet.
+                if (remakeMemoryTree)
+                    throw;
             }
         }
 
