@@ -154,10 +154,13 @@ namespace SyneLin
 
                                 if (remakeMemoryTree)
                                 {
-                                    csMeetBasicEvent eventInfo = new csMeetBasicEvent(string.Empty, string.Empty, string.Empty, string.Empty, @event);
+                                    // The node's own event is kept, so what the tree does not
+                                    // show (heats, Splash id, duration, seeding) survives the
+                                    // rebuild; only a node without one gets a new event.
+                                    csMeetBasicEvent eventInfo = treeMeetPreview.Nodes[i].Nodes[j].Nodes[z].Nodes[k].GetValue(csTreeMeetManager.TREE_OBJECTDATA) as csMeetBasicEvent ?? new csMeetBasicEvent(string.Empty, string.Empty, string.Empty, string.Empty, @event);
                                     string eventTool = treeMeetPreview.Nodes[i].Nodes[j].Nodes[z].Nodes[k].GetValue(csTreeMeetManager.TREE_COL_INTERNAL_ID).ToString();
 
-                                    // An empty internal id leaves eventIdInternal at its default;
+                                    // An empty internal id leaves eventIdInternal as it is;
                                     // a non-numeric one throws and aborts the whole walk.
                                     if (!eventTool.Equals(string.Empty))
                                         eventInfo.eventIdInternal = int.Parse(eventTool);

@@ -229,6 +229,19 @@ namespace SyneLin.Tests
         }
 
         [Fact]
+        public void MovingAnEventKeepsItsSplashId()
+        {
+            csMeetMain taltania = meet();
+            taltania.meetDaysList[0].daySessionList[0].sessionEventList[0].SplashID = 7;
+            using (frmMeetProgram form = openProgram(out TreeList tree))
+            {
+                call(field<ctrlTreeMeet>(form, "ctrlTreeMeet"), "MoveEventDown", new DXMenuItem { Tag = tree.FindNodeByFieldValue("SIGLAS", "DAY1treeSESSIONKey1100FRM") }, EventArgs.Empty);
+            }
+
+            Assert.Equal(7, taltania.meetDaysList[0].daySessionList[0].sessionEventList[1].SplashID);
+        }
+
+        [Fact]
         public void SessionEventsAreAddedDuplicatedMovedAndRemoved()
         {
             csMeetMain taltania = meet();
