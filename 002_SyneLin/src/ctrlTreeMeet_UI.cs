@@ -69,10 +69,6 @@ namespace SyneLin
                         comboDays.SelectedItem = dayKeyReplaced;
                         comboSessions.SelectedItem = string.Empty;
                         uncheckEventSelectedList();
-                        // Without a rebuild, the walk only has to find the selected node, so it
-                        // stops at the first match; a rebuild must visit every node.
-                        if (!remakeMemoryTree)
-                            break;
                     }
 
                     for (int j = 0; j < treeMeetPreview.Nodes[i].Nodes.Count; j++)
@@ -92,9 +88,6 @@ namespace SyneLin
                             comboDays.SelectedItem = dayKeyReplaced;
                             comboSessions.SelectedItem = sessionKeyFullParsed;
                             checkEventsTreeListBox(dayKeyReplaced, sessionKeyFullParsed);
-
-                            if (!remakeMemoryTree)
-                                break;
                         }
 
                         for (int z = 0; z < treeMeetPreview.Nodes[i].Nodes[j].Nodes.Count; z++)
@@ -161,10 +154,13 @@ namespace SyneLin
 
                                 if (remakeMemoryTree)
                                 {
-                                    csMeetBasicEvent eventInfo = new csMeetBasicEvent(string.Empty, string.Empty, string.Empty, string.Empty, @event);
+                                    // The node's own event is kept, so what the tree does not
+                                    // show (heats, Splash id, duration, seeding) survives the
+                                    // rebuild; only a node without one gets a new event.
+                                    csMeetBasicEvent eventInfo = treeMeetPreview.Nodes[i].Nodes[j].Nodes[z].Nodes[k].GetValue(csTreeMeetManager.TREE_OBJECTDATA) as csMeetBasicEvent ?? new csMeetBasicEvent(string.Empty, string.Empty, string.Empty, string.Empty, @event);
                                     string eventTool = treeMeetPreview.Nodes[i].Nodes[j].Nodes[z].Nodes[k].GetValue(csTreeMeetManager.TREE_COL_INTERNAL_ID).ToString();
 
-                                    // An empty internal id leaves eventIdInternal at its default;
+                                    // An empty internal id leaves eventIdInternal as it is;
                                     // a non-numeric one throws and aborts the whole walk.
                                     if (!eventTool.Equals(string.Empty))
                                         eventInfo.eventIdInternal = int.Parse(eventTool);
@@ -213,7 +209,16 @@ namespace SyneLin
                                 }
                             }
                         }
+
+                        if (!remakeMemoryTree && treeMeetPreview.Nodes[i].Nodes[j].Selected)
+                            break;
                     }
+
+                    // Without a rebuild, the walk only has to find the selected node, so it stops
+                    // once a selected day or session has had its events counted; a rebuild must
+                    // visit every node.
+                    if (!remakeMemoryTree && treeMeetPreview.Nodes[i].Selected)
+                        break;
                 }
 
                 // Editor setup happens only in locate mode; a rebuild leaves columns and the event
@@ -276,6 +281,10 @@ namespace SyneLin
                 this.treeMeetPreview.CellValueChanged += new DevExpress.XtraTreeList.CellValueChangedEventHandler(this.treeMeetPreview_CellValueChanged);
                 comboDays.SelectedIndexChanged += new System.EventHandler(this.comboDays_SelectedIndexChanged);
                 comboSessions.SelectedIndexChanged += new System.EventHandler(this.comboSessions_SelectedIndexChanged);
+                // A failed rebuild has already cleared the day list, so the failure is passed on:
+                // the callers then neither renumber nor reload the tree from the partial meet.
+                if (remakeMemoryTree)
+                    throw;
             }
         }
 
