@@ -212,6 +212,14 @@ namespace SyneLin.Tests
         }
 
         [Fact]
+        public void VideoControlHoldsOneSetOfControls()
+        {
+            newMeet();
+            using (SyneLin.Controls.ctrlVideo video = new SyneLin.Controls.ctrlVideo())
+                Assert.Single(video.Controls);
+        }
+
+        [Fact]
         public void InfoScreenSendsAMessageAndACountdownToTheWall()
         {
             newMeet();

@@ -26,10 +26,6 @@ namespace SyneLin.Controls
             try
             {
                 InitializeComponent();
-                // InitializeComponent runs a second time here, which creates every child control
-                // again and adds it to the control collections again. The fields then point to the
-                // second set of controls.
-                InitializeComponent();
                
 
                 labelEvent.Text = string.Empty;
