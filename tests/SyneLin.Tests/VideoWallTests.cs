@@ -220,6 +220,15 @@ namespace SyneLin.Tests
         }
 
         [Fact]
+        public void ColourChangedInDefaultSettingsStaysInItsOwnSetting()
+        {
+            csVideoWallSettings settings = csVideoDefault.loadDefaultValues();
+            settings.MainBackColor.R = 200;
+            Assert.Equal(0, settings.GridBackColor.R);
+            Assert.Equal(0, csVideoDefault.loadDefaultValues().MainBackColor.R);
+        }
+
+        [Fact]
         public void InfoScreenSendsAMessageAndACountdownToTheWall()
         {
             newMeet();

@@ -3,15 +3,14 @@ namespace SyneLin.DataModel
     public static class csVideoDefault
     {
         /// <summary>
-        /// These are shared static instances, and loadDefaultValues hands the same objects to many
-        /// settings. Changing A, R, G or B through one settings property changes it for every
-        /// property sharing that object and for later defaults. They are also public non-readonly
-        /// fields, so any code can replace them.
+        /// loadDefaultValues gives every settings property its own csVideoColor made from these, so
+        /// changing A, R, G or B through one property changes no other property and no later
+        /// defaults. They are public non-readonly fields, so any code can replace them.
         /// </summary>
-        public static csVideoColor defaultBackColor = new csVideoColor(System.Drawing.Color.Black);
-        public static csVideoColor defaultTitlesColor = new csVideoColor(System.Drawing.Color.White);
-        public static csVideoColor defaultEventsColor = new csVideoColor(System.Drawing.Color.Gold);
-        public static csVideoColor defaultGridColor = new csVideoColor(System.Drawing.Color.Yellow);
+        public static System.Drawing.Color defaultBackColor = System.Drawing.Color.Black;
+        public static System.Drawing.Color defaultTitlesColor = System.Drawing.Color.White;
+        public static System.Drawing.Color defaultEventsColor = System.Drawing.Color.Gold;
+        public static System.Drawing.Color defaultGridColor = System.Drawing.Color.Yellow;
 
         public const string defaultFont = "Tahoma";
         public const float defaultChronoSize = 48;
@@ -36,26 +35,26 @@ namespace SyneLin.DataModel
             {
                 csVideoWallSettings defaultSettings = new csVideoWallSettings();
 
-                // The main and grid backgrounds get the very same black instance.
-                defaultSettings.MainBackColor = csVideoDefault.defaultBackColor;
-                defaultSettings.GridBackColor = csVideoDefault.defaultBackColor;
+                // The main and grid backgrounds get the same black, each in an object of its own.
+                defaultSettings.MainBackColor = new csVideoColor(csVideoDefault.defaultBackColor);
+                defaultSettings.GridBackColor = new csVideoColor(csVideoDefault.defaultBackColor);
 
-                defaultSettings.ChronoColor = csVideoDefault.defaultTitlesColor;
-                defaultSettings.MeetNameColor = csVideoDefault.defaultTitlesColor;
-                defaultSettings.CurrentHeatColor = csVideoDefault.defaultEventsColor;
-                defaultSettings.GridrowsColor = csVideoDefault.defaultGridColor;
-                defaultSettings.CountDownColor = csVideoDefault.defaultTitlesColor;
-                defaultSettings.TimeColor = csVideoDefault.defaultTitlesColor;
-                defaultSettings.CountDownMessageColor1 = csVideoDefault.defaultEventsColor;
-                defaultSettings.CountDownMessageColor2 = csVideoDefault.defaultEventsColor;
-                defaultSettings.TimeMessageColor = csVideoDefault.defaultEventsColor;
-                defaultSettings.GeneralMessageColor = csVideoDefault.defaultEventsColor;
-                defaultSettings.PresentationLaneColor = csVideoDefault.defaultEventsColor;
-                defaultSettings.PresentationSwimmerColor = csVideoDefault.defaultEventsColor;
-                defaultSettings.PresentationTeamColor = csVideoDefault.defaultEventsColor;
-                defaultSettings.PresentationRelayNameColor = csVideoDefault.defaultEventsColor;
-                defaultSettings.PresentationRelayMembersColor = csVideoDefault.defaultEventsColor;
-                defaultSettings.PresentationRelayClubColor = csVideoDefault.defaultEventsColor;
+                defaultSettings.ChronoColor = new csVideoColor(csVideoDefault.defaultTitlesColor);
+                defaultSettings.MeetNameColor = new csVideoColor(csVideoDefault.defaultTitlesColor);
+                defaultSettings.CurrentHeatColor = new csVideoColor(csVideoDefault.defaultEventsColor);
+                defaultSettings.GridrowsColor = new csVideoColor(csVideoDefault.defaultGridColor);
+                defaultSettings.CountDownColor = new csVideoColor(csVideoDefault.defaultTitlesColor);
+                defaultSettings.TimeColor = new csVideoColor(csVideoDefault.defaultTitlesColor);
+                defaultSettings.CountDownMessageColor1 = new csVideoColor(csVideoDefault.defaultEventsColor);
+                defaultSettings.CountDownMessageColor2 = new csVideoColor(csVideoDefault.defaultEventsColor);
+                defaultSettings.TimeMessageColor = new csVideoColor(csVideoDefault.defaultEventsColor);
+                defaultSettings.GeneralMessageColor = new csVideoColor(csVideoDefault.defaultEventsColor);
+                defaultSettings.PresentationLaneColor = new csVideoColor(csVideoDefault.defaultEventsColor);
+                defaultSettings.PresentationSwimmerColor = new csVideoColor(csVideoDefault.defaultEventsColor);
+                defaultSettings.PresentationTeamColor = new csVideoColor(csVideoDefault.defaultEventsColor);
+                defaultSettings.PresentationRelayNameColor = new csVideoColor(csVideoDefault.defaultEventsColor);
+                defaultSettings.PresentationRelayMembersColor = new csVideoColor(csVideoDefault.defaultEventsColor);
+                defaultSettings.PresentationRelayClubColor = new csVideoColor(csVideoDefault.defaultEventsColor);
 
                 defaultSettings.MeetNameSize = csVideoDefault.defaultMeetSize;
                 defaultSettings.ChronoSize = csVideoDefault.defaultChronoSize;
