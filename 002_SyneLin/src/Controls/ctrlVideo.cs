@@ -36,10 +36,8 @@ namespace SyneLin.Controls
                 memoSession.BorderStyle = BorderStyles.Default;
                 labelTitle.Text = Program.MeetManager.TaltaniaMeet.meetName;
 
-                // Defaults are only loaded and copied into the local videoWallSettings when the
-                // meet's settings are unmodified. Otherwise the field keeps the fresh
-                // csVideoWallSettings built at construction, and all the apply calls below read
-                // that object, not the meet's settings.
+                // Defaults are only loaded when the meet's settings are unmodified. Either way the
+                // apply calls below, given true, read the meet's settings, not the object passed.
                 if (Program.MeetManager.TaltaniaMeet.VideoWallSettings.DefaultSettingsModified == false)
                 {
                     Program.MeetManager.TaltaniaMeet.VideoWallSettings = csVideoDefault.loadDefaultValues();
