@@ -212,6 +212,23 @@ namespace SyneLin.Tests
         }
 
         [Fact]
+        public void VideoControlHoldsOneSetOfControls()
+        {
+            newMeet();
+            using (SyneLin.Controls.ctrlVideo video = new SyneLin.Controls.ctrlVideo())
+                Assert.Single(video.Controls);
+        }
+
+        [Fact]
+        public void ColourChangedInDefaultSettingsStaysInItsOwnSetting()
+        {
+            csVideoWallSettings settings = csVideoDefault.loadDefaultValues();
+            settings.MainBackColor.R = 200;
+            Assert.Equal(0, settings.GridBackColor.R);
+            Assert.Equal(0, csVideoDefault.loadDefaultValues().MainBackColor.R);
+        }
+
+        [Fact]
         public void InfoScreenSendsAMessageAndACountdownToTheWall()
         {
             newMeet();
