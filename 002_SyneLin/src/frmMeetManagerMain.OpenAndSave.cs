@@ -605,11 +605,12 @@ namespace SyneLin
 
         #region keys
 
-        private void frmMeetManagerMain_FormClosed(object sender, FormClosedEventArgs e)
+        private void frmMeetManagerMain_FormClosing(object sender, FormClosingEventArgs e)
         {
             try
             {
-                if (csAppManager.forceExit)
+                // Application.Exit raises this again for the main window; that closing goes on.
+                if (csAppManager.forceExit || e.CloseReason == CloseReason.ApplicationExitCall)
                 {
                     return;
                 }
@@ -628,6 +629,10 @@ namespace SyneLin
                         {
                             Application.Exit();
                         }
+                        else
+                        {
+                            e.Cancel = true;
+                        }
                     }
                     else
                     {
@@ -635,6 +640,10 @@ namespace SyneLin
                             MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
                             Application.Exit();
+                        }
+                        else
+                        {
+                            e.Cancel = true;
                         }
                     }
                 }

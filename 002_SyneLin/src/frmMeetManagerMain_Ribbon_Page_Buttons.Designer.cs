@@ -710,7 +710,7 @@ namespace SyneLin
             this.StatusBar = this.meetStatusBar;
             this.Text = "QuanoVik";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmMeetManagerMain_FormClosed);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmMeetManagerMain_FormClosing);
             this.Load += new System.EventHandler(this.frmMeetManagerMain_Load);
             this.LocationChanged += new System.EventHandler(this.frmMeetManagerMain_LocationChanged);
             this.Resize += new System.EventHandler(this.frmMeetManagerMain_Resize);

@@ -280,6 +280,19 @@ namespace SyneLin.Tests
         }
 
         [Fact]
+        public void AnsweringNoToTheExitPromptLeavesTheMainWindowOpen()
+        {
+            using (frmMeetManagerMain main = mainWindow())
+            using (DialogAnswerer answer = new DialogAnswerer(DialogResult.No))
+            {
+                IntPtr handle = main.Handle;
+                main.Close();
+                Assert.Single(answer.Texts);
+                Assert.False(main.IsDisposed);
+            }
+        }
+
+        [Fact]
         public void EachTabOpensItsWorkArea()
         {
             string file = saveSampleMeet("tabs.swim");
