@@ -46,6 +46,7 @@ namespace SyneLin
             this.ShowMdiChildCaptionInParentTitle = true;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Dorrotra Meet Manager - Programa pruebas";
+            this.Click += new System.EventHandler(this.btnok_Click);
             this.Load += new System.EventHandler(this.frmTaltaniaBanner_Load);
             this.ResumeLayout(false);
         }

@@ -15,7 +15,7 @@ namespace SyneLin
         }
         public void loadAbout() {
             // The designer enables the timer at construction. Stopping it keeps the about window
-            // open until btnok closes it.
+            // open until a click on it closes it.
             timerInit.Enabled = false;
             isAbout = true;
             Show();

@@ -293,6 +293,18 @@ namespace SyneLin.Tests
         }
 
         [Fact]
+        public void AboutWindowClosesOnAClick()
+        {
+            using (frmMeetManagerMain main = mainWindow())
+            {
+                call(main, "about");
+                Form about = Application.OpenForms.OfType<frmTaltaniaBanner>().Single();
+                call(about, "OnClick", EventArgs.Empty);
+                Assert.True(about.IsDisposed);
+            }
+        }
+
+        [Fact]
         public void EachTabOpensItsWorkArea()
         {
             string file = saveSampleMeet("tabs.swim");
