@@ -280,6 +280,31 @@ namespace SyneLin.Tests
         }
 
         [Fact]
+        public void AnsweringNoToTheExitPromptLeavesTheMainWindowOpen()
+        {
+            using (frmMeetManagerMain main = mainWindow())
+            using (DialogAnswerer answer = new DialogAnswerer(DialogResult.No))
+            {
+                IntPtr handle = main.Handle;
+                main.Close();
+                Assert.Single(answer.Texts);
+                Assert.False(main.IsDisposed);
+            }
+        }
+
+        [Fact]
+        public void AboutWindowClosesOnAClick()
+        {
+            using (frmMeetManagerMain main = mainWindow())
+            {
+                call(main, "about");
+                Form about = Application.OpenForms.OfType<frmTaltaniaBanner>().Single();
+                call(about, "OnClick", EventArgs.Empty);
+                Assert.True(about.IsDisposed);
+            }
+        }
+
+        [Fact]
         public void EachTabOpensItsWorkArea()
         {
             string file = saveSampleMeet("tabs.swim");
