@@ -75,6 +75,14 @@ namespace SyneLin.Tests
             return control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, arguments);
         }
 
+        private static Windows.Networking.Sockets.StreamSocket connect(TcpListener listener)
+        {
+            listener.Start();
+            Windows.Networking.Sockets.StreamSocket socket = new Windows.Networking.Sockets.StreamSocket();
+            socket.ConnectAsync(new Windows.Networking.HostName("127.0.0.1"), ((IPEndPoint)listener.LocalEndpoint).Port.ToString()).GetAwaiter().GetResult();
+            return socket;
+        }
+
         private static object field(object control, string name)
         {
             return control.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
@@ -84,9 +92,7 @@ namespace SyneLin.Tests
         public void CommandSplitOverTwoReadsReachesTheUnitWhole()
         {
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            Windows.Networking.Sockets.StreamSocket socket = new Windows.Networking.Sockets.StreamSocket();
-            socket.ConnectAsync(new Windows.Networking.HostName("127.0.0.1"), ((IPEndPoint)listener.LocalEndpoint).Port.ToString()).GetAwaiter().GetResult();
+            Windows.Networking.Sockets.StreamSocket socket = connect(listener);
             ctrlBluetoothTiming control = new ctrlBluetoothTiming();
             try
             {
@@ -119,9 +125,7 @@ namespace SyneLin.Tests
         public void StarterCommandsWithAudioOnReadTheAudioUnit()
         {
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            Windows.Networking.Sockets.StreamSocket socket = new Windows.Networking.Sockets.StreamSocket();
-            socket.ConnectAsync(new Windows.Networking.HostName("127.0.0.1"), ((IPEndPoint)listener.LocalEndpoint).Port.ToString()).GetAwaiter().GetResult();
+            Windows.Networking.Sockets.StreamSocket socket = connect(listener);
             frmBTSettings form = new frmBTSettings { isAudioON = true };
             try
             {
@@ -152,10 +156,8 @@ namespace SyneLin.Tests
         [Fact]
         public void StopReachesTheLaneUnit()
         {
-            TcpListener listener = new TcpListener(IPAddress.Parse("127.0.0.2"), 0);
-            listener.Start();
-            Windows.Networking.Sockets.StreamSocket socket = new Windows.Networking.Sockets.StreamSocket();
-            socket.ConnectAsync(new Windows.Networking.HostName("127.0.0.2"), ((IPEndPoint)listener.LocalEndpoint).Port.ToString()).GetAwaiter().GetResult();
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            Windows.Networking.Sockets.StreamSocket socket = connect(listener);
             ctrlBluetoothTiming control = new ctrlBluetoothTiming();
             try
             {
